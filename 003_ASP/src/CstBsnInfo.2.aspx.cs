@@ -1,0 +1,5 @@
+using LantaVio;
+
+public partial class CstBsnInfo : AddPage
+{
+}

@@ -1,0 +1,4 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/Master/DataManagement.master" Inherits="DataManagement_Default" AutoEventWireup="true" CodeBehind="Default.aspx.cs" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="content" runat="server">
+</asp:Content>

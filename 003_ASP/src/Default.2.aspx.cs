@@ -1,0 +1,16 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Security;
+
+public partial class _Default : System.Web.UI.Page
+{
+    /// <summary>
+    /// ScriptTimeout is in seconds, so 30000000 lets a request on this page run about 347 days
+    /// before being aborted.
+    /// </summary>
+    public _Default()
+    {
+        Server.ScriptTimeout = 30000000;
+    }
+}

@@ -1,0 +1,5 @@
+namespace Torbeto.Add {
+
+    public partial class Add_CommentsSummary : Master.MasterPage {
+	}
+}

@@ -1,0 +1,17 @@
+namespace Torbeto.Service
+{
+	/// <summary>
+	/// Value of a single cell.
+	/// </summary>
+	public struct CellValue
+	{
+		/// <summary>
+		/// Cell identifier.
+		/// </summary>
+		public int Cell;
+		/// <summary>
+		/// Cell value.
+		/// </summary>
+		public string Value;
+	}
+}

@@ -1,0 +1,10 @@
+namespace Prineren.Library
+{
+    public interface IChoosable
+    {
+        /// <summary>
+        /// Opens a choice for the value.
+        /// </summary>
+        void ShowChoice();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Prineren.Library
+{
+    public interface IDetailable
+    {
+        /// <summary>
+        /// Shows details of the current value.
+        /// </summary>
+        void DetailValue();
+    }
+}

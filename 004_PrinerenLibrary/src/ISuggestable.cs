@@ -1,0 +1,10 @@
+namespace Prineren.Library
+{
+    public interface ISuggestable
+    {
+        /// <summary>
+        /// Fills in a proposed value.
+        /// </summary>
+        void SuggestValue();
+    }
+}
