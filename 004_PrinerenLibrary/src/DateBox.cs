@@ -214,7 +214,7 @@ namespace Prineren.Library
         /// Borderless calendar shown under the date box; picking a date or pressing Return writes
         /// it back, Escape or losing focus just hides it.
         /// </summary>
-        class DropDownForm : Form
+        class DropDownForm : System.Windows.Forms.Form
             {
             MonthCalendar calendar;
             DateBox dateTextBox;

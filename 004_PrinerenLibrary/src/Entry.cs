@@ -575,7 +575,7 @@ public class Entry : Panel, IWithdrawable
         if (editor is IMeasurable)
         {
             measure = new((editor as IMeasurable)!);
-            toolTip.SetToolTip(measure, Library.Resx.Prineren.Library.Entry.measure_ToolTip);
+            toolTip.SetToolTip(measure, Resx.Prineren.Library.Entry.measure_ToolTip);
             Controls.Add(measure);
         }
         // Alt+arrow shortcuts are hooked only when the editor supports at least one of these
@@ -588,28 +588,28 @@ public class Entry : Panel, IWithdrawable
             // their left-to-right order in the horizontal layout.
             suggestValue = new("A");
             suggestValue.Click += new(suggestValue_Click);
-            toolTip.SetToolTip(suggestValue, Library.Resx.Prineren.Library.Entry.suggestValue_ToolTip);
+            toolTip.SetToolTip(suggestValue, Resx.Prineren.Library.Entry.suggestValue_ToolTip);
             Controls.Add(suggestValue);
         }
         if (editor is IChoosable)
         {
             showChoice = new("...");
             showChoice.Click += new(showChoice_Click);
-            toolTip.SetToolTip(showChoice, Library.Resx.Prineren.Library.Entry.showChoice_ToolTip);
+            toolTip.SetToolTip(showChoice, Resx.Prineren.Library.Entry.showChoice_ToolTip);
             Controls.Add(showChoice);
         }
         if (editor is IDetailable)
         {
             detailValue = new("?");
             detailValue.Click += new(detailValue_Click);
-            toolTip.SetToolTip(detailValue, Library.Resx.Prineren.Library.Entry.detailValue_ToolTip);
+            toolTip.SetToolTip(detailValue, Resx.Prineren.Library.Entry.detailValue_ToolTip);
             Controls.Add(detailValue);
         }
         if (editor is IAction)
         {
             showActions = new("!");
             showActions.Click += new(showActions_Click);
-            toolTip.SetToolTip(showActions, Library.Resx.Prineren.Library.Entry.showActions_ToolTip);
+            toolTip.SetToolTip(showActions, Resx.Prineren.Library.Entry.showActions_ToolTip);
             Controls.Add(showActions);
         }
         // Runs once at once so that the label and buttons match the editor's state before any

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Resx = Prineren.Resources;
 
 namespace Prineren.Library
 {
@@ -599,7 +598,7 @@ namespace Prineren.Library
                 // scroll arithmetic would be meaningless.
                 if (Visible)
                 {
-                    Form Parent = FindForm();
+                    System.Windows.Forms.Form Parent = FindForm();
                     if (Parent != null)
                     {
                         if (Parent.WindowState != FormWindowState.Minimized)
@@ -1004,7 +1003,7 @@ namespace Prineren.Library
                 // consumed even when there is no default button.
                 if (e.KeyData == Keys.Return)
                 {
-                    Form parentForm = FindForm();
+                    System.Windows.Forms.Form parentForm = FindForm();
                     if ((parentForm != null) && (parentForm.AcceptButton != null))
                     {
                         parentForm.AcceptButton.PerformClick();

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Resx = Prineren.Library.Properties.Resources;
 
 namespace Prineren.Library
 {
@@ -164,7 +163,7 @@ namespace Prineren.Library
         public class TotalLabel : Label
         {
             public TotalLabel(bool compact)
-                : base(Resx.totalLabel)
+                : base(Resx.Prineren.Library.GridExtender.totalLabel)
             {
                 // Sits at the right edge of its panel.
                 Dock = DockStyle.Right;

@@ -44,7 +44,7 @@ namespace Prineren.Library
 			}
 		}
 
-		public override LayoutEngine LayoutEngine
+		public override System.Windows.Forms.Layout.LayoutEngine LayoutEngine
 		{
 			get
 			{

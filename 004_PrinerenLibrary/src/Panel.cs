@@ -10,6 +10,12 @@ public class Panel : System.Windows.Forms.Panel, IGrowable {
 	int hGrowth;
 	int vGrowth;
 
+	/// <summary>
+	/// For panels that size themselves, such as PlaceHolder; children stack vertically.
+	/// </summary>
+	protected Panel() : this(new VLayoutEngine()) {
+	}
+
 	public Panel(LayoutEngine layoutEngine) : base() {
 		if (layoutEngine == null) {
 			throw new ArgumentNullException("layoutEngine");
@@ -39,7 +45,7 @@ public class Panel : System.Windows.Forms.Panel, IGrowable {
 		return this.layoutEngine.PreferredSize;
 	}
 
-	public override LayoutEngine LayoutEngine {
+	public override System.Windows.Forms.Layout.LayoutEngine LayoutEngine {
 		get { 
 			return this.layoutEngine;
 		}

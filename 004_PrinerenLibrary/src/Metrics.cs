@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Prineren.Library
+{
+    /// <summary>
+    /// Sizes the controls lay out with, all derived from the default font: the em (the font size
+    /// in pixels) and its quarters, the margin and padding, and the text box sizes for a length in
+    /// characters.
+    /// </summary>
+    public static class Metrics
+    {
+        /// <summary>
+        /// Text boxes up to this many characters long show their whole length; longer ones start
+        /// at this length and can grow up to their whole length.
+        /// </summary>
+        public const int MaxPreferredTextBoxLength = 50;
+        /// <summary>
+        /// Lines shown by a multiline text box before it grows.
+        /// </summary>
+        public const int MultilineTextBoxLineCount = 4;
+        private const string averageWidthText = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+
+        private static readonly int emSize;
+        private static readonly float averageCharWidth;
+
+        static Metrics()
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                emSize = (int)Math.Round(Control.DefaultFont.SizeInPoints * graphics.DpiY / 72f, MidpointRounding.AwayFromZero);
+                averageCharWidth = graphics.MeasureString(averageWidthText, Control.DefaultFont, PointF.Empty, StringFormat.GenericTypographic).Width / averageWidthText.Length;
+            }
+        }
+
+        /// <summary>
+        /// The default font size in pixels, e.g. 11 for 8.25 points at 96 dpi.
+        /// </summary>
+        public static int EmSize
+        {
+            get { return emSize; }
+        }
+
+        public static int EmSize25
+        {
+            get { return Part(0.25); }
+        }
+
+        public static int EmSize50
+        {
+            get { return Part(0.5); }
+        }
+
+        public static int EmSize75
+        {
+            get { return Part(0.75); }
+        }
+
+        /// <summary>
+        /// Space around a control: a quarter of an em on every side.
+        /// </summary>
+        public static Padding Margin
+        {
+            get { return new Padding(EmSize25); }
+        }
+
+        /// <summary>
+        /// Space inside a form, group box or tab page: three quarters of an em on every side.
+        /// </summary>
+        public static Padding Padding
+        {
+            get { return new Padding(EmSize75); }
+        }
+
+        /// <summary>
+        /// Size of the text drawn with StringFormat.GenericTypographic, as the owner-drawn labels
+        /// draw it, rounded up to whole pixels.
+        /// </summary>
+        public static Size GetTextSize(string text, Font font)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                return Size.Ceiling(graphics.MeasureString(text, font, PointF.Empty, StringFormat.GenericTypographic));
+            }
+        }
+
+        /// <summary>
+        /// Height of the text area without borders: one line plus a pixel, or
+        /// MultilineTextBoxLineCount lines.
+        /// </summary>
+        public static int GetPreferredTextBoxHeight(bool multiline)
+        {
+            if (multiline)
+                return Control.DefaultFont.Height * MultilineTextBoxLineCount + 1;
+            return Control.DefaultFont.Height + 1;
+        }
+
+        /// <summary>
+        /// Width of the text area without borders for a length in characters, at most
+        /// MaxPreferredTextBoxLength characters, plus half an em for the caret.
+        /// </summary>
+        public static int GetPreferredTextBoxWidth(int length)
+        {
+            return GetTextBoxWidth(Math.Min(length, MaxPreferredTextBoxLength));
+        }
+
+        /// <summary>
+        /// Width of the text area that shows the whole length; growth stops there.
+        /// </summary>
+        public static int GetMaxTextBoxWidth(int length)
+        {
+            return GetTextBoxWidth(length);
+        }
+
+        /// <summary>
+        /// Only a box whose length does not fit in its preferred width can grow.
+        /// </summary>
+        public static bool GetPreferredTextBoxHCanGrow(int length)
+        {
+            return GetMaxTextBoxWidth(length) > GetPreferredTextBoxWidth(length);
+        }
+
+        private static int GetTextBoxWidth(int length)
+        {
+            return (int)Math.Ceiling(averageCharWidth * length) + EmSize50;
+        }
+
+        private static int Part(double part)
+        {
+            return (int)Math.Round(emSize * part, MidpointRounding.AwayFromZero);
+        }
+    }
+}
