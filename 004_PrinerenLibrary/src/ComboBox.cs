@@ -246,11 +246,11 @@ namespace Prineren.Library
 		{
 			private ListView listView;
 			private ComboBox<T> comboBox;
+			private Size listSize;
 
 			public DropDownForm(ComboBox<T> comboBox)
 			{
-				FormBorderStyle = FormBorderStyle.FixedToolWindow;
-				ControlBox = false;
+				FormBorderStyle = FormBorderStyle.None;
 				ShowInTaskbar = false;
 
 				this.comboBox = comboBox;
@@ -286,12 +286,30 @@ namespace Prineren.Library
 				listView.Click += listView_ItemActivate;
 				listView.PreviewKeyDown += listView_PreviewKeyDown;
 
-				int height = comboBox.DataTable.Rows.Count * (Control.DefaultFont.Height + Metrics.EmSize25) + Metrics.EmSize;
-				ClientSize = new Size(Math.Max(comboBox.Width, listView.Columns.OfType<ColumnHeader>().Sum(x => x.Width) + SystemInformation.VerticalScrollBarWidth),
-					Math.Min(height, Control.DefaultFont.Height * 15));
+				// One text box height a row, at most 15 rows, and the vertical scroll bar beside
+				// the columns; never narrower than the box.
+				Size border = SystemInformation.Border3DSize.Multiply(2);
+				int height = Math.Min(comboBox.DataTable.Rows.Count, 15) * (Metrics.GetPreferredTextBoxHeight(false) + Metrics.EmSize25);
+				int width = listView.Columns.OfType<ColumnHeader>().Sum(x => x.Width) + SystemInformation.VerticalScrollBarWidth;
+				listSize = new Size(Math.Max(comboBox.Width, width + border.Width), height + border.Height);
 				Controls.Add(listView);
+				StartPosition = FormStartPosition.Manual;
+				Location = comboBox.Parent.PointToScreen(new Point(comboBox.Left, comboBox.Bottom));
 
 				Show();
+			}
+
+			protected override void OnLayout(LayoutEventArgs e)
+			{
+				try
+				{
+					base.OnLayout(e);
+					ClientSize = listSize;
+				}
+				catch (Exception error)
+				{
+					error.ShowError();
+				}
 			}
 
 			protected override void OnActivated(EventArgs e)

@@ -613,7 +613,7 @@ namespace Prineren.Library
                                 // Walks left from the entered column over columns that are not
                                 // displayed and adds up their widths. It stops at the first
                                 // displayed one, which may be cut off at the right edge.
-                                while (!Columns[ColumnIndex].Displayed)
+                                while (ColumnIndex > 0 && !Columns[ColumnIndex].Displayed)
                                 {
                                     Centerer += Columns[ColumnIndex].Width;
                                     ColumnIndex -= 1;

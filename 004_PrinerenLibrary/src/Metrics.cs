@@ -20,18 +20,22 @@ namespace Prineren.Library
         /// Lines shown by a multiline text box before it grows.
         /// </summary>
         public const int MultilineTextBoxLineCount = 4;
-        private const string averageWidthText = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
+        /// <summary>
+        /// Width of one character of a text box length, in ems: wide enough for digits and dates,
+        /// e.g. a length of 8 holds "2026-12-13".
+        /// </summary>
+        public const float CharWidth = 0.75f;
 
+        private static readonly float emPixels;
         private static readonly int emSize;
-        private static readonly float averageCharWidth;
 
         static Metrics()
         {
             using (var bitmap = new Bitmap(1, 1))
             using (var graphics = Graphics.FromImage(bitmap))
             {
-                emSize = (int)Math.Round(Control.DefaultFont.SizeInPoints * graphics.DpiY / 72f, MidpointRounding.AwayFromZero);
-                averageCharWidth = graphics.MeasureString(averageWidthText, Control.DefaultFont, PointF.Empty, StringFormat.GenericTypographic).Width / averageWidthText.Length;
+                emPixels = Control.DefaultFont.SizeInPoints * graphics.DpiY / 72f;
+                emSize = (int)Math.Round(emPixels, MidpointRounding.AwayFromZero);
             }
         }
 
@@ -125,7 +129,7 @@ namespace Prineren.Library
 
         private static int GetTextBoxWidth(int length)
         {
-            return (int)Math.Ceiling(averageCharWidth * length) + EmSize50;
+            return (int)Math.Ceiling(emPixels * CharWidth * length) + EmSize50;
         }
 
         private static int Part(double part)
