@@ -69,7 +69,7 @@ namespace Prineren.Library
 		/// <summary>
 		/// The rows to choose from, read from the server on first use.
 		/// </summary>
-		public DataTable DataTable
+		private DataTable DataTable
 		{
 			get
 			{

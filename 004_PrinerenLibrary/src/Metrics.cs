@@ -15,16 +15,16 @@ namespace Prineren.Library
         /// Text boxes up to this many characters long show their whole length; longer ones start
         /// at this length and can grow up to their whole length.
         /// </summary>
-        public const int MaxPreferredTextBoxLength = 50;
+        private const int MaxPreferredTextBoxLength = 50;
         /// <summary>
         /// Lines shown by a multiline text box before it grows.
         /// </summary>
-        public const int MultilineTextBoxLineCount = 4;
+        private const int MultilineTextBoxLineCount = 4;
         /// <summary>
         /// Width of one character of a text box length, in ems: wide enough for digits and dates,
         /// e.g. a length of 8 holds "2026-12-13".
         /// </summary>
-        public const float CharWidth = 0.75f;
+        private const float CharWidth = 0.75f;
 
         private static readonly float emPixels;
         private static readonly int emSize;
