@@ -612,7 +612,7 @@ namespace Prineren.Library
                                 int ColumnIndex = e.ColumnIndex;
                                 // Walks left from the entered column over columns that are not
                                 // displayed and adds up their widths. It stops at the first
-                                // displayed one, which may be cut off at the right edge.
+                                // displayed one, which may be cut off at the right edge, or at the first column.
                                 while (ColumnIndex > 0 && !Columns[ColumnIndex].Displayed)
                                 {
                                     Centerer += Columns[ColumnIndex].Width;
