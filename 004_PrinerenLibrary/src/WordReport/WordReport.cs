@@ -361,7 +361,7 @@ namespace Prineren.Library.WordReport {
       TableGrid tableGrid = new TableGrid();
       // Grid widths are in dxa (twentieths of a point), 567 per cm. For example, 2.5 cm becomes
       // 1418.
-      for (var i = 0; i < wTable.ColumnCount; i++) tableGrid.Append(new GridColumn { Width = Convert.ToInt32(CmInDxa * wTable.GetColumnWidth(i)).ToString() });
+      for (var i = 0; i < wTable.ColumnCount; i++) tableGrid.Append(new DocumentFormat.OpenXml.Wordprocessing.GridColumn { Width = Convert.ToInt32(CmInDxa * wTable.GetColumnWidth(i)).ToString() });
       // The table width is auto and the layout is fixed, so the grid column widths alone set the
       // column sizes.
       var tp = new TableProperties(new TableWidth() { Width = "0", Type = TableWidthUnitValues.Auto },
