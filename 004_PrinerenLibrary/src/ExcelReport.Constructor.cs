@@ -11,7 +11,7 @@ public partial class ExcelReport {
 	/// <para>Sütun genişlikleri <see cref="GridColumn"/> genişliklerinden (piksel) alınır.</para>
 	/// </summary>
 	public ExcelReport(GridColumn[] columns, ColumnSpan[] columnSpans) {
-		if (columns == null || columns.Length == 0) throw new ArgumentNullException("columns");
+		if (columns == null) throw new ArgumentNullException("columns");
 		if (columnSpans == null) throw new ArgumentNullException("columnSpans");
 
 		this.columns = columns;
