@@ -24,7 +24,7 @@ namespace Prineren.Library.WordReport {
       for (var i = 0; i < rowCount; i++) AddRow();
     }
 
-    public WTableRow AddRow() {
+    private WTableRow AddRow() {
       var row = new WTableRow(this);
       rows.Add(row);
       return row;
