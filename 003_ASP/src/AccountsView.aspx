@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" CodeFile="AccountsView.aspx.cs" Inherits="AccountsView" EnableEventValidation="false" Debug="true" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" CodeBehind="AccountsView.aspx.cs" Inherits="AccountsView" EnableEventValidation="false" Debug="true" %>
 <%@ Register Src="~/Expander/HeaderExpander.ascx" TagName="HeaderExpander" TagPrefix="uc" %>
 <%@ Register Src="~/Expander/ItemExpander.ascx" TagName="ItemExpander" TagPrefix="uc" %>
 <asp:Content ID="cphDocTitle" ContentPlaceHolderID="cphDocTitle" runat="server">

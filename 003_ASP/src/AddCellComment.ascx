@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="AddCellComment.ascx.cs" Inherits="Dialogs_AddCellComment" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="AddCellComment.2.ascx.cs" Inherits="Dialogs_AddCellComment" %>
 <script type="text/javascript">
 function resetBorder(obj)
 { 

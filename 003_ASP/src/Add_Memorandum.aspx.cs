@@ -8,11 +8,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LantaVio;
-using LantaVio.Wb.AdditionalMethods.LittleMethods;
-using LantaVio.Wb.DataBase;
 using System.Data.SqlClient;
-using Seal = LantaVio.Wb.DataBase.TorbetoDoc;
-using DBServer = LantaVio.DbServer.Main;
+using static LantaVio.DbServer;
 
 public partial class Add_Memorandum : AddPage, System.Web.SessionState.IRequiresSessionState, Expander.IExpandablePageIndex
 {
@@ -88,7 +85,7 @@ public partial class Add_Memorandum : AddPage, System.Web.SessionState.IRequires
 				this[i].ExpandedNodes.RemoveAll();
 			}
 
-			DataTable dtTop = DBServer.GetDataTable(SqlTop());
+			DataTable dtTop = Main.GetDataTable(SqlTop());
 			bool hadMemo = false;
 
 			foreach (DataRow dr in dtTop.Rows)

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using LantaVio;
 
-public class Add_WrkTmPlan : LantaVio.AddPage, System.Web.SessionState.IRequiresSessionState, Expander.IExpandablePage
+public class Add_WrkTmPlan : AddPage, System.Web.SessionState.IRequiresSessionState, Expander.IExpandablePage
 {
     protected Repeater rptWrkTmPlan;
     protected UpdatePanel upWrkTmPlan;

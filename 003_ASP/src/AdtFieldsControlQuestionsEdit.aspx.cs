@@ -14,7 +14,7 @@ public class DataManagement_AdtFieldsControlQuestionsEdit : DtMngPage, System.We
     protected TextBox txtDescription;
     protected Button btnSubmit;
     protected Button btnCancel;
-    protected ASP.usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected UpdatePanel updAdtFieldsControlQuestionsEdit;
     #endregion 
 

@@ -3,7 +3,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.SessionState;
 using System.Web.Profile;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 using LantaVio;
 
 /// <summary>

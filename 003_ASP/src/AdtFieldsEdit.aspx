@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="AdtFieldsEdit.aspx.cs"
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="PsbDoAdtEstimationsEdit.2.aspx.cs"
     Inherits="DataManagement_MngAdtFieldsEdit" EnableEventValidation="false" %>
 
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeFile="AdtRslGeneralizations.aspx.cs" Inherits="AdtRslGeneralizations" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeBehind="FnlIndex.2.aspx.cs" Inherits="AdtRslGeneralizations" %>
 
 <asp:Content ID="Content1" runat="server" ContentPlaceHolderID="content">
     <asp:Repeater ID="rptAdtRslGeneralizations" runat="server" DataSourceID="dtSrcAdtRslGeneralizations" OnItemDataBound="rptAdtRslGeneralizations_ItemDataBound">

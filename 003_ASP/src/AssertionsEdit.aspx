@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="AssertionsEdit.aspx.cs" Inherits="DataManagement_AssertionsEdit" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="AssertionsEdit.aspx.cs" Inherits="DataManagement_AssertionsEdit" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc1" %>
 <asp:Content ID="cntDocTitle" ContentPlaceHolderID="cphDocTitle" runat="server">
     Tvirtinimai

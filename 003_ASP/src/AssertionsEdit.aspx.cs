@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 
 using LantaVio;
 using LantaVio.DataUtils;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 public partial class DataManagement_AssertionsEdit : DtMngPage
 {
     /// <summary>

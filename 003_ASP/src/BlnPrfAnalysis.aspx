@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true"
-    CodeFile="BlnPrfAnalysis.aspx.cs" Inherits="BlnPrfAnalysis" %>
+    CodeBehind="BlnPrfAnalysis.aspx.cs" Inherits="BlnPrfAnalysis" %>
 <%@ Register Assembly="LantaVio" Namespace="LantaVio" TagPrefix="ac" %>
 <asp:Content ID="blnPrfAnalysisContent" ContentPlaceHolderID="content" runat="server">
     <asp:Repeater ID="rptBlnProfitReport" runat="server" DataSourceID="dtSrcBlnProfitReport"

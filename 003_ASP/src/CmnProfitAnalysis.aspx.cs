@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 using LantaVio;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 
 
 public partial class Add_CmnProfitAnalysis : AddPage

@@ -9,7 +9,7 @@ using ASP;
 public partial class CnsData : AddPage
 {
     protected Repeater grdCnsDtLines;
-    protected usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected Button newLine;
     protected UpdatePanel updGrdCnsDtLines;
     protected SqlDataSource dtSrcCnsDtLines;

@@ -21,7 +21,7 @@ public partial class Add_CrossableAccounts : AddPage, System.Web.SessionState.IR
     protected Button btnAdd;
     protected Button btnEdit;
     protected Button btnReset;
-    protected ASP.usercontrols_message_ascx errorMessage;
+    protected Message errorMessage;
     protected GridView grdCrsAccounts;
     protected Button btnCancel;
     protected SqlDataSource dtSrcAccounts;

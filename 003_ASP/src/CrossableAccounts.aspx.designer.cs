@@ -7,7 +7,7 @@ public partial class Add_CrossableAccounts {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.usercontrols_message_ascx errorMessage;
+    protected global::Message errorMessage;
     
     /// <summary>
     /// divForms control.

@@ -100,7 +100,7 @@ public class CrrListAndCollationsCells : IFieldRefresh
     /// Builds the row query; accountId narrows it to one account, while null returns every account
     /// that passes the filters.
     /// </summary>
-    public static string SQLMain(Dictionary<string, IFilterControl> filter, int? accountId)
+    public static string SQLMain(Dictionary<string, IFilterControl> filter, int? accountId = null)
     {
         string where = "";
         // Both keys must be present in the filter dictionary, or the indexer throws.

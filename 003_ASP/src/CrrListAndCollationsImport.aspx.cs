@@ -426,11 +426,11 @@ public partial class Add_CrrListAndCollationsImport : AddPage
             return (DefaultProfile)Context.Profile;
         }
     }
-    protected global_asax ApplicationInstance
+    protected ASP.global_asax ApplicationInstance
     {
         get
         {
-            return (global_asax)Context.ApplicationInstance;
+            return (ASP.global_asax)Context.ApplicationInstance;
         }
     }
 

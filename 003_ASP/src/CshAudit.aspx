@@ -1,4 +1,4 @@
-<%@ Page Title="Untitled Page" Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeFile="CshAudit.aspx.cs" Inherits="Add_CshAudit" %>
+<%@ Page Title="Untitled Page" Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeBehind="CshAudit.aspx.cs" Inherits="Add_CshAudit" %>
 <%@ Reference VirtualPath="~/Master/MasterPage.master" %>
 
 <%@ Register TagPrefix="torbeto" Namespace="LantaVio" Assembly="LantaVio" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="CstBsnInfoView.aspx.cs" Inherits="DataManagement_CstBsnInfoView" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="CstBsnInfoView.aspx.cs" Inherits="DataManagement_CstBsnInfoView" %>
 <%@ Register Src="~/Expander/HeaderExpander.ascx" TagName="HeaderExpander" TagPrefix="uc1" %>
 <%@ Register Src="~/Expander/ItemExpander.ascx" TagName="ItemExpander" TagPrefix="uc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphDocTitle" runat="server">

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LantaVio.Extenders;
 using LantaVio;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 
 /// <summary>
 /// Edit page for one external document; a query-string id switches it from insert to update.
@@ -23,7 +23,7 @@ public class DataManagement_ExternalDocumentsEdit : DtMngPage, System.Web.Sessio
     protected TextBox txtDescription;
     protected Button btnSubmit;
     protected Button btnCancel;
-    protected ASP.usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected SqlDataSource dtSrcDocGroupsParent;
     protected UpdatePanel updExternalDocuments;
 

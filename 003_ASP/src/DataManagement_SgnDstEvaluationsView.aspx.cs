@@ -1,5 +1,4 @@
 using LantaVio;
-using TorbetoServices;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;

@@ -3,7 +3,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.Security;
 
-public partial class _Default : System.Web.UI.Page
+public partial class _Default
 {
     /// <summary>
     /// ScriptTimeout is in seconds, so 30000000 lets a request on this page run about 347 days

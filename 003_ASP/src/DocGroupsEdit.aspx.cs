@@ -15,7 +15,7 @@ public class DataManagement_DocGroupsEdit : DtMngPage
     protected TextBox txtDescription;
     protected Button btnSubmit;
     protected Button btnCancel;
-    protected ASP.usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected SqlDataSource dtSrcDocGroupsParent;
     protected UpdatePanel updDocGroups;
 

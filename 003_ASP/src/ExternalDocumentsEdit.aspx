@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Master/DataManagement.master" Inherits="DataManagement_ExternalDocumentsEdit"
-    AutoEventWireup="true" CodeBehind="ExternalDocumentsEdit.aspx.cs" %>
+    AutoEventWireup="true" CodeBehind="DataManagement_ExternalDocumentsEdit.cs" %>
 
 <asp:Content ID="Content5" ContentPlaceHolderID="cphDocTitle" runat="server">
     Išoriniai dokumentai

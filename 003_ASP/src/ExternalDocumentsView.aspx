@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="ExternalDocumentsView.aspx.cs" Inherits="DataManagement_ExternalDocumentsView" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="ExternalDocumentsView.aspx.cs" Inherits="DataManagement_ExternalDocumentsView" %>
 
 <asp:Content ContentPlaceHolderID="cphDocTitle" runat="server">
     Išoriniai dokumentai

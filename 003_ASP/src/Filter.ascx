@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="Filter.ascx.cs" Inherits="Filter_Filter" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Filter.ascx.cs" Inherits="Filter_Filter" %>
 <asp:UpdatePanel ID="updFilter" runat="server" UpdateMode="Conditional">
     <ContentTemplate>
         <asp:Panel runat="server" DefaultButton="btnFilter">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" Inherits="Add_FnlIndex" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" Inherits="Add_FnlIndex" CodeBehind="FnlIndex.aspx.cs" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="content" Runat="Server">
     <uc:Message ID="emFnlIndex" runat="server" />

@@ -1,4 +1,4 @@
-<%@ page language="C#" masterpagefile="~/Master/Tools.master" autoeventwireup="true" enableviewstate="false" enableeventvalidation="false" inherits="InsertScriptTool, App_Web_fd0tcblp" title="Insert skripto generatorius" uiculture="lt-LT" culture="lt-LT" %>
+<%@ page language="C#" masterpagefile="~/Master/Tools.master" autoeventwireup="true" enableviewstate="false" enableeventvalidation="false" inherits="InsertScriptTool" CodeBehind="InsertScriptTool.aspx.cs" title="Insert skripto generatorius" uiculture="lt-LT" culture="lt-LT" %>
 
 <asp:Content ID="Content3" runat="server" contentplaceholderid="content">
         <asp:ScriptManager ID="scMngr" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="IntCustomerDataEdit.aspx.cs" Inherits="DataManagement_IntCstDataEdit" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="IntCstDataEdit.aspx.cs" Inherits="DataManagement_IntCstDataEdit" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc1" %>
 <asp:Content ID="cntDocTitle" ContentPlaceHolderID="cphDocTitle" runat="server">
     Pradiniai duomenys apie klientą

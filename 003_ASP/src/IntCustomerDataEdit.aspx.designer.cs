@@ -97,7 +97,7 @@ public partial class DataManagement_IntCstDataEdit {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.usercontrols_message_ascx myErrMsg;
+    protected global::Message myErrMsg;
     
     /// <summary>
     /// dtSrcDocGroupsParent control.

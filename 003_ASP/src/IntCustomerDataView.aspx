@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="IntCustomerDataView.aspx.cs" Inherits="DataManagement_IntCstDataView" Culture="lt-LT" UICulture="lt-LT" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="IntCstDataView.aspx.cs" Inherits="DataManagement_IntCstDataView" Culture="lt-LT" UICulture="lt-LT" %>
 
 <asp:Content ID="cphDocTitle" runat="server" ContentPlaceHolderID="cphDocTitle">
     Pradiniai duomenys apie klientą

@@ -21,7 +21,7 @@ public class DataManagement_MngAdtFieldsEdit : DtMngPage, System.Web.SessionStat
     protected CheckBox cbRslSummary;
     protected Button btnSubmit;
     protected Button btnCancel;
-    protected ASP.usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected SqlDataSource dtSrcType;
     protected SqlDataSource dtSrcDocGroups;
     protected UpdatePanel updDtlAdtFields;

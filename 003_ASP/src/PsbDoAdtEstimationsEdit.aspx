@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="PsbDoAdtEstimationsEdit.aspx.cs" Inherits="DataManagement_PsbDoAdtEstimationsEdit" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="PsbDoAdtEstimationsEdit.aspx.cs" Inherits="DataManagement_PsbDoAdtEstimationsEdit" %>
 <%@ Register src="../UserControls/Message.ascx" tagname="Message" tagprefix="uc1" %>
 
 <asp:Content ID="cntHeader" ContentPlaceHolderID="cphDocTitle" runat="Server">

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true"
-    CodeFile="QstDocumentsEdit.aspx.cs" Inherits="DataManagement_QstDocumentsEdit" Culture="lt-LT" UICulture="lt-LT" Title="QstDocumentsView" %>
+    CodeBehind="QstDocumentsEdit.aspx.cs" Inherits="DataManagement_QstDocumentsEdit" Culture="lt-LT" UICulture="lt-LT" Title="QstDocumentsView" %>
 
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc" %>
 <%@ Register Assembly="LantaVio" Namespace="LantaVio.Extenders" TagPrefix="ext" %>

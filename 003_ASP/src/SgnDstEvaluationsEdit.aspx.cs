@@ -25,7 +25,7 @@ public class DataManagement_SgnDstEvaluationsEdit : DtMngPage
     protected CheckBox cbRskLvlEstimated;
     protected Button btnSubmit;
     protected Button btnCancel;
-    protected ASP.usercontrols_message_ascx myErrMsg;
+    protected Message myErrMsg;
     protected SqlDataSource dtSrcParent;
     protected UpdatePanel updSgnLvlEstimations;
 

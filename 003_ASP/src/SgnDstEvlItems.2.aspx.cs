@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 
 using LantaVio;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 
 public partial class DataManagement_SgnDstEvlItemsView : DtMngPage, System.Web.SessionState.IRequiresSessionState, Expander.IExpandablePage
 {

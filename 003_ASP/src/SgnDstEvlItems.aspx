@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true"
-    CodeFile="SgnDstEvlItems.aspx.cs" Inherits="DataManagement_SgnDstEvlItemsView" %>
+    CodeBehind="SgnDstEvlItems.2.aspx.cs" Inherits="DataManagement_SgnDstEvlItemsView" %>
 <%@ Register Src="~/UserControls/EmbeddedExpander.ascx" TagName="Expander" TagPrefix="uc" %>
 <%@ Register Src="~/UserControls/Filter.ascx" TagName="Filter" TagPrefix="uc" %>
 

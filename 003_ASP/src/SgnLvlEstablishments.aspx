@@ -1,5 +1,5 @@
 <%@ Page Debug="true" AutoEventWireup="true"
-    CodeFile="SgnLvlEstablishments.aspx.cs" Inherits="SgnLvlEstablishments" Language="C#" MasterPageFile="~/Master/MasterPage.master" %>
+    CodeBehind="SgnLvlEstablishments.aspx.cs" Inherits="SgnLvlEstablishments" Language="C#" MasterPageFile="~/Master/MasterPage.master" %>
 
 <asp:Content ID="content" ContentPlaceHolderID="content" runat="server">
     <asp:UpdatePanel runat="server" ID="updSgnLvlEstablishments" UpdateMode="Conditional">

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true"
-    CodeFile="SgnLvlGroupsEdit.aspx.cs" Inherits="DataManagement_SgnLvlGroupsEdit" %>
+    CodeBehind="SgnLvlGroupsEdit.aspx.cs" Inherits="DataManagement_SgnLvlGroupsEdit" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc" %>
 <%@ Register Assembly="LantaVio" Namespace="LantaVio.Extenders" TagPrefix="ac" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphDocTitle" runat="server">

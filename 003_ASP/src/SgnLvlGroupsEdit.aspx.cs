@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using LantaVio;
-using LantaVio.DbServer;
+using static LantaVio.DbServer;
 using LantaVio.DbMetadata;
 
 /// <summary>

@@ -1,4 +1,4 @@
-<%@ page language="C#" masterpagefile="~/Master/Tools.master" autoeventwireup="true" enableviewstate="false" enableeventvalidation="false" inherits="TableTriggerCreator, App_Web_fd0tcblp" title="Įvesties formos trigerių generatorius" uiculture="lt-LT" culture="lt-LT" %>
+<%@ page language="C#" masterpagefile="~/Master/Tools.master" autoeventwireup="true" enableviewstate="false" enableeventvalidation="false" inherits="TableTriggerCreator" CodeBehind="TableTriggerCreator.aspx.cs" title="Įvesties formos trigerių generatorius" uiculture="lt-LT" culture="lt-LT" %>
 
 <asp:Content ID="Content3" ContentPlaceHolderID="content" Runat="Server">
     <asp:ScriptManager ID="scMngr" runat="server">

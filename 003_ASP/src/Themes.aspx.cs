@@ -28,7 +28,7 @@ public class DataManagement_Themes : DtMngPage, IRequiresSessionState
 	protected TextBox crfcG;
 	protected TextBox crfcB;
 	protected Button btnSubmit;
-	protected ASP.usercontrols_message_ascx themeError;
+	protected Message themeError;
 	protected System.Web.UI.UpdatePanel upThemes;
 
 	protected ASP.global_asax ApplicationInstance

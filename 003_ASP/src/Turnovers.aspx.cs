@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.Security;
 using LantaVio;
-using Model;
+using System.Web.Profile;
 using Expander;
 
 public partial class Turnovers : AddPage, IExpandablePage

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true"
-    CodeFile="WrkAdtPlan.aspx.cs" Inherits="WrkAdtPlan" %>
+    CodeBehind="WrkAdtPlan.aspx.cs" Inherits="WrkAdtPlan" %>
 
 <asp:Content ID="content" ContentPlaceHolderID="content" runat="server">
     <asp:UpdatePanel ID="updGrdWrkAdtPlan" runat="server" UpdateMode="Always">

@@ -16,7 +16,7 @@ public partial class WrkAdtPlan {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.usercontrols_message_ascx myErrMsgAdtPlan;
+    protected global::Message myErrMsgAdtPlan;
     
     /// <summary>
     /// updGrdWrkAdtPlan control.

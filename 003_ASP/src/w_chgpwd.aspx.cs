@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.SessionState;
 using LantaVio;
-using DB = LantaVio.DbServer.Main;
+using static LantaVio.DbServer;
 
 
 
@@ -15,7 +15,7 @@ public partial class Add_ChangePwd : AddPage, IRequiresSessionState
     protected TextBox txtNewPassword;
     protected TextBox txtCnfNewPassword;
     protected Button btnSubmint;
-    protected ASP.usercontrols_message_ascx errMsg;
+    protected Message errMsg;
     protected UpdatePanel updChgPwd;
 
     protected void Page_Load(object sender, EventArgs e)
@@ -62,7 +62,7 @@ public partial class Add_ChangePwd : AddPage, IRequiresSessionState
             string sql = "exec sp_password {0}, {1}".Arguments(
                 txtOldPassword.Text.ToSql(),
                 txtNewPassword.Text.ToSql());
-            DB.Execute(sql);
+            Main.Execute(sql);
 
             errMsg.Type = MessageType.InfoMessage;
             errMsg.Text = "Slaptažodis pakeistas sėkmingai.";

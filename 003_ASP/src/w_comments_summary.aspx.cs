@@ -1,5 +1,5 @@
 using LantaVio;
-using DB = LantaVio.DbServer.Main;
+using static LantaVio.DbServer;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -60,7 +60,7 @@ public partial class Add_CommentsSummary : AddPage, IRequiresSessionState
         // CommandArgument must hold four ';'-separated parts in this order: time, table, column,
         // row. Fewer parts throw IndexOutOfRangeException.
         string[] parameters = (sender as ImageButton).CommandArgument.Split(';');
-        DB.Execute(SQLDeleteComments(parameters[0], parameters[1], parameters[2], parameters[3]));
+        Main.Execute(SQLDeleteComments(parameters[0], parameters[1], parameters[2], parameters[3]));
         // The repeater is re-bound so the deleted rows disappear. That also resets the grouping
         // fields through a fresh ItemDataBound pass.
         rDocuments.DataBind();

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true"
-    CodeFile="SgnDstEvlItemsView.aspx.cs" Inherits="ASP.DataManagement_SgnDstEvlItemsView" %>
+    CodeBehind="SgnDstEvlItems.2.aspx.cs" Inherits="DataManagement_SgnDstEvlItemsView" %>
 
 <%@ Register Src="~/UserControls/Filter.ascx" TagName="Filter" TagPrefix="uc" %>
 <%@ Register Src="~/Expander/HeaderExpander.ascx" TagName="HeaderExpander" TagPrefix="uc" %>

@@ -7,16 +7,13 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LantaVio;
 
-namespace ASP
+public partial class DataManagement_SgnDstEvlItemsView
 {
-	public partial class DataManagement_SgnDstEvlItemsView : System.Web.UI.Page
-	{
 		protected System.Web.UI.WebControls.HyperLink hlView;
-		protected UserControls_Filter filter;
+		protected Filter_Filter filter;
 		protected System.Web.UI.UpdatePanel updSgnDstEvlItems;
 		protected System.Web.UI.HtmlControls.HtmlGenericControl tdError;
 		protected System.Web.UI.WebControls.Repeater rSgnDstEvlItems;
 		protected System.Web.UI.WebControls.SqlDataSource dtSrcSgnDstEvlItems;
 		protected System.Web.UI.WebControls.SqlDataSource dtSrcSgnDstEvlItemsFilter;
-    }
 }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeFile="Themes.aspx.cs" Inherits="ASP.DataManagement_Themes" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" CodeBehind="Themes.aspx.cs" Inherits="DataManagement_Themes" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagPrefix="uc" TagName="Message" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="cphDocTitle" runat="server">

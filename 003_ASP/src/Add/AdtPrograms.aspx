@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeBehind="add_adtprograms.aspx.cs" Inherits="AdtPrograms" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" CodeBehind="AdtPrograms.aspx.cs" Inherits="AdtPrograms" %>
 <%@ Register Src="~/Expander/HeaderExpander.ascx" TagPrefix="uc" TagName="HeaderExpander" %>
 <%@ Register Src="~/Expander/ItemExpander.ascx" TagPrefix="uc" TagName="ItemExpander" %>
 <%@ Register Src="~/UserControls/ModalPopupEx.ascx" TagPrefix="uc" TagName="ModalPopupEx" %>

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true"
-    CodeFile="CrrListAndCollations.aspx.cs" Inherits="CrrListAndCollations" %>
+    CodeBehind="CrrListAndCollations.aspx.cs" Inherits="CrrListAndCollations" %>
 
 <%@ Register Src="~/UserControls/filter.ascx" TagName="filter" TagPrefix="uc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="content" runat="server">

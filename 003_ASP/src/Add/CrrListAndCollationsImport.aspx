@@ -1,4 +1,4 @@
-<%@ Page AutoEventWireup="true" CodeFile="CrrListAndCollationsImport.aspx.cs" Language="C#"
+<%@ Page AutoEventWireup="true" CodeBehind="CrrListAndCollationsImport.aspx.cs" Language="C#"
     MasterPageFile="~/Master/MasterPage.master" Inherits="Add_CrrListAndCollationsImport" Title="" %>
 
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="uc1" %>

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true"
-    CodeFile="FldAudit.aspx.cs" Inherits="FldAudit" StylesheetTheme="Torbeto" %>
+    CodeBehind="FldAudit.aspx.cs" Inherits="FldAudit" StylesheetTheme="Torbeto" %>
 
 <%@ Register Src="~/UserControls/Message.ascx" TagName="Message" TagPrefix="FlowNetMessage" %>
 <%@ Register Src="~/Dialogs/AddCellComment.ascx" TagName="AddCellComment" TagPrefix="FlowNetLogComment" %>

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Master/MasterPage.master" AutoEventWireup="true" 
-    CodeFile="DocRsrRmrSummary.aspx.cs" Inherits="DocRsrRmrSummary" %>
+    CodeBehind="DocRsrRmrSummary.aspx.cs" Inherits="DocRsrRmrSummary" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="content" Runat="Server">
     <asp:Repeater ID="rptDocuments" runat="server" DataSourceID="dtSrcRptDocuments"

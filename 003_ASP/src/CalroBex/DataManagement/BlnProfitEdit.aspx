@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true"
-    Inherits="DataManagement_BlnProfitEdit" Codebehind="BlnProfitEdit.aspx.cs" %>
+    Inherits="DataManagement_BlnProfitEdit" CodeBehind="BlnProfitEdit.aspx.cs" %>
 
 <asp:Content ID="Content3" ContentPlaceHolderID="cphDocTitle" runat="server">
     Finansinių ataskaitų eilutės

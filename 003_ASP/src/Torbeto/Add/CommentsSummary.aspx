@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" CodeFile="CommentsSummary.aspx.cs" Inherits="Torbeto.Add.Add_CommentsSummary" Title="Untitled Page" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/MasterPage.master" CodeBehind="w_comments_summary.aspx.cs" Inherits="Add_CommentsSummary" Title="Untitled Page" %>
 <%@ Register Src="~/UserControls/Filter.ascx" TagName="Filter" TagPrefix="uc" %>
 <%@ Register Assembly="LantaVio" Namespace="LantaVio" TagPrefix="torbeto" %>
 

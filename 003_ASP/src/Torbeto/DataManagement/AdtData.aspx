@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" CodeFile="AdtData.aspx.cs" Inherits="DataManagement_MngAdtData" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/DataManagement.master" CodeBehind="MngAdtData.aspx.cs" Inherits="DataManagement_MngAdtData" %>
 <%@ Register Assembly="LantaVio" Namespace="LantaVio" TagPrefix="ac" %>
 
 <asp:Content ID="cphDocTitle" ContentPlaceHolderID="cphDocTitle" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/AccountsMaster.master" AutoEventWireup="true" CodeFile="SlcCalculations.aspx.cs" Inherits="SlcCalculations" EnableEventValidation="false" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/AccountsMaster.master" AutoEventWireup="true" CodeBehind="SlcCalculations.aspx.cs" Inherits="SlcCalculations" EnableEventValidation="false" %>
 <%@ Register src="../Dialogs/AddCellComment.ascx" tagname="AddCellComment" tagprefix="uca" %>
 <%@ Register Src="../Expander/ItemExpander.ascx" TagName="ItemExpander" TagPrefix="ucexp" %>
 <%@ Register src="../Dialogs/CellComments.ascx" tagname="CellComments" tagprefix="uc" %>

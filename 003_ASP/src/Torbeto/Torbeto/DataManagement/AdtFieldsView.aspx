@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" EnableEventValidation="false" CodeFile="AdtFieldsView.aspx.cs" Inherits="DataManagement_AdtFieldsView" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/Master/DataManagement.master" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="AdtFieldsView.aspx.cs" Inherits="DataManagement_AdtFieldsView" %>
 <%@ MasterType virtualpath="~/Master/DataManagement.master" %>
 
 <asp:Content ID="Content2" ContentPlaceHolderID="cphDocTitle" Runat="Server">

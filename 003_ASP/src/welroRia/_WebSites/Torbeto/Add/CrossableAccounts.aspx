@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Master/AccountsMaster.master" AutoEventWireup="true" CodeFile="CrossableAccounts.aspx.cs" Inherits="Add_CrossableAccounts" %>
+<%@ Page Language="C#" MasterPageFile="~/Master/AccountsMaster.master" AutoEventWireup="true" CodeBehind="CrossableAccounts.aspx.cs" Inherits="Add_CrossableAccounts" %>
 <%@ Import Namespace="TorbetoV3.Core" %>
 <%@ Register TagPrefix="ucase" Namespace="TorbetoV3.UserControls" Assembly="LantaVio" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="MessageBox" TagPrefix="uc" %>
