@@ -367,7 +367,7 @@ public partial class AccountsEdit : DtMngPage
             ";
     }
 
-    private string SQLAdtFields()
+    internal static string SQLAdtFields()
     {
         // The blank first row sorts first only while every No is above 0.
         return @"

@@ -19,11 +19,11 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
         Form.DefaultFocus = txtNo.ClientID;
         Form.DefaultButton = btnSubmit.UniqueID;
 
-        dtSrcProcedures.SetSql(SQLProceduresGroup());
-        dtSrcAdtFields.SetSql(SQLAdtFields());
+        dtSrcProcedures.SetSql(DataManagement_MngAdtProceduresView.SQLProceduresGroup());
+        dtSrcAdtFields.SetSql(AccountsEdit.SQLAdtFields());
         dtSrcDocuments.SetSql(SQLDocuments());
         dtSrcAssertions.SetSql(SQLAssertions());
-        dtSrcUsers.SetSql(SQLUsers());
+        dtSrcUsers.SetSql(IntAdtPlan.SQLUsers());
 
         if (Request.QueryString["id"] != null)
         {
@@ -195,49 +195,6 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
             ".Arguments(set.Substring(2));
     }
 
-    /// <summary>
-    /// Group procedures as parent choices, numbered down the tree as on AdtProceduresView.
-    /// </summary>
-    private string SQLProceduresGroup()
-    {
-        return @"
-                with Procedures ( Id, ParentId, RecursiveNumber, No, [Group], Description, Level, Sort)
-                as
-                (
-	                select Id, ParentId, convert(varchar (max), No) as RecursiveNumber, No, [Group], Description,
-		                0 as Level, convert(varchar (100), replicate('0', 3 - len(convert(varchar (100), No))) + convert(varchar (100), No)) as Sort
-	                from AdtProcedures
-	                where ParentId is null
-
-	                union all
-
-	                select T1.Id, T1.ParentId, T2.RecursiveNumber + '.' + convert(varchar (max), T1.No), T1.No, T1.[Group], T1.Description, T2.Level + 1,
-		                convert(varchar (100), T2.Sort + '.' + replicate('0', 3 - len(convert(varchar (100), T1.No))) + convert(varchar (100), T1.No))
-	                from AdtProcedures as T1
-		                inner join Procedures as T2 on T2.Id = T1.ParentId
-                )
-                select '' as Value, '' as Text, '0' as Sort
-
-                union all
-
-                select convert(varchar(max), Id), RecursiveNumber + ' - ' + left(Description, 60) + case when len(Description) > 60 then '...' else '' end, Sort
-                from Procedures
-                where [Group] = 1
-                order by Sort
-            ";
-    }
-
-    private string SQLAdtFields()
-    {
-        return @"
-                select '' as Value, '' as Text, 0 No
-                union all
-                select convert(varchar(max), Id), left(Description, 60) + case when len(Description) > 60 then '...' else '' end, No
-                from AdtFields
-                order by No
-            ";
-    }
-
     private string SQLDocuments()
     {
         return @"
@@ -258,19 +215,6 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
                 select convert(varchar(max), Id), left(Description, 60) + case when len(Description) > 60 then '...' else '' end
                 from Assertions
                 order by Text
-            ";
-    }
-
-    private string SQLUsers()
-    {
-        return @"
-                select '' value, '' text
-
-                union all
-
-                select Id, FllName
-                from Users
-                order by value
             ";
     }
 }

@@ -190,7 +190,7 @@ public partial class IntAdtPlan : AddPage, IExpandablePage
         return SQL;
     }
 
-    private string SQLUsers()
+    internal static string SQLUsers()
     {
         string SQL = @"
             select '' value, '' text

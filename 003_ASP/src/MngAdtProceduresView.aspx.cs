@@ -89,7 +89,7 @@ public partial class DataManagement_MngAdtProceduresView : DtMngPage, System.Web
             tdError.InnerText = ex.Message;
         }
     }
-    private String SQLProceduresGroup()
+    internal static String SQLProceduresGroup()
     {
         return @"
                 with Procedures ( Id, ParentId, RecursiveNumber, No, [Group], Description, Level, Sort)
