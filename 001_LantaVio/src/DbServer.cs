@@ -193,6 +193,17 @@ namespace LantaVio
 		{
 			Execute(new List<string> { sql });
 		}
+		public void Execute(string sql, params SqlParameter[] parameters)
+		{
+			try
+			{
+				SqlCommand command = new SqlCommand(sql, connection);
+				command.CommandTimeout = 600;
+				command.Parameters.AddRange(parameters);
+				command.ExecuteNonQuery();
+			}
+			catch (SqlException ex) { RethrowSqlException(ex); }
+		}
 
 		public DataSet GetDataSet(List<string> sqlBatch)
 		{
