@@ -197,12 +197,16 @@ namespace LantaVio
 		{
 			try
 			{
-				SqlCommand command = new SqlCommand(sql, connection);
-				command.CommandTimeout = 600;
-				command.Parameters.AddRange(parameters);
-				command.ExecuteNonQuery();
+				Command(sql, parameters).ExecuteNonQuery();
 			}
 			catch (SqlException ex) { RethrowSqlException(ex); }
+		}
+		private SqlCommand Command(string sql, SqlParameter[] parameters)
+		{
+			SqlCommand command = new SqlCommand(sql, connection);
+			command.CommandTimeout = 600;
+			command.Parameters.AddRange(parameters);
+			return command;
 		}
 
 		public DataSet GetDataSet(List<string> sqlBatch)
@@ -248,6 +252,17 @@ namespace LantaVio
 		public DataTable GetDataTable(string sql)
 		{
 			return GetDataTable(new List<string> { sql });
+		}
+		public DataTable GetDataTable(string sql, params SqlParameter[] parameters)
+		{
+			var ds = new DataSet();
+			try
+			{
+				new SqlDataAdapter(Command(sql, parameters)).Fill(ds);
+			}
+			catch (SqlException ex) { RethrowSqlException(ex); }
+			if (ds.Tables.Count != 0) return ds.Tables[0];
+			return null;
 		}
 		public DataRow GetDataRow(List<string> sqlBatch)
 		{
