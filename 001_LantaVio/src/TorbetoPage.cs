@@ -66,7 +66,7 @@ namespace LantaVio
 		/// </summary>
 		public string PageCellsKey
 		{
-			get { return "Cells " + Request.AppRelativeCurrentExecutionFilePath; }
+			get { return "Cells " + Context.Request.FilePath; }
 		}
 
 		public CellsContext CellsContext
@@ -118,7 +118,7 @@ namespace LantaVio
 
 		private string CellsDataKey
 		{
-			get { return "CellsData " + Request.AppRelativeCurrentExecutionFilePath; }
+			get { return "CellsData " + Context.Request.FilePath; }
 		}
 
 		/// <summary>

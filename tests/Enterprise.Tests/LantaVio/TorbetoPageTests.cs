@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Web;
 using System.Web.SessionState;
+using System.Web.UI;
 using LantaVio;
 using Xunit;
 
@@ -60,6 +62,42 @@ namespace Enterprise.Tests.LantaVio
 
 			Assert.Equal("", page.UserId);
 			Assert.Equal(0, page.RoleId);
+		}
+
+		private class SumCells : IFieldRefresh
+		{
+			public CalcCellValue CalcCellValue(CellAttributes attributes)
+			{
+				return a => "{0}: {1}".Arguments(a.ColumnId, a.FilterValues);
+			}
+		}
+
+		private static void Run(object control, string step)
+		{
+			control.GetType().GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void Cells_AreKeptForRecalculationWithTheirRelatedCells()
+		{
+			TorbetoPage page = NewRequest();
+			page.ClientIDMode = ClientIDMode.AutoID;
+			page.CellsData = new SumCells();
+			Cell edited = new Cell { ID = "fcDebit", ColumnId = "Debit", CallFunction = "WriteData", FilterValues = 2026 };
+			Cell total = new Cell { ID = "fcTotal", ColumnId = "Total", CallFunction = "ReadFooter", FilterValues = 2026 };
+			page.Controls.Add(edited);
+			page.Controls.Add(total);
+			edited.RelatedFields += edited.FldClientID + "#" + total.FldClientID;
+
+			Run(page, "OnPreRender");
+			Run(edited, "OnPreRender");
+			Run(total, "OnPreRender");
+			Run(page, "OnPreRenderComplete");
+
+			CellsContext cells = CellsContext.getInstance(page.PageCellsKey, NewRequest().Session);
+			Assert.Equal(new[] { 0, 1 }, cells.GetCellAttributes(0).RelatedFields.indexes);
+			Assert.Null(cells.GetCellAttributes(1).RelatedFields);
+			Assert.Equal("Total: 2026", cells.GetCellAttributes(1).GetCalculatedValue());
 		}
 
 		[Fact]
