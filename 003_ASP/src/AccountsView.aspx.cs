@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
 using LantaVio;
-using LantaVio.Extensions;
 
 public partial class AccountsView : DtMngPage, Expander.IExpandablePage
 {

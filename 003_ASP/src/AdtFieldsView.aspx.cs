@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using LantaVio;
-using LantaVio.Enums;
-using LantaVio.Management;
 using System.Data.SqlClient;
 
 /// <summary>

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using LantaVio;
-using LantaVio.DataUtils;
 using static LantaVio.DbServer;
 public partial class DataManagement_AssertionsEdit : DtMngPage
 {

@@ -11,7 +11,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using LantaVio;
 using static LantaVio.DbServer;
-using LantaVio.DbMetadata;
 
 /// <summary>
 /// Page to add or edit significance group.
