@@ -9,9 +9,10 @@ namespace LantaVio
 	/// <summary>
 	/// A value of a working paper shown in place: the row RowId of table TableId, column ColumnId. It renders a
 	/// span (id FldClientID) holding Text and, as attributes, what the client script needs to edit and save it:
-	/// tableId, columnId, rowId, fieldType (the type code of FieldControlType), formatExpression, editable,
-	/// writeNegative, dataName, value, relatedFields, callFunction and, on a page with CellsData, cellIndex (its
-	/// index in the page's CellsContext, whose key the page puts in the hidden field "pageCellsKey").
+	/// tableId, columnId, rowId, fieldType (the services' type code), fieldControlType (the kind's name),
+	/// formatExpression, editable, writeNegative, dataName, value, relatedFields, callFunction and, on a page with
+	/// CellsData, cellIndex (its index in the page's CellsContext, whose key the page puts in the hidden field
+	/// "pageCellsKey").
 	/// </summary>
 	[ToolboxData("<{0}:Cell runat=server></{0}:Cell>")]
 	[DefaultProperty("Text")]
@@ -143,6 +144,29 @@ namespace LantaVio
 			get { return ClientID; }
 		}
 
+		/// <summary>
+		/// The type code of the value for the format and update services.
+		/// </summary>
+		private int FieldTypeCode
+		{
+			get
+			{
+				switch (FieldType)
+				{
+					case FieldControlType.Numeric:
+					case FieldControlType.Number:
+					case FieldControlType.DecimalField:
+					case FieldControlType.Money:
+						return (int)FieldControlType.Numeric;
+					case FieldControlType.Date:
+					case FieldControlType.Percent:
+						return (int)FieldType;
+					default:
+						return (int)FieldControlType.Text;
+				}
+			}
+		}
+
 		protected override void OnPreRender(EventArgs e)
 		{
 			base.OnPreRender(e);
@@ -173,7 +197,8 @@ namespace LantaVio
 			writer.AddAttribute("tableId", TableId);
 			writer.AddAttribute("columnId", ColumnId);
 			writer.AddAttribute("rowId", RowId.ToString(CultureInfo.InvariantCulture));
-			writer.AddAttribute("fieldType", ((int)FieldType).ToString(CultureInfo.InvariantCulture));
+			writer.AddAttribute("fieldType", FieldTypeCode.ToString(CultureInfo.InvariantCulture));
+			writer.AddAttribute("fieldControlType", FieldType.ToString());
 			writer.AddAttribute("formatExpression", FormatExpression);
 			writer.AddAttribute("editable", Editable ? "true" : "false");
 			writer.AddAttribute("writeNegative", WriteNegative ? "true" : "false");
