@@ -10,6 +10,8 @@ namespace LantaVio
 		Decimal,
 		Currency,
 		Percent,
-		Date
+		Date,
+		NumbUns2Decs,
+		TorbetoNumber
 	}
 }
