@@ -1,2 +1,25 @@
-// Stand-in for Microsoft SQL Server, named instance TORBETO, on loopback (issue 5): not yet written.
+// Stand-in for Microsoft SQL Server, named instance TORBETO, on loopback (issue 5).
+// It is not SQL Server: it answers the SQL Server Browser request (UDP 1434) for the instance TORBETO with its TCP port,
+// speaks TDS on that port, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom, interprets the procedural
+// statements itself and hands the relational work to SQLite (one SQLite file per database, in <data>/Data).
+// Start: dotnet run --project stubs/SqlServer -- --data <folder> --sa-password <password> [--port <tcp port>]
+using SqlServerStandIn;
+
+string data = null, saPassword = null;
+int port = 0;
+for (int i = 0; i < args.Length - 1; i++)
+{
+	if (args[i] == "--data") data = args[++i];
+	else if (args[i] == "--sa-password") saPassword = args[++i];
+	else if (args[i] == "--port") port = int.Parse(args[++i]);
+}
+if (data == null || saPassword == null)
+{
+	Console.Error.WriteLine("usage: SqlServer --data <folder> --sa-password <password> [--port <tcp port>]");
+	return 2;
+}
+var server = new Server(Path.GetFullPath(data), saPassword);
+server.Start(port);
+Console.WriteLine("SQL Server stand-in: instance {0} on 127.0.0.1:{1}, browser on UDP 1434, data in {2}".Arguments(Server.MachineInstance, server.Port, server.DataFolder));
+Thread.Sleep(Timeout.Infinite);
 return 0;

@@ -1,0 +1,732 @@
+// Stand-in for Microsoft SQL Server (issue 5): turns T-SQL queries and expressions (ScriptDom trees) into SQLite SQL.
+// Variables become bound parameters; names of tables resolve to the attached SQLite file of their database.
+using System.Globalization;
+using System.Text;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+sealed class Translator
+{
+	readonly Session session;
+	readonly Frame frame;
+	public string Database;
+	readonly List<HashSet<string>> cteScopes = new();
+	public readonly HashSet<string> Parameters = new(StringComparer.OrdinalIgnoreCase);
+	/// <summary>Objects the statement reads (for permission checks): (database, name, type).</summary>
+	public readonly List<(string db, string name, string type)> Reads = new();
+	int applyCount;
+	public readonly List<string> Cleanup = new();
+
+	public Translator(Session session, Frame frame, string database)
+	{
+		this.session = session;
+		this.frame = frame;
+		Database = database;
+	}
+
+	public static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
+	public static string Literal(string s) => "'" + s.Replace("'", "''") + "'";
+
+	// ---------------- queries ----------------
+
+	public string Select(SelectStatement s, out List<string> names, out List<SqlType> declared)
+	{
+		var sb = new StringBuilder();
+		With(sb, s.WithCtesAndXmlNamespaces);
+		sb.Append(QueryTop(s.QueryExpression, out names, out declared));
+		if (s.WithCtesAndXmlNamespaces != null) cteScopes.RemoveAt(cteScopes.Count - 1);
+		return sb.ToString();
+	}
+
+	public void With(StringBuilder sb, WithCtesAndXmlNamespaces with)
+	{
+		if (with == null) return;
+		var scope = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		foreach (var c in with.CommonTableExpressions) scope.Add(c.ExpressionName.Value);
+		cteScopes.Add(scope);
+		sb.Append("with recursive ");
+		bool first = true;
+		foreach (var c in with.CommonTableExpressions)
+		{
+			if (!first) sb.Append(", ");
+			first = false;
+			sb.Append(Quote(c.ExpressionName.Value));
+			if (c.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", c.Columns.Select(x => Quote(x.Value)))).Append(')');
+			sb.Append(" as (").Append(Query(c.QueryExpression)).Append(") ");
+		}
+	}
+
+	/// <summary>The outermost query of a statement: result columns get SQL Server's names (none for an unnamed expression)
+	/// and a probe column each whose declared type tells the type of the result.</summary>
+	public string QueryTop(QueryExpression q, out List<string> names, out List<SqlType> declared)
+	{
+		names = new List<string>();
+		declared = new List<SqlType>();
+		var first = FirstSpec(q);
+		bool probes = first != null && first.UniqueRowFilter != UniqueRowFilter.Distinct && !(q is BinaryQueryExpression);
+		var probeList = new List<string>();
+		if (first != null)
+		{
+			foreach (var e in first.SelectElements)
+			{
+				if (e is SelectScalarExpression se)
+				{
+					names.Add(se.ColumnName != null ? se.ColumnName.Value : se.Expression is ColumnReferenceExpression cr && cr.ColumnType == ColumnType.Regular ? cr.MultiPartIdentifier.Identifiers.Last().Value : "");
+					declared.Add(StaticType(se.Expression));
+				}
+				else { names.Add(null); declared.Add(null); }
+			}
+		}
+		string text = Query(q, first, probes ? probeList : null);
+		return text;
+	}
+
+	static QuerySpecification FirstSpec(QueryExpression q) => q switch
+	{
+		QuerySpecification s => s,
+		BinaryQueryExpression b => FirstSpec(b.FirstQueryExpression),
+		QueryParenthesisExpression p => FirstSpec(p.QueryExpression),
+		_ => null,
+	};
+
+	public string Query(QueryExpression q) => Query(q, null, null);
+
+	string Query(QueryExpression q, QuerySpecification top, List<string> probes)
+	{
+		var sb = new StringBuilder();
+		switch (q)
+		{
+			case QuerySpecification spec:
+				sb.Append(Spec(spec, spec == top, probes));
+				break;
+			case BinaryQueryExpression b:
+				sb.Append(Query(b.FirstQueryExpression, top, null));
+				sb.Append(b.BinaryQueryExpressionType switch
+				{
+					BinaryQueryExpressionType.Union => b.All ? " union all " : " union ",
+					BinaryQueryExpressionType.Except => " except ",
+					_ => " intersect ",
+				});
+				sb.Append(Query(b.SecondQueryExpression, null, null));
+				break;
+			case QueryParenthesisExpression p:
+				{
+					string inner = Query(p.QueryExpression, top, probes);
+					if (q.OrderByClause == null && q.OffsetClause == null && p.QueryExpression is QuerySpecification) return inner;
+					sb.Append("select * from (").Append(inner).Append(')');
+					break;
+				}
+			default: throw SqlError.Unsupported(q.GetType().Name);
+		}
+		if (!(q is QuerySpecification))
+		{
+			if (q.OrderByClause != null) sb.Append(OrderBy(q.OrderByClause));
+			if (q.OffsetClause != null) sb.Append(" limit ").Append(Expr(q.OffsetClause.FetchExpression)).Append(" offset ").Append(Expr(q.OffsetClause.OffsetExpression));
+		}
+		return sb.ToString();
+	}
+
+	string OrderBy(OrderByClause o) =>
+		" order by " + string.Join(", ", o.OrderByElements.Select(e => Expr(e.Expression) + (e.SortOrder == SortOrder.Descending ? " desc" : "")));
+
+	string Spec(QuerySpecification q, bool top, List<string> probes)
+	{
+		var sb = new StringBuilder("select ");
+		if (q.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("distinct ");
+		string from = null;
+		if (q.FromClause != null) from = From(q.FromClause.TableReferences);
+		bool firstElement = true;
+		foreach (var e in q.SelectElements)
+		{
+			if (!firstElement) sb.Append(", ");
+			firstElement = false;
+			switch (e)
+			{
+				case SelectStarExpression star:
+					sb.Append(star.Qualifier == null ? "*" : Quote(star.Qualifier.Identifiers.Last().Value) + ".*");
+					break;
+				case SelectScalarExpression se:
+					sb.Append(Expr(se.Expression));
+					if (se.ColumnName != null) sb.Append(" as ").Append(Quote(se.ColumnName.Value));
+					else if (top && !(se.Expression is ColumnReferenceExpression)) sb.Append(" as \"\"");
+					else if (se.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null) sb.Append(" as ").Append(Quote(cr.MultiPartIdentifier.Identifiers.Last().Value));
+					break;
+				case SelectSetVariable sv:
+					sb.Append(Expr(sv.Expression)).Append(" as ").Append(Quote(sv.Variable.Name));
+					break;
+				default: throw SqlError.Unsupported(e.GetType().Name);
+			}
+		}
+		if (top && probes != null)
+		{
+			int i = 0;
+			foreach (var e in q.SelectElements)
+			{
+				if (e is SelectScalarExpression se && !(se.Expression is ColumnReferenceExpression) && StaticType(se.Expression) == null && ProbeOf(se.Expression) is ColumnReferenceExpression p)
+				{
+					sb.Append(", ").Append(Expr(p)).Append(" as ").Append(Quote("__probe" + i));
+					probes.Add("__probe" + i);
+				}
+				i++;
+			}
+		}
+		if (from != null) sb.Append(" from ").Append(from);
+		if (q.WhereClause != null) sb.Append(" where ").Append(Bool(q.WhereClause.SearchCondition));
+		if (q.GroupByClause != null)
+		{
+			sb.Append(" group by ").Append(string.Join(", ", q.GroupByClause.GroupingSpecifications.Select(g => g is ExpressionGroupingSpecification eg ? Expr(eg.Expression) : throw SqlError.Unsupported("GROUP BY " + g.GetType().Name))));
+		}
+		if (q.HavingClause != null) sb.Append(" having ").Append(Bool(q.HavingClause.SearchCondition));
+		if (q.OrderByClause != null) sb.Append(OrderBy(q.OrderByClause));
+		if (q.TopRowFilter != null)
+		{
+			if (q.TopRowFilter.Percent) throw SqlError.Unsupported("TOP PERCENT");
+			sb.Append(" limit ").Append(Expr(q.TopRowFilter.Expression));
+		}
+		else if (q.OffsetClause != null)
+			sb.Append(" limit ").Append(Expr(q.OffsetClause.FetchExpression)).Append(" offset ").Append(Expr(q.OffsetClause.OffsetExpression));
+		return sb.ToString();
+	}
+
+	/// <summary>The column whose declared type an expression's result takes (sum(x), isnull(x, 0), ...).</summary>
+	static ScalarExpression ProbeOf(ScalarExpression e) => e switch
+	{
+		ColumnReferenceExpression c => c,
+		ParenthesisExpression p => ProbeOf(p.Expression),
+		UnaryExpression u => ProbeOf(u.Expression),
+		FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "sum" or "min" or "max" or "avg" or "isnull" or "abs" or "round" or "coalesce" && f.Parameters.Count > 0 => ProbeOf(f.Parameters[0]),
+		CoalesceExpression c => ProbeOf(c.Expressions[0]),
+		SearchedCaseExpression s => s.WhenClauses.Select(w => ProbeOf(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? ProbeOf(s.ElseExpression) : null),
+		SimpleCaseExpression s => s.WhenClauses.Select(w => ProbeOf(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? ProbeOf(s.ElseExpression) : null),
+		BinaryExpression b => ProbeOf(b.FirstExpression) ?? ProbeOf(b.SecondExpression),
+		ScalarSubquery q => FirstSpec(q.QueryExpression)?.SelectElements.FirstOrDefault() is SelectScalarExpression se ? ProbeOf(se.Expression) : null,
+		_ => null,
+	};
+
+	/// <summary>The type an expression has without looking at data, or null.</summary>
+	public SqlType StaticType(ScalarExpression e)
+	{
+		switch (e)
+		{
+			case CastCall c: return session.ResolveType(c.DataType, Database);
+			case ConvertCall c: return session.ResolveType(c.DataType, Database);
+			case TryCastCall c: return session.ResolveType(c.DataType, Database);
+			case TryConvertCall c: return session.ResolveType(c.DataType, Database);
+			case ParenthesisExpression p: return StaticType(p.Expression);
+			case IntegerLiteral: return SqlType.Parse("int");
+			case NumericLiteral n: { int dot = n.Value.IndexOf('.'); return new SqlType("decimal", 0, Math.Max(n.Value.Length - 1, 1), dot < 0 ? 0 : n.Value.Length - dot - 1); }
+			case MoneyLiteral: return SqlType.Parse("money");
+			case StringLiteral s: return new SqlType(s.IsNational ? "nvarchar" : "varchar", Math.Max(1, s.Value.Length), 0, 0);
+			case VariableReference v: return frame.FindVariable(v.Name)?.Type;
+			case GlobalVariableExpression: return SqlType.Parse("int");
+			case UnaryExpression u: return StaticType(u.Expression);
+			case ScalarSubquery q:
+				return FirstSpec(q.QueryExpression)?.SelectElements.FirstOrDefault() is SelectScalarExpression se ? StaticType(se.Expression) : null;
+			case SearchedCaseExpression s:
+				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+			case SimpleCaseExpression s:
+				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+			case LeftFunctionCall: case RightFunctionCall: return SqlType.Parse("nvarchar(4000)");
+			case FunctionCall f:
+				switch (f.FunctionName.Value.ToLowerInvariant())
+				{
+					case "count": case "len": case "charindex": case "patindex": case "datediff": case "datepart": case "year": case "month": case "day": case "row_number": case "rank": case "dense_rank": case "sign" when f.Parameters.Count > 0 && StaticType(f.Parameters[0]) is { Wire: WireType.Int }: case "object_id": case "db_id": case "isnumeric": case "xact_state": case "error_number": case "error_severity": case "error_state": case "error_line": case "ascii": case "unicode": case "datalength":
+						return SqlType.Parse("int");
+					case "count_big": return SqlType.Parse("bigint");
+					case "getdate": case "dateadd": case "getutcdate": case "sysdatetime": return SqlType.Parse("datetime");
+					case "replicate": case "replace": case "substring": case "ltrim": case "rtrim": case "upper": case "lower": case "str": case "quotename": case "db_name": case "suser_sname": case "user_name": case "suser_name": case "error_message": case "error_procedure": case "space": case "char": case "nchar": case "stuff": case "reverse": case "concat": case "object_name": case "host_name": case "app_name": case "newid": case "format": case "trim":
+						return SqlType.Parse("nvarchar(4000)");
+					case "serverproperty": return SqlType.Parse("nvarchar(128)");
+					case "isnull": case "sum": case "min": case "max": case "abs": case "round": case "floor": case "ceiling": case "coalesce":
+						return f.Parameters.Count > 0 ? StaticType(f.Parameters[0]) is SqlType t && !(f.FunctionName.Value.Equals("sum", StringComparison.OrdinalIgnoreCase) && t.Name == "bit") ? t : null : null;
+					case "avg": return f.Parameters.Count > 0 ? StaticType(f.Parameters[0]) : null;
+					default:
+						{
+							var fn = session.FindObject(f.CallTarget is MultiPartIdentifierCallTarget mp ? mp.MultiPartIdentifier.Identifiers : null, f.FunctionName.Value, Database);
+							if (fn != null && fn.Type == "FN" && session.ParseObject(fn) is FunctionStatementBody cf && cf.ReturnType is ScalarFunctionReturnType sr)
+								return session.ResolveType(sr.DataType, fn.Database);
+							return null;
+						}
+				}
+			case CoalesceExpression c: return StaticType(c.Expressions[0]);
+			case BinaryExpression b:
+				{
+					var t1 = StaticType(b.FirstExpression);
+					var t2 = StaticType(b.SecondExpression);
+					if (t1 == null || t2 == null) return null;
+					if (t1.IsText && t2.IsText) return new SqlType(t1.Name, 4000, 0, 0);
+					if (t1.Wire == WireType.Int && t2.Wire == WireType.Int) return t1.FixedLength >= t2.FixedLength ? t1 : t2;
+					if (t1.Name == "money" || t2.Name == "money") return SqlType.Parse("money");
+					if (t1.Wire == WireType.Decimal || t2.Wire == WireType.Decimal)
+					{
+						int scale = Math.Max(t1.Scale, t2.Scale);
+						if (b.BinaryExpressionType == BinaryExpressionType.Divide) scale = Math.Max(6, scale);
+						if (b.BinaryExpressionType == BinaryExpressionType.Multiply) scale = Math.Min(t1.Scale + t2.Scale, 18);
+						return new SqlType("decimal", 0, 38, scale);
+					}
+					return null;
+				}
+			default: return null;
+		}
+	}
+
+	// ---------------- FROM ----------------
+
+	string From(IList<TableReference> refs) => string.Join(", ", refs.Select(Table));
+
+	public string Table(TableReference t)
+	{
+		switch (t)
+		{
+			case NamedTableReference n:
+				{
+					string alias = n.Alias?.Value;
+					string source = NamedSource(n.SchemaObject, ref alias);
+					return alias != null ? source + " as " + Quote(alias) : source;
+				}
+			case QueryDerivedTable d:
+				{
+					if (d.Columns.Count > 0)
+						return "(with \"__d\"(" + string.Join(", ", d.Columns.Select(c => Quote(c.Value))) + ") as (" + Query(d.QueryExpression) + ") select * from \"__d\") as " + Quote(d.Alias.Value);
+					string inner = Query(d.QueryExpression);
+					return "(" + inner + ") as " + Quote(d.Alias.Value);
+				}
+			case InlineDerivedTable v:
+				{
+					string rows = string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select(Expr)) + ")"));
+					return "(with \"__v\"(" + string.Join(", ", v.Columns.Select(c => Quote(c.Value))) + ") as (values " + rows + ") select * from \"__v\") as " + Quote(v.Alias.Value);
+				}
+			case QualifiedJoin j:
+				{
+					string kind = j.QualifiedJoinType switch
+					{
+						QualifiedJoinType.Inner => " join ",
+						QualifiedJoinType.LeftOuter => " left join ",
+						QualifiedJoinType.RightOuter => " right join ",
+						_ => " full join ",
+					};
+					return Table(j.FirstTableReference) + kind + Table(j.SecondTableReference) + " on " + Bool(j.SearchCondition);
+				}
+			case UnqualifiedJoin u:
+				{
+					if (u.UnqualifiedJoinType == UnqualifiedJoinType.CrossJoin) return Table(u.FirstTableReference) + " cross join " + Table(u.SecondTableReference);
+					return Apply(u);
+				}
+			case JoinParenthesisTableReference p: return "(" + Table(p.Join) + ")";
+			case SchemaObjectFunctionTableReference f:
+				{
+					var obj = session.FindObject(f.SchemaObject, Database) ?? throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(f.SchemaObject.BaseIdentifier.Value));
+					Reads.Add((obj.Database, obj.Name, "SELECT"));
+					return "(" + InlineFunction(obj, f.Parameters.Select(Expr).ToList()) + ") as " + Quote(f.Alias?.Value ?? obj.Name);
+				}
+			case PivotedTableReference p: return Pivot(p);
+			case VariableTableReference: throw SqlError.Unsupported("table variable");
+			default: throw SqlError.Unsupported(t.GetType().Name);
+		}
+	}
+
+	/// <summary>The SQLite source of a named table, view or system view.</summary>
+	string NamedSource(SchemaObjectName name, ref string alias)
+	{
+		string baseName = name.BaseIdentifier.Value;
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && cteScopes.Any(s => s.Contains(baseName)))
+			return Quote(baseName);
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && frame.TriggerTables != null && frame.TriggerTables.TryGetValue(baseName, out var triggerTable))
+		{
+			alias ??= baseName;
+			return "temp." + Quote(triggerTable);
+		}
+		if (baseName.StartsWith("#"))
+		{
+			alias ??= baseName;
+			return "temp." + Quote(session.TempName(baseName));
+		}
+		string db = session.ResolveDatabase(name, Database);
+		string schema = name.SchemaIdentifier?.Value;
+		if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
+		{
+			alias ??= baseName;
+			return "(" + Catalog.SystemView(session, db, schema, baseName) + ")";
+		}
+		var obj = session.FindObject(db, baseName);
+		if (obj != null && obj.Type == "V")
+		{
+			Reads.Add((db, obj.Name, "SELECT"));
+			alias ??= baseName;
+			var view = (ViewStatementBody)session.ParseObject(obj);
+			var inner = new Translator(session, Frame.ForObject(frame), db);
+			string text = inner.Query(view.SelectStatement.QueryExpression);
+			var sb = new StringBuilder();
+			if (view.SelectStatement.WithCtesAndXmlNamespaces != null)
+			{
+				inner.With(sb, view.SelectStatement.WithCtesAndXmlNamespaces);
+				text = inner.Query(view.SelectStatement.QueryExpression);
+			}
+			sb.Append(text);
+			if (view.Columns.Count > 0)
+				return "(with \"__w\"(" + string.Join(", ", view.Columns.Select(c => Quote(c.Value))) + ") as (" + sb + ") select * from \"__w\")";
+			return "(" + sb + ")";
+		}
+		if (obj != null && (obj.Type == "IF" || obj.Type == "TF"))
+			throw new SqlError(216, 16, 1, "Parameters were not supplied for the function '{0}'.".Arguments(baseName));
+		string table = session.FindTable(db, baseName);
+		if (table == null)
+		{
+			if (obj != null) throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(baseName));
+			throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(NameText(name)));
+		}
+		Reads.Add((db, table, "SELECT"));
+		alias ??= baseName;
+		return session.Alias(db) + "." + Quote(table);
+	}
+
+	public static string NameText(SchemaObjectName name) => string.Join(".", name.Identifiers.Select(i => i.Value));
+
+	/// <summary>An inline table-valued function as a subquery, its parameters replaced by the argument expressions.</summary>
+	string InlineFunction(DbObject obj, List<string> args)
+	{
+		var f = (FunctionStatementBody)session.ParseObject(obj);
+		if (f.ReturnType is not SelectFunctionReturnType sr) throw SqlError.Unsupported("multi-statement table-valued function " + obj.Name);
+		var inner = new Translator(session, Frame.ForObject(frame), obj.Database);
+		for (int i = 0; i < f.Parameters.Count; i++)
+		{
+			string value = i < args.Count && args[i] != "default" ? args[i] : f.Parameters[i].Value != null ? Expr(f.Parameters[i].Value) : "null";
+			inner.substitutions[f.Parameters[i].VariableName.Value] = "(" + value + ")";
+		}
+		var sb = new StringBuilder();
+		inner.With(sb, sr.SelectStatement.WithCtesAndXmlNamespaces);
+		sb.Append(inner.Query(sr.SelectStatement.QueryExpression));
+		foreach (var p in inner.Parameters) Parameters.Add(p);
+		return sb.ToString();
+	}
+
+	readonly Dictionary<string, string> substitutions = new(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>CROSS/OUTER APPLY: the right side is evaluated for each distinct argument of the left side into a temp
+	/// table, which is then joined on those arguments.</summary>
+	string Apply(UnqualifiedJoin u)
+	{
+		if (u.SecondTableReference is not SchemaObjectFunctionTableReference f) throw SqlError.Unsupported("APPLY of " + u.SecondTableReference.GetType().Name);
+		var obj = session.FindObject(f.SchemaObject, Database) ?? throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(f.SchemaObject.BaseIdentifier.Value));
+		string left = Table(u.FirstTableReference);
+		var args = f.Parameters.Select(Expr).ToList();
+		string table = "__apply" + session.NextId() + "_" + applyCount++;
+		var fn = (FunctionStatementBody)session.ParseObject(obj);
+		// Distinct argument values of the left side.
+		var argRows = session.QueryRows("select distinct " + string.Join(", ", args) + " from " + left, this);
+		string bodyColumns = null;
+		foreach (var row in argRows)
+		{
+			var inner = new List<string>();
+			for (int i = 0; i < row.Length; i++) inner.Add(SqlLiteral(row[i]));
+			string body = InlineFunction(obj, inner);
+			string sel = "select " + string.Join(", ", inner.Select((v, i) => v + " as " + Quote("__a" + i))) + ", * from (" + body + ")";
+			if (bodyColumns == null)
+			{
+				session.Run("create temp table " + Quote(table) + " as " + sel + " limit 0", this);
+				Cleanup.Add("drop table if exists temp." + Quote(table));
+				bodyColumns = "";
+			}
+			session.Run("insert into temp." + Quote(table) + " " + sel, this);
+		}
+		if (bodyColumns == null)
+		{
+			var empty = new List<string>();
+			for (int i = 0; i < args.Count; i++) empty.Add("null");
+			string body = InlineFunction(obj, empty);
+			session.Run("create temp table " + Quote(table) + " as select " + string.Join(", ", empty.Select((v, i) => v + " as " + Quote("__a" + i))) + ", * from (" + body + ") limit 0", this);
+			Cleanup.Add("drop table if exists temp." + Quote(table));
+		}
+		string alias = Quote(f.Alias?.Value ?? obj.Name);
+		string on = args.Count == 0 ? "1" : string.Join(" and ", args.Select((a, i) => alias + "." + Quote("__a" + i) + " is " + a));
+		return left + (u.UnqualifiedJoinType == UnqualifiedJoinType.OuterApply ? " left join " : " join ") + "temp." + Quote(table) + " as " + alias + " on " + on;
+	}
+
+	public static string SqlLiteral(object v) => v switch
+	{
+		null => "null",
+		long l => l.ToString(CultureInfo.InvariantCulture),
+		double d => d.ToString("R", CultureInfo.InvariantCulture),
+		byte[] b => "x'" + System.Convert.ToHexString(b) + "'",
+		_ => Literal(Values.ToText(v)),
+	};
+
+	string Pivot(PivotedTableReference p)
+	{
+		if (p.TableReference is not QueryDerivedTable src) throw SqlError.Unsupported("PIVOT over " + p.TableReference.GetType().Name);
+		var spec = FirstSpec(src.QueryExpression);
+		var sourceColumns = new List<string>();
+		foreach (var e in spec.SelectElements)
+		{
+			if (e is SelectScalarExpression se) sourceColumns.Add(se.ColumnName?.Value ?? (se.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers.Last().Value);
+			else throw SqlError.Unsupported("PIVOT over select *");
+		}
+		string pivotColumn = p.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value;
+		var valueColumns = p.ValueColumns.Select(v => v.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+		var groupColumns = sourceColumns.Where(c => !c.Equals(pivotColumn, StringComparison.OrdinalIgnoreCase) && !valueColumns.Contains(c, StringComparer.OrdinalIgnoreCase)).ToList();
+		string aggregate = p.AggregateFunctionIdentifier.Identifiers.Last().Value;
+		var sb = new StringBuilder("(select ");
+		sb.Append(string.Join(", ", groupColumns.Select(Quote)));
+		foreach (var v in p.InColumns)
+		{
+			if (sb[^1] != ' ') sb.Append(", ");
+			string literal = v.Value;
+			string cmp = long.TryParse(literal, out _) ? literal : Literal(literal);
+			sb.Append(aggregate).Append("(case when ").Append(Quote(pivotColumn)).Append(" = ").Append(cmp).Append(" then ").Append(Quote(valueColumns[0])).Append(" end) as ").Append(Quote(v.Value));
+		}
+		sb.Append(" from (").Append(Query(src.QueryExpression)).Append(')');
+		if (groupColumns.Count > 0) sb.Append(" group by ").Append(string.Join(", ", groupColumns.Select(Quote)));
+		sb.Append(") as ").Append(Quote(p.Alias.Value));
+		return sb.ToString();
+	}
+
+	// ---------------- expressions ----------------
+
+	public string Bool(BooleanExpression b)
+	{
+		switch (b)
+		{
+			case BooleanComparisonExpression c:
+				{
+					string op = c.ComparisonType switch
+					{
+						BooleanComparisonType.Equals => " = ",
+						BooleanComparisonType.NotEqualToBrackets or BooleanComparisonType.NotEqualToExclamation => " <> ",
+						BooleanComparisonType.GreaterThan => " > ",
+						BooleanComparisonType.LessThan => " < ",
+						BooleanComparisonType.GreaterThanOrEqualTo => " >= ",
+						BooleanComparisonType.LessThanOrEqualTo => " <= ",
+						BooleanComparisonType.NotLessThan => " >= ",
+						BooleanComparisonType.NotGreaterThan => " <= ",
+						_ => throw SqlError.Unsupported("comparison " + c.ComparisonType),
+					};
+					return Compared(c.FirstExpression) + op + Compared(c.SecondExpression) + " collate nocase";
+				}
+			case BooleanBinaryExpression bb:
+				return "(" + Bool(bb.FirstExpression) + (bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " and " : " or ") + Bool(bb.SecondExpression) + ")";
+			case BooleanNotExpression n: return "not (" + Bool(n.Expression) + ")";
+			case BooleanParenthesisExpression p: return "(" + Bool(p.Expression) + ")";
+			case BooleanIsNullExpression n: return "(" + Expr(n.Expression) + (n.IsNot ? " is not null)" : " is null)");
+			case InPredicate i:
+				{
+					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v) + " collate nocase"));
+					return "(" + Compared(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
+				}
+			case LikePredicate l:
+				{
+					string s = "_like(" + Expr(l.SecondExpression) + ", " + Expr(l.FirstExpression) + (l.EscapeExpression != null ? ", " + Expr(l.EscapeExpression) : "") + ")";
+					return l.NotDefined ? "(not " + s + ")" : s;
+				}
+			case ExistsPredicate e: return "exists (" + Query(e.Subquery.QueryExpression) + ")";
+			case BooleanTernaryExpression t:
+				{
+					string s = "(" + Compared(t.FirstExpression) + " between " + Compared(t.SecondExpression) + " and " + Compared(t.ThirdExpression) + ")";
+					return t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? "(not " + s + ")" : s;
+				}
+			case SubqueryComparisonPredicate sq:
+				{
+					string op = sq.ComparisonType switch
+					{
+						BooleanComparisonType.Equals => "=", BooleanComparisonType.GreaterThan => ">", BooleanComparisonType.LessThan => "<",
+						BooleanComparisonType.GreaterThanOrEqualTo => ">=", BooleanComparisonType.LessThanOrEqualTo => "<=", _ => "<>",
+					};
+					string q = Query(sq.Subquery.QueryExpression);
+					if (sq.SubqueryComparisonPredicateType == SubqueryComparisonPredicateType.Any)
+						return op == "=" ? "(" + Expr(sq.Expression) + " in (" + q + "))" : "exists (select 1 from (" + q + ") as \"__s\"(\"__v\") where " + Expr(sq.Expression) + " " + op + " \"__s\".\"__v\")";
+					return "not exists (select 1 from (" + q + ") where not (" + Expr(sq.Expression) + " " + op + " column1))";
+				}
+			case UpdateCall u:
+				return frame.UpdatedColumns != null && frame.UpdatedColumns.Contains(u.Identifier.Value) ? "1" : "0";
+			default: throw SqlError.Unsupported(b.GetType().Name);
+		}
+	}
+
+	/// <summary>A compared operand: a string literal that reads as a date is compared as the stored date text.</summary>
+	string Compared(ScalarExpression e)
+	{
+		if (e is StringLiteral s && s.Value.Length >= 8 && !(s.Value.Length >= 10 && s.Value[4] == '-') && Values.TryDateTime(s.Value, out var d) && (s.Value.Contains('/') || s.Value.Contains(':') || s.Value.Contains('.')))
+			return Literal(Values.DateTimeText(d));
+		return Expr(e);
+	}
+
+	public bool IsTextExpr(ScalarExpression e) => StaticType(e) is SqlType t && t.IsText;
+
+	public string Expr(ScalarExpression e)
+	{
+		switch (e)
+		{
+			case null: return "null";
+			case ColumnReferenceExpression c:
+				{
+					if (c.ColumnType == ColumnType.Wildcard) return "*";
+					if (c.ColumnType != ColumnType.Regular) throw SqlError.Unsupported("column " + c.ColumnType);
+					var ids = c.MultiPartIdentifier.Identifiers;
+					if (ids.Count == 1) return Quote(ids[0].Value);
+					string q = ids[^2].Value;
+					return Quote(q) + "." + Quote(ids[^1].Value);
+				}
+			case IntegerLiteral i: return i.Value;
+			case NumericLiteral n: return n.Value.StartsWith(".") ? "0" + n.Value : n.Value.EndsWith(".") ? n.Value + "0" : n.Value;
+			case RealLiteral r: return r.Value;
+			case MoneyLiteral m: return m.Value.TrimStart('$');
+			case StringLiteral s: return Literal(s.Value);
+			case NullLiteral: return "null";
+			case BinaryLiteral b: return b.Value.Length > 2 ? "x'" + b.Value.Substring(2) + "'" : "x''";
+			case DefaultLiteral: return "default";
+			case VariableReference v:
+				if (substitutions.TryGetValue(v.Name, out var sub)) return sub;
+				if (frame.FindVariable(v.Name) == null) throw new SqlError(137, 15, 2, "Must declare the scalar variable \"{0}\".".Arguments(v.Name));
+				Parameters.Add(v.Name);
+				return v.Name;
+			case GlobalVariableExpression g: return SqlLiteral(session.GlobalVariable(g.Name, frame));
+			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
+			case UnaryExpression u:
+				return u.UnaryExpressionType switch
+				{
+					UnaryExpressionType.Negative => "(-" + Expr(u.Expression) + ")",
+					UnaryExpressionType.Positive => Expr(u.Expression),
+					_ => "(~" + Expr(u.Expression) + ")",
+				};
+			case BinaryExpression b:
+				{
+					string a1 = Expr(b.FirstExpression), a2 = Expr(b.SecondExpression);
+					switch (b.BinaryExpressionType)
+					{
+						case BinaryExpressionType.Add:
+							{
+								var t1 = StaticType(b.FirstExpression); var t2 = StaticType(b.SecondExpression);
+								if ((t1 != null && t1.IsText) || (t2 != null && t2.IsText))
+								{
+									if ((t1 == null || t1.IsText) && (t2 == null || t2.IsText)) return "(" + a1 + " || " + a2 + ")";
+								}
+								if (t1 != null && t1.IsNumeric && t2 != null && t2.IsNumeric) return "(" + a1 + " + " + a2 + ")";
+								return "_add(" + a1 + ", " + a2 + ")";
+							}
+						case BinaryExpressionType.Subtract: return "_sub(" + a1 + ", " + a2 + ")";
+						case BinaryExpressionType.Multiply: return "(" + a1 + " * " + a2 + ")";
+						case BinaryExpressionType.Divide: return "_div(" + a1 + ", " + a2 + ")";
+						case BinaryExpressionType.Modulo: return "(" + a1 + " % " + a2 + ")";
+						case BinaryExpressionType.BitwiseAnd: return "(" + a1 + " & " + a2 + ")";
+						case BinaryExpressionType.BitwiseOr: return "(" + a1 + " | " + a2 + ")";
+						default: return "_xor(" + a1 + ", " + a2 + ")";
+					}
+				}
+			case CastCall c: return Convert(c.Parameter, c.DataType, null);
+			case ConvertCall c: return Convert(c.Parameter, c.DataType, c.Style);
+			case TryCastCall c: return "_tryconvert(" + Expr(c.Parameter) + ", " + Literal(session.ResolveType(c.DataType, Database).ToString()) + ", -1)";
+			case TryConvertCall c: return "_tryconvert(" + Expr(c.Parameter) + ", " + Literal(session.ResolveType(c.DataType, Database).ToString()) + ", " + (c.Style != null ? Expr(c.Style) : "-1") + ")";
+			case SearchedCaseExpression s:
+				return "(case" + string.Concat(s.WhenClauses.Select(w => " when " + Bool(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
+			case SimpleCaseExpression s:
+				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
+			case CoalesceExpression c: return "coalesce(" + string.Join(", ", c.Expressions.Select(Expr)) + (c.Expressions.Count == 1 ? ", null" : "") + ")";
+			case NullIfExpression n: return "nullif(" + Expr(n.FirstExpression) + ", " + Expr(n.SecondExpression) + ")";
+			case IIfCall i: return "(case when " + Bool(i.Predicate) + " then " + Expr(i.ThenExpression) + " else " + Expr(i.ElseExpression) + " end)";
+			case ScalarSubquery q: return "(" + Query(q.QueryExpression) + ")";
+			case LeftFunctionCall l: return "_left(" + Expr(l.Parameters[0]) + ", " + Expr(l.Parameters[1]) + ")";
+			case RightFunctionCall r: return "_right(" + Expr(r.Parameters[0]) + ", " + Expr(r.Parameters[1]) + ")";
+			case ParameterlessCall p:
+				return p.ParameterlessCallType switch
+				{
+					ParameterlessCallType.CurrentTimestamp => "_getdate()",
+					ParameterlessCallType.CurrentUser or ParameterlessCallType.User or ParameterlessCallType.SessionUser => Literal(session.UserName(Database)),
+					_ => Literal(session.Login),
+				};
+			case FunctionCall f: return Function(f);
+			default: throw SqlError.Unsupported(e.GetType().Name);
+		}
+	}
+
+	string Convert(ScalarExpression value, DataTypeReference type, ScalarExpression style)
+	{
+		var t = session.ResolveType(type, Database);
+		if (t.Name is "varchar" or "nvarchar" && type is SqlDataTypeReference sd && sd.Parameters.Count == 0) t = new SqlType(t.Name, 30, 0, 0);
+		return "_convert(" + Expr(value) + ", " + Literal(t.ToString()) + ", " + (style != null ? Expr(style) : "-1") + ")";
+	}
+
+	string Function(FunctionCall f)
+	{
+		string name = f.FunctionName.Value.ToLowerInvariant();
+		var args = f.Parameters;
+		string A(int i) => Expr(args[i]);
+		string All() => string.Join(", ", args.Select(Expr));
+		if (f.OverClause != null)
+		{
+			var over = new StringBuilder(" over (");
+			if (f.OverClause.Partitions.Count > 0) over.Append("partition by ").Append(string.Join(", ", f.OverClause.Partitions.Select(Expr))).Append(' ');
+			if (f.OverClause.OrderByClause != null) over.Append(OrderBy(f.OverClause.OrderByClause).TrimStart());
+			over.Append(')');
+			return name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "distinct " : "") + All() + ")" + over;
+		}
+		if (f.CallTarget != null && f.CallTarget is not MultiPartIdentifierCallTarget) throw SqlError.Unsupported("function call target " + f.CallTarget.GetType().Name);
+		var target = (f.CallTarget as MultiPartIdentifierCallTarget)?.MultiPartIdentifier.Identifiers;
+		if (target == null || target.Count == 0)
+		{
+			switch (name)
+			{
+				case "count":
+					if (args.Count == 1 && args[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard }) return "count(*)";
+					return "count(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "distinct " : "") + A(0) + ")";
+				case "count_big": return args[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard } ? "count(*)" : "count(" + A(0) + ")";
+				case "sum": case "min": case "max":
+					return name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "distinct " : "") + A(0) + ")";
+				case "avg":
+					return (StaticType(args[0]) is { Wire: WireType.Int } ? "_trunc(avg(" : "(avg(") + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "distinct " : "") + A(0) + "))";
+				case "isnull": return "ifnull(" + A(0) + ", " + A(1) + ")";
+				case "len": return "length(rtrim(" + A(0) + "))";
+				case "datalength": return "_datalength(" + A(0) + ")";
+				case "substring": return "substr(" + A(0) + ", " + A(1) + ", " + A(2) + ")";
+				case "upper": case "lower": case "ltrim": case "rtrim": case "abs": case "replace": case "coalesce": case "nullif": case "reverse":
+					return name + "(" + All() + ")";
+				case "trim": return "trim(" + A(0) + ")";
+				case "round": return "_round(" + All() + ")";
+				case "getdate": case "sysdatetime": case "current_timestamp": return "_getdate()";
+				case "getutcdate": return "_getutcdate()";
+				case "newid": return Literal(Guid.NewGuid().ToString().ToUpperInvariant());
+				case "db_name": return args.Count == 0 ? Literal(Database) : "_db_name(" + A(0) + ")";
+				case "db_id": return args.Count == 0 ? SqlLiteral(session.DatabaseId(Database)) : "_db_id(" + A(0) + ")";
+				case "suser_sname": case "suser_name": case "system_user": case "original_login": return Literal(session.Login);
+				case "user_name": case "current_user": return Literal(session.UserName(Database));
+				case "host_name": return Literal(Environment.MachineName);
+				case "app_name": return Literal(".Net SqlClient Data Provider");
+				case "serverproperty": return "_serverproperty(" + A(0) + ")";
+				case "object_id": return "_object_id(" + Literal(Database) + ", " + All() + ")";
+				case "object_name": return "_object_name(" + Literal(Database) + ", " + A(0) + ")";
+				case "error_message": case "error_number": case "error_severity": case "error_state": case "error_line": case "error_procedure":
+					return SqlLiteral(frame.ErrorValue(name));
+				case "xact_state": return SqlLiteral(session.InTransaction ? 1L : 0L);
+				case "scope_identity": case "ident_current": return SqlLiteral(session.LastIdentity);
+				case "is_member": case "is_srvrolemember": return "_is_member(" + Literal(Database) + ", " + All() + ")";
+				case "has_dbaccess": return "_has_dbaccess(" + A(0) + ")";
+				case "charindex": case "patindex": case "replicate": case "space": case "str": case "isnumeric": case "datediff": case "dateadd": case "datepart":
+				case "year": case "month": case "day": case "sign": case "floor": case "ceiling": case "quotename": case "stuff": case "char": case "nchar": case "ascii": case "unicode":
+				case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
+					{
+						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
+						if (name is "datediff" or "dateadd" or "datepart" or "datename")
+							return "_" + name + "(" + Literal(((ColumnReferenceExpression)args[0]).MultiPartIdentifier.Identifiers[0].Value) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+						return "_" + name + "(" + All() + ")";
+					}
+			}
+		}
+		var obj = session.FindObject(target, f.FunctionName.Value, Database);
+		if (obj == null || obj.Type != "FN")
+			throw new SqlError(195, 15, 10, "'{0}' is not a recognized built-in function name.".Arguments(f.FunctionName.Value));
+		Reads.Add((obj.Database, obj.Name, "EXECUTE"));
+		var fn = (FunctionStatementBody)session.ParseObject(obj);
+		// A function whose body is one RETURN of an expression is inlined; others are called back into the interpreter.
+		var statements = fn.StatementList?.Statements;
+		if (statements != null && statements.Count == 1 && statements[0] is ReturnStatement ret && ret.Expression != null)
+		{
+			var inner = new Translator(session, Frame.ForObject(frame), obj.Database);
+			for (int i = 0; i < fn.Parameters.Count; i++)
+				inner.substitutions[fn.Parameters[i].VariableName.Value] = "(" + (i < args.Count ? Expr(args[i]) : "null") + ")";
+			var t = session.ResolveType(((ScalarFunctionReturnType)fn.ReturnType).DataType, obj.Database);
+			string body = inner.Expr(ret.Expression);
+			foreach (var p in inner.Parameters) Parameters.Add(p);
+			return "_convert(" + body + ", " + Literal(t.ToString()) + ", -1)";
+		}
+		return "_udf(" + Literal(obj.Database + "." + obj.Name) + (args.Count > 0 ? ", " + All() : "") + ")";
+	}
+}
