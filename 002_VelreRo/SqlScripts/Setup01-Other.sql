@@ -3,7 +3,7 @@ create table Users
 	Id dtUserId not null,
 	FrsName dtFrsUsrName null,
 	LstName dtLstUsrName null,
-	Role dtRole null,
+	[Role] dtRole null,
 	FllName as FrsName + ' ' + LstName,
 	constraint PK_Users primary key (Id)
 )
@@ -17,8 +17,8 @@ create table Log
 	TableId dtTableId null,
 	ColumnId dtColumnId null,
 	RowId dtId null,
-	Action dtLogAction null,
-	Value dtLgValue null,
+	[Action] dtLogAction null,
+	[Value] dtLgValue null,
 	DocumentId dtId null,
 	UserId dtUserId null,
 	constraint PK_Log primary key (Id)
@@ -44,9 +44,9 @@ go
 create table Settings
 (
 	Id dtId identity (1, 1) not null,
-	Version dtVersion null,
-	Status int null,
-	Year int null,
+	[Version] dtVersion null,
+	[Status] int null,
+	[Year] int null,
 	AdtCmpName nvarchar (max) null,
 	ClnCmpName nvarchar (100) null,
 	Task nvarchar (max) null,

@@ -1,8 +1,8 @@
 create table Months
 (
-	No int not null,
+	[No] int not null,
 	Description nvarchar (50) null,
-	constraint PK_Months primary key (No)
+	constraint PK_Months primary key ([No])
 )
 
 go
@@ -39,7 +39,7 @@ go
 create table AdtConclusions
 (
 	Id dtId identity (1, 1) not null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	Comment nvarchar (max) null,
 	constraint PK_AdtConclusions primary key (Id)
@@ -51,7 +51,7 @@ create table DocGroups
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	constraint PK_DocGroups primary key (Id)
 )
@@ -62,7 +62,7 @@ create table Documents
 (
 	Id dtId identity (1, 1) not null,
 	DocGroupId dtId null,
-	No int null,
+	[No] int null,
 	DocCode nvarchar (50) null,
 	Description nvarchar (max) null,
 	CntDescription nvarchar (max) null,
@@ -92,7 +92,7 @@ create table CnsDtLines
 (
 	Id dtId identity (1, 1) not null,
 	CnsDtTypeId dtId null,
-	Date dtDtTime null,
+	[Date] dtDtTime null,
 	NoTitle nvarchar (255) null,
 	Comment nvarchar (max) null,
 	Note nvarchar (max) null,
@@ -104,7 +104,7 @@ go
 create table SgnLvlGroups
 (
 	Id dtId identity (1, 1) not null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	MinRate dtPercent null,
 	MaxRate dtPercent null,
@@ -121,7 +121,7 @@ go
 create table AdtFields
 (
 	Id dtId identity (1, 1) not null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	GntNo int null,
 	GntDescription nvarchar (max) null,
@@ -196,15 +196,15 @@ create table AdtProcedures
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Description nvarchar (max) null,
 	AdtFieldId dtId null,
 	AssertionId dtId null,
 	DocumentId dtId null,
 	MtdReference nvarchar (max) null,
 	Comment nvarchar (max) null,
-	Sum dtSum null,
+	[Sum] dtSum null,
 	Conclusion nvarchar (max) null,
 	ExcUserId dtUserId null,
 	Executed dtBoolean null,
@@ -226,8 +226,8 @@ create table Questionaries
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
 	DocumentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Question nvarchar (max) null,
 	Answer nvarchar (max) null,
 	MtdReference nvarchar (max) null,
@@ -240,7 +240,7 @@ create table QstDocGroups
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	constraint PK_QstDocGroups primary key (Id)
 )
@@ -251,7 +251,7 @@ create table QstDocuments
 (
 	Id dtId identity (1, 1) not null,
 	QstDocGroupId dtId null,
-	No int null,
+	[No] int null,
 	Description nvarchar (max) null,
 	CntDescription nvarchar (max) null,
 	SourceQuestionCode nvarchar (50) null,
@@ -264,8 +264,8 @@ create table IntCstData
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Description nvarchar (max) null,
 	Data nvarchar (max) null,
 	Memorandum dtBoolean null,
@@ -278,8 +278,8 @@ create table CstBsnInfo
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Description nvarchar (max) null,
 	Estimation nvarchar (max) null,
 	Comment nvarchar (max) null,
@@ -293,8 +293,8 @@ create table PsbDoAdtEstimations
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Description nvarchar (max) null,
 	Estimation nvarchar (max) null,
 	Memorandum dtBoolean null,
@@ -307,8 +307,8 @@ create table SgnDstEvaluations
 (
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Name nvarchar (255) null,
 	HdrDescription nvarchar (max) null,
 	Description nvarchar (max) null,
@@ -333,8 +333,8 @@ create table SgnDstEvlItems
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
 	SgnDstEvaluationId dtId null,
-	No int null,
-	Group dtBoolean null,
+	[No] int null,
+	[Group] dtBoolean null,
 	Description nvarchar (max) null,
 	constraint PK_SgnDstEvlItems primary key (Id)
 )
@@ -346,9 +346,9 @@ create table BlnProfit
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
 	Code nvarchar (50) null,
-	No int null,
+	[No] int null,
 	Name nvarchar (max) null,
-	Type int null,
+	[Type] int null,
 	CodeType int null,
 	SortType int null,
 	Accumulative dtBoolean null,
@@ -381,7 +381,7 @@ create table Accounts
 	Id dtId identity (1, 1) not null,
 	ParentId dtId null,
 	Code nvarchar (50) null,
-	No nvarchar (50) null,
+	[No] nvarchar (50) null,
 	Name nvarchar (max) null,
 	Accumulative dtBoolean null,
 	Debit dtBoolean null,
@@ -460,7 +460,7 @@ go
 create table CshAudit
 (
 	Id dtId identity (1, 1) not null,
-	Date dtDtTime null,
+	[Date] dtDtTime null,
 	Description nvarchar (max) null,
 	IncAmount dtSum null,
 	ExpAmount dtSum null,
@@ -483,7 +483,7 @@ go
 create table WrkAdtPlan
 (
 	Id dtId identity (1, 1) not null,
-	No int null,
+	[No] int null,
 	WrkDescription nvarchar (max) null,
 	ExcUserId dtUserId null,
 	ExcDate dtDtTime null,
