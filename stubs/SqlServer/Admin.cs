@@ -156,6 +156,16 @@ sealed partial class Session
 		return user != null && RolesOf(db, user).Contains(role);
 	}
 
+	public object IsRoleMember(string db, string role, string member)
+	{
+		string a = Alias(db);
+		if (ScalarRaw("select name from " + a + ".__principals where name = @n and type = 'R'", ("@n", role)) == null) return null;
+		string user = member ?? UserOf(db);
+		if (user == null) return 0L;
+		if (ScalarRaw("select name from " + a + ".__principals where name = @n", ("@n", user)) == null) return null;
+		return RolesOf(db, user).Contains(role) || (role.Equals("db_owner", StringComparison.OrdinalIgnoreCase) && user.Equals("dbo", StringComparison.OrdinalIgnoreCase)) ? 1L : 0L;
+	}
+
 	bool IsDbOwner(string db) => IsSysAdmin || (UserOf(db) is string u && (u.Equals("dbo", StringComparison.OrdinalIgnoreCase) || RolesOf(db, u).Contains("db_owner")));
 
 	void RequireSysAdmin(string what)

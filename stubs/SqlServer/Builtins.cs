@@ -150,6 +150,7 @@ static class Builtins
 		F("_db_name", a => a[0] == null ? null : s.DatabaseNameOf(Values.ToLong(a[0])), false);
 		F("_db_id", a => a[0] == null ? null : s.DatabaseIdOf(Values.ToText(a[0])), false);
 		F("_is_member", a => s.IsMember((string)a[0], Values.ToText(a[1])) ? 1L : 0L, false);
+		F("_is_rolemember", a => a[1] == null ? null : s.IsRoleMember((string)a[0], Values.ToText(a[1]), a.Length > 2 ? Values.ToText(a[2]) : null), false);
 		F("_has_dbaccess", a => a[0] != null && s.HasAccessTo(Values.ToText(a[0])) ? 1L : 0L, false);
 		F("_udf", a => s.CallFunction((string)a[0], a.Skip(1).ToArray()), false);
 		F("_typeid", a => (long)(Session.StoredType(Values.ToText(a[0])) ?? (Values.ToText(a[0])?.Equals("integer", StringComparison.OrdinalIgnoreCase) == true ? SqlType.Parse("int") : SqlType.Parse("nvarchar(max)"))).SystemTypeId);

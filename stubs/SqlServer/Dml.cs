@@ -63,7 +63,8 @@ sealed partial class Session
 	List<ResultColumn> ResultColumns(QuerySpecification spec, List<string> names, List<string> decl, List<SqlType> declared, List<object[]> rows, out List<int> keep)
 	{
 		keep = null;
-		bool star = spec == null || spec.SelectElements.Any(e => e is SelectStarExpression);
+		int visible = names.Count(n => !n.StartsWith("__probe"));
+		bool star = declared.Count != visible;
 		var probes = new Dictionary<int, int>();
 		for (int i = 0; i < names.Count; i++)
 			if (names[i].StartsWith("__probe") && int.TryParse(names[i].Substring(7), out int n)) probes[n] = i;
@@ -72,7 +73,8 @@ sealed partial class Session
 		for (int i = 0; i < names.Count; i++)
 		{
 			if (probes.ContainsValue(i)) continue;
-			SqlType type = !star && i < declared.Count ? declared[i] : null;
+			int position = columns.Count;
+			SqlType type = !star && position < declared.Count ? declared[position] : null;
 			type ??= StoredType(decl.Count > i ? decl[i] : null);
 			if (type == null && probes.TryGetValue(i, out int p)) type = StoredType(decl.Count > p ? decl[p] : null);
 			int index = i;
@@ -96,7 +98,7 @@ sealed partial class Session
 		}
 		var dm = System.Text.RegularExpressions.Regex.Match(decl, @"^decimal_(\d+)_(\d+)_real", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 		if (dm.Success) return new SqlType("decimal", 0, int.Parse(dm.Groups[1].Value), int.Parse(dm.Groups[2].Value));
-		var t = SqlType.Parse(decl.Replace("_real", "", StringComparison.OrdinalIgnoreCase));
+		var t = SqlType.Parse(decl.Replace("_real", "", StringComparison.OrdinalIgnoreCase).Replace("_max", "(max)", StringComparison.OrdinalIgnoreCase));
 		return t != null && SqlType.IsKnown(t.Name) ? t : null;
 	}
 
@@ -104,6 +106,7 @@ sealed partial class Session
 	{
 		"decimal" => "decimal_{0}_{1}_real".Arguments(t.Precision, t.Scale),
 		"money" or "smallmoney" => t.Name + "_real",
+		"varchar" or "nvarchar" or "char" or "nchar" or "varbinary" or "binary" when t.Length < 0 => t.Name + "_max",
 		_ => t.ToString(),
 	};
 
@@ -510,7 +513,7 @@ sealed partial class Session
 				var body = (TriggerStatementBody)ParseObject(trigger);
 				var frame = new Frame
 				{
-					Database = trigger.Database, InObject = true, InProcedure = true, Depth = f.Depth + 1, TryDepth = f.TryDepth, TriggerTables = tables,
+					Database = trigger.Database, InObject = true, InProcedure = true, Depth = f.Depth + 1, TryDepth = f.TryDepth, TriggerTables = tables, CatchError = f.CatchError,
 					UpdatedColumns = updated ?? (insertedIds != null ? new HashSet<string>(TableColumns(target.Source.Substring(0, target.Source.IndexOf('.')), target.Table).Select(c => c.Name), StringComparer.OrdinalIgnoreCase) : new HashSet<string>()),
 					TriggerRowCount = count, ProcedureName = trigger.Name,
 				};

@@ -236,7 +236,7 @@ sealed partial class Session
 				{
 					var sb = new StringBuilder();
 					foreach (var part in list.Strings) sb.Append(Values.ToText(Evaluate(part, f)));
-					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, InObject = f.InObject && false };
+					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, CatchError = f.CatchError };
 					string before = Database;
 					Database = f.Database;
 					try { RunStatements(Parse(sb.ToString()).Batches.SelectMany(b => b.Statements).ToList(), inner); }
@@ -295,7 +295,7 @@ sealed partial class Session
 	public object RunProcedure(DbObject obj, List<Argument> args, Frame caller)
 	{
 		var body = (ProcedureStatementBody)ParseObject(obj);
-		var frame = new Frame { Database = obj.Database, InObject = true, InProcedure = true, Depth = caller.Depth + 1, TryDepth = caller.TryDepth, ProcedureName = obj.Name };
+		var frame = new Frame { Database = obj.Database, InObject = true, InProcedure = true, Depth = caller.Depth + 1, TryDepth = caller.TryDepth, ProcedureName = obj.Name, CatchError = caller.CatchError };
 		if (frame.Depth > 32) throw new SqlError(217, 16, 1, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
 		BindParameters(obj.Name, body.Parameters, args, frame, caller);
 		string before = Database;

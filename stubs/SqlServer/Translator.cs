@@ -12,6 +12,9 @@ sealed class Translator
 	readonly Frame frame;
 	public string Database;
 	readonly List<HashSet<string>> cteScopes = new();
+	readonly Dictionary<string, CommonTableExpression> cteDefinitions = new(StringComparer.OrdinalIgnoreCase);
+	readonly HashSet<string> inferring = new(StringComparer.OrdinalIgnoreCase);
+	Dictionary<string, List<(string Name, SqlType Type)>> scope;
 	public readonly HashSet<string> Parameters = new(StringComparer.OrdinalIgnoreCase);
 	/// <summary>Objects the statement reads (for permission checks): (database, name, type).</summary>
 	public readonly List<(string db, string name, string type)> Reads = new();
@@ -42,9 +45,9 @@ sealed class Translator
 	public void With(StringBuilder sb, WithCtesAndXmlNamespaces with)
 	{
 		if (with == null) return;
-		var scope = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-		foreach (var c in with.CommonTableExpressions) scope.Add(c.ExpressionName.Value);
-		cteScopes.Add(scope);
+		var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		foreach (var c in with.CommonTableExpressions) { names.Add(c.ExpressionName.Value); cteDefinitions[c.ExpressionName.Value] = c; }
+		cteScopes.Add(names);
 		sb.Append("with recursive ");
 		bool first = true;
 		foreach (var c in with.CommonTableExpressions)
@@ -66,18 +69,8 @@ sealed class Translator
 		var first = FirstSpec(q);
 		bool probes = first != null && first.UniqueRowFilter != UniqueRowFilter.Distinct && !(q is BinaryQueryExpression);
 		var probeList = new List<string>();
-		if (first != null)
-		{
-			foreach (var e in first.SelectElements)
-			{
-				if (e is SelectScalarExpression se)
-				{
-					names.Add(se.ColumnName != null ? se.ColumnName.Value : se.Expression is ColumnReferenceExpression cr && cr.ColumnType == ColumnType.Regular ? cr.MultiPartIdentifier.Identifiers.Last().Value : "");
-					declared.Add(StaticType(se.Expression));
-				}
-				else { names.Add(null); declared.Add(null); }
-			}
-		}
+		try { declared = Columns(q).Select(c => c.Type).ToList(); }
+		catch (SqlError) { declared = new List<SqlType>(); }
 		string text = Query(q, first, probes ? probeList : null);
 		return text;
 	}
@@ -214,6 +207,7 @@ sealed class Translator
 			case TryCastCall c: return session.ResolveType(c.DataType, Database);
 			case TryConvertCall c: return session.ResolveType(c.DataType, Database);
 			case ParenthesisExpression p: return StaticType(p.Expression);
+			case ColumnReferenceExpression cr: return ScopeType(cr);
 			case IntegerLiteral: return SqlType.Parse("int");
 			case NumericLiteral n: { int dot = n.Value.IndexOf('.'); return new SqlType("decimal", 0, Math.Max(n.Value.Length - 1, 1), dot < 0 ? 0 : n.Value.Length - dot - 1); }
 			case MoneyLiteral: return SqlType.Parse("money");
@@ -222,7 +216,10 @@ sealed class Translator
 			case GlobalVariableExpression: return SqlType.Parse("int");
 			case UnaryExpression u: return StaticType(u.Expression);
 			case ScalarSubquery q:
-				return FirstSpec(q.QueryExpression)?.SelectElements.FirstOrDefault() is SelectScalarExpression se ? StaticType(se.Expression) : null;
+				{
+					try { return Columns(q.QueryExpression).FirstOrDefault().Type; }
+					catch (SqlError) { return null; }
+				}
 			case SearchedCaseExpression s:
 				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
 			case SimpleCaseExpression s:
@@ -269,6 +266,160 @@ sealed class Translator
 				}
 			default: return null;
 		}
+	}
+
+	// ---------------- column types of queries ----------------
+
+	/// <summary>The names and SQL types of the columns a query returns, found through tables, views, CTEs, derived
+	/// tables and functions without running it (a type is null where it cannot be told).</summary>
+	public List<(string Name, SqlType Type)> Columns(QueryExpression q)
+	{
+		switch (q)
+		{
+			case QuerySpecification spec:
+				{
+					var saved = scope;
+					scope = new Dictionary<string, List<(string, SqlType)>>(StringComparer.OrdinalIgnoreCase);
+					try
+					{
+						if (spec.FromClause != null) foreach (var r in spec.FromClause.TableReferences) AddScope(r);
+						var list = new List<(string, SqlType)>();
+						foreach (var e in spec.SelectElements)
+						{
+							switch (e)
+							{
+								case SelectStarExpression star:
+									if (star.Qualifier != null)
+									{
+										if (scope.TryGetValue(star.Qualifier.Identifiers.Last().Value, out var cols)) list.AddRange(cols);
+										else throw new SqlError(107, 15, 1, "The column prefix '{0}' does not match with a table name or alias name used in the query.".Arguments(star.Qualifier.Identifiers.Last().Value));
+									}
+									else foreach (var cols in scope.Values) list.AddRange(cols);
+									break;
+								case SelectScalarExpression se:
+									list.Add((se.ColumnName?.Value ?? (se.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null ? cr.MultiPartIdentifier.Identifiers.Last().Value : ""), StaticType(se.Expression)));
+									break;
+								case SelectSetVariable sv:
+									list.Add((sv.Variable.Name, StaticType(sv.Expression)));
+									break;
+							}
+						}
+						return list;
+					}
+					finally { scope = saved; }
+				}
+			case BinaryQueryExpression b:
+				{
+					var first = Columns(b.FirstQueryExpression);
+					if (first.Any(c => c.Type == null))
+					{
+						List<(string Name, SqlType Type)> second;
+						try { second = Columns(b.SecondQueryExpression); } catch (SqlError) { second = null; }
+						if (second != null && second.Count == first.Count)
+							for (int i = 0; i < first.Count; i++) if (first[i].Type == null) first[i] = (first[i].Name, second[i].Type);
+					}
+					return first;
+				}
+			case QueryParenthesisExpression p: return Columns(p.QueryExpression);
+			default: return new List<(string, SqlType)>();
+		}
+	}
+
+	static List<(string, SqlType)> Rename(List<(string Name, SqlType Type)> cols, IList<Identifier> names)
+	{
+		if (names == null || names.Count == 0) return cols;
+		return names.Select((n, i) => (n.Value, i < cols.Count ? cols[i].Type : null)).ToList();
+	}
+
+	void AddScope(TableReference r)
+	{
+		switch (r)
+		{
+			case NamedTableReference n:
+				{
+					string baseName = n.SchemaObject.BaseIdentifier.Value;
+					string alias = n.Alias?.Value ?? baseName;
+					scope[alias] = SourceColumns(n.SchemaObject);
+					break;
+				}
+			case QueryDerivedTable d:
+				scope[d.Alias.Value] = Rename(Columns(d.QueryExpression), d.Columns);
+				break;
+			case InlineDerivedTable v:
+				scope[v.Alias.Value] = v.Columns.Select(c => (c.Value, (SqlType)null)).ToList();
+				break;
+			case JoinTableReference j:
+				AddScope(j.FirstTableReference);
+				AddScope(j.SecondTableReference);
+				break;
+			case JoinParenthesisTableReference p: AddScope(p.Join); break;
+			case SchemaObjectFunctionTableReference f:
+				{
+					var obj = session.FindObject(f.SchemaObject, Database);
+					var cols = new List<(string, SqlType)>();
+					if (obj != null && session.ParseObject(obj) is FunctionStatementBody fb && fb.ReturnType is SelectFunctionReturnType sr)
+					{
+						var inner = new Translator(session, Frame.ForObject(frame), obj.Database);
+						foreach (var p in fb.Parameters) inner.substitutions[p.VariableName.Value] = "null";
+						inner.With(new StringBuilder(), sr.SelectStatement.WithCtesAndXmlNamespaces);
+						cols = inner.Columns(sr.SelectStatement.QueryExpression);
+					}
+					scope[f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value] = cols;
+					break;
+				}
+			case PivotedTableReference p:
+				scope[p.Alias.Value] = new List<(string, SqlType)>();
+				break;
+		}
+	}
+
+	List<(string, SqlType)> SourceColumns(SchemaObjectName name)
+	{
+		string baseName = name.BaseIdentifier.Value;
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && cteDefinitions.TryGetValue(baseName, out var cte) && cteScopes.Any(x => x.Contains(baseName)))
+		{
+			if (!inferring.Add(baseName)) return new List<(string, SqlType)>();
+			try { return Rename(Columns(cte.QueryExpression), cte.Columns); }
+			finally { inferring.Remove(baseName); }
+		}
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && frame.TriggerTables != null && frame.TriggerTables.TryGetValue(baseName, out var tt))
+			return session.TableColumns("temp", tt).Select(c => (c.Name, c.Type)).ToList();
+		if (baseName.StartsWith("#"))
+			return session.TableColumns("temp", baseName).Select(c => (c.Name, c.Type)).ToList();
+		string schema = name.SchemaIdentifier?.Value;
+		if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
+			return new List<(string, SqlType)>();
+		string db = session.ResolveDatabase(name, Database);
+		var obj = session.FindObject(db, baseName);
+		if (obj != null && obj.Type == "V")
+		{
+			var view = (ViewStatementBody)session.ParseObject(obj);
+			var inner = new Translator(session, Frame.ForObject(frame), db);
+			inner.With(new StringBuilder(), view.SelectStatement.WithCtesAndXmlNamespaces);
+			return Rename(inner.Columns(view.SelectStatement.QueryExpression), view.Columns);
+		}
+		string table = session.FindTable(db, baseName);
+		if (table == null) return new List<(string, SqlType)>();
+		return session.TableColumns(session.Alias(db), table).Select(c => (c.Name, c.Type)).ToList();
+	}
+
+	SqlType ScopeType(ColumnReferenceExpression c)
+	{
+		if (scope == null || c.MultiPartIdentifier == null) return null;
+		var ids = c.MultiPartIdentifier.Identifiers;
+		string column = ids[^1].Value;
+		if (ids.Count >= 2)
+		{
+			if (scope.TryGetValue(ids[^2].Value, out var cols))
+				return cols.FirstOrDefault(x => x.Name.Equals(column, StringComparison.OrdinalIgnoreCase)).Type;
+			return null;
+		}
+		foreach (var cols in scope.Values)
+		{
+			var hit = cols.FirstOrDefault(x => x.Name != null && x.Name.Equals(column, StringComparison.OrdinalIgnoreCase));
+			if (hit.Name != null) return hit.Type;
+		}
+		return null;
 	}
 
 	// ---------------- FROM ----------------
@@ -356,14 +507,11 @@ sealed class Translator
 			alias ??= baseName;
 			var view = (ViewStatementBody)session.ParseObject(obj);
 			var inner = new Translator(session, Frame.ForObject(frame), db);
-			string text = inner.Query(view.SelectStatement.QueryExpression);
 			var sb = new StringBuilder();
-			if (view.SelectStatement.WithCtesAndXmlNamespaces != null)
-			{
-				inner.With(sb, view.SelectStatement.WithCtesAndXmlNamespaces);
-				text = inner.Query(view.SelectStatement.QueryExpression);
-			}
-			sb.Append(text);
+			inner.With(sb, view.SelectStatement.WithCtesAndXmlNamespaces);
+			sb.Append(inner.Query(view.SelectStatement.QueryExpression));
+			foreach (var p in inner.Parameters) Parameters.Add(p);
+			Reads.AddRange(inner.Reads.Where(r => false));
 			if (view.Columns.Count > 0)
 				return "(with \"__w\"(" + string.Join(", ", view.Columns.Select(c => Quote(c.Value))) + ") as (" + sb + ") select * from \"__w\")";
 			return "(" + sb + ")";
@@ -699,6 +847,7 @@ sealed class Translator
 				case "scope_identity": case "ident_current": return SqlLiteral(session.LastIdentity);
 				case "is_member": case "is_srvrolemember": return "_is_member(" + Literal(Database) + ", " + All() + ")";
 				case "has_dbaccess": return "_has_dbaccess(" + A(0) + ")";
+				case "is_rolemember": return "_is_rolemember(" + Literal(Database) + ", " + All() + ")";
 				case "charindex": case "patindex": case "replicate": case "space": case "str": case "isnumeric": case "datediff": case "dateadd": case "datepart":
 				case "year": case "month": case "day": case "sign": case "floor": case "ceiling": case "quotename": case "stuff": case "char": case "nchar": case "ascii": case "unicode":
 				case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
