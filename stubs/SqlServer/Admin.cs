@@ -650,7 +650,7 @@ sealed partial class Session
 					string server1 = Named(name == "sp_dropserver" ? "@server" : "@rmtsrvname", 0);
 					using var m = server.OpenMaster();
 					if (name == "sp_droplinkedsrvlogin") { Server.Exec(m, "delete from __linkedlogins where server = @n", ("@n", server1)); return 0L; }
-					if (Server.Scalar(m, "select name from __servers where name = @n and server_id > 0", ("@n", server1)) == null)
+					if (Server.Scalar(m, "select name from __servers where name = @n", ("@n", server1)) == null)
 						throw new SqlError(15015, 16, 1, "The server '{0}' does not exist. Use sp_helpserver to show available servers.".Arguments(server1));
 					Server.Exec(m, "delete from __servers where name = @n", ("@n", server1));
 					Server.Exec(m, "delete from __linkedlogins where server = @n", ("@n", server1));

@@ -140,6 +140,7 @@ static class Builtins
 		F("_nchar", a => a[0] == null ? null : ((char)Values.ToLong(a[0])).ToString());
 		F("_ascii", a => a[0] is string t && t.Length > 0 ? (long)t[0] : null);
 		F("_unicode", a => a[0] is string t && t.Length > 0 ? (long)t[0] : null);
+		F("_reverse", a => a[0] == null ? null : new string(Values.ToText(a[0]).Reverse().ToArray()));
 		F("_concat", a => string.Concat(a.Select(x => Values.ToText(x) ?? "")));
 		F("_format", a => a[0] == null ? null : a[0] is string t && Values.TryDateTime(t, out var d) ? d.ToString(Values.ToText(a[1]), CultureInfo.InvariantCulture) : Values.ToDecimal(a[0]).ToString(Values.ToText(a[1]), CultureInfo.InvariantCulture));
 		F("_datalength", a => a[0] switch { null => null, string t => (long)t.Length * 2, byte[] b => (long)b.Length, long => 8L, _ => 8L });
@@ -162,12 +163,12 @@ static class Builtins
 			{
 				"nvarchar" or "nchar" => t.Length < 0 ? -1 : t.Length * 2,
 				"varchar" or "char" or "varbinary" or "binary" => t.Length,
-				"bigint" or "float" or "datetime" or "money" => 8, "bit" or "tinyint" => 1, "smallint" => 2, "decimal" => 9, "uniqueidentifier" => 16,
+				"bigint" or "float" or "datetime" or "money" => 8, "bit" or "tinyint" => 1, "smallint" => 2, "decimal" or "numeric" => 9, "uniqueidentifier" => 16,
 				_ => 4,
 			});
 		});
-		F("_typeprecision", a => { var t = Session.StoredType(Values.ToText(a[0])); return (long)(t == null ? 10 : t.Name == "decimal" ? t.Precision : t.Name == "int" ? 10 : t.Name == "money" ? 19 : t.Name == "datetime" ? 23 : t.Name == "bit" ? 1 : 0); });
-		F("_typescale", a => { var t = Session.StoredType(Values.ToText(a[0])); return (long)(t == null ? 0 : t.Name == "decimal" ? t.Scale : t.Name == "money" ? 4 : t.Name == "datetime" ? 3 : 0); });
+		F("_typeprecision", a => { var t = Session.StoredType(Values.ToText(a[0])); return (long)(t == null ? 10 : t.Wire == WireType.Decimal ? t.Precision : t.Name == "int" ? 10 : t.Name == "money" ? 19 : t.Name == "datetime" ? 23 : t.Name == "bit" ? 1 : 0); });
+		F("_typescale", a => { var t = Session.StoredType(Values.ToText(a[0])); return (long)(t == null ? 0 : t.Wire == WireType.Decimal ? t.Scale : t.Name == "money" ? 4 : t.Name == "datetime" ? 3 : 0); });
 	}
 
 	static object ServerProperty(string name) => name?.ToLowerInvariant() switch

@@ -176,7 +176,6 @@ sealed partial class Session
 			case SqlDataTypeReference sd:
 				{
 					string name = sd.SqlDataTypeOption.ToString().ToLowerInvariant();
-					if (name == "numeric") name = "decimal";
 					var ps = sd.Parameters.Select(p => p is MaxLiteral ? "max" : p.Value).ToList();
 					return SqlType.Parse(ps.Count > 0 ? name + "(" + string.Join(",", ps) + ")" : name) ?? throw SqlError.Unsupported("type " + name);
 				}

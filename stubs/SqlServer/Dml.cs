@@ -96,15 +96,15 @@ sealed partial class Session
 			case "TEXT": return SqlType.Parse("nvarchar(max)");
 			case "REAL": case "NUM": case "": return null;
 		}
-		var dm = System.Text.RegularExpressions.Regex.Match(decl, @"^decimal_(\d+)_(\d+)_real", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-		if (dm.Success) return new SqlType("decimal", 0, int.Parse(dm.Groups[1].Value), int.Parse(dm.Groups[2].Value));
+		var dm = System.Text.RegularExpressions.Regex.Match(decl, @"^(decimal|numeric)_(\d+)_(\d+)_real", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+		if (dm.Success) return new SqlType(dm.Groups[1].Value, 0, int.Parse(dm.Groups[2].Value), int.Parse(dm.Groups[3].Value));
 		var t = SqlType.Parse(decl.Replace("_real", "", StringComparison.OrdinalIgnoreCase).Replace("_max", "(max)", StringComparison.OrdinalIgnoreCase));
 		return t != null && SqlType.IsKnown(t.Name) ? t : null;
 	}
 
 	public static string StorageType(SqlType t) => t.Name switch
 	{
-		"decimal" => "decimal_{0}_{1}_real".Arguments(t.Precision, t.Scale),
+		"decimal" or "numeric" => t.Name + "_{0}_{1}_real".Arguments(t.Precision, t.Scale),
 		"money" or "smallmoney" => t.Name + "_real",
 		"varchar" or "nvarchar" or "char" or "nchar" or "varbinary" or "binary" when t.Length < 0 => t.Name + "_max",
 		_ => t.ToString(),

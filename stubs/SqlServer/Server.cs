@@ -35,7 +35,7 @@ sealed class Server
 			create table if not exists __linkedlogins (server text collate nocase, login text, remote_login text, remote_password text);");
 		Exec(c, "insert or ignore into __databases values ('master', @f, @l, 1)", ("@f", MasterFile), ("@l", Path.Combine(DataFolder, "mastlog.ldf")));
 		if (!File.Exists(Path.Combine(DataFolder, "mastlog.ldf"))) File.WriteAllBytes(Path.Combine(DataFolder, "mastlog.ldf"), Array.Empty<byte>());
-		Exec(c, "insert or ignore into __servers values (@n, @n, 0)", ("@n", MachineInstance));
+		if (Scalar(c, "select count(*) from __servers where server_id = 0") is long n && n == 0) Exec(c, "insert or ignore into __servers values (@n, @n, 0)", ("@n", MachineInstance));
 		DbFiles.EnsureMeta(c, "main");
 	}
 

@@ -825,7 +825,7 @@ sealed class Translator
 				case "len": return "length(rtrim(" + A(0) + "))";
 				case "datalength": return "_datalength(" + A(0) + ")";
 				case "substring": return "substr(" + A(0) + ", " + A(1) + ", " + A(2) + ")";
-				case "upper": case "lower": case "ltrim": case "rtrim": case "abs": case "replace": case "coalesce": case "nullif": case "reverse":
+				case "upper": case "lower": case "ltrim": case "rtrim": case "abs": case "replace": case "coalesce": case "nullif":
 					return name + "(" + All() + ")";
 				case "trim": return "trim(" + A(0) + ")";
 				case "round": return "_round(" + All() + ")";
@@ -850,11 +850,11 @@ sealed class Translator
 				case "is_rolemember": return "_is_rolemember(" + Literal(Database) + ", " + All() + ")";
 				case "charindex": case "patindex": case "replicate": case "space": case "str": case "isnumeric": case "datediff": case "dateadd": case "datepart":
 				case "year": case "month": case "day": case "sign": case "floor": case "ceiling": case "quotename": case "stuff": case "char": case "nchar": case "ascii": case "unicode":
-				case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
+				case "reverse": case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
 					{
 						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
 						if (name is "datediff" or "dateadd" or "datepart" or "datename")
-							return "_" + name + "(" + Literal(((ColumnReferenceExpression)args[0]).MultiPartIdentifier.Identifiers[0].Value) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
 						return "_" + name + "(" + All() + ")";
 					}
 			}
