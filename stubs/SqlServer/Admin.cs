@@ -19,7 +19,16 @@ sealed partial class Session
 				break;
 			case BackupDatabaseStatement b: Backup(b, f); break;
 			case RestoreStatement r: Restore(r, f); break;
-			case AlterDatabaseSetStatement: RequireSysAdmin("ALTER DATABASE"); break;
+			case AlterDatabaseSetStatement ad:
+				{
+					RequireSysAdmin("ALTER DATABASE");
+					string db = server.DatabaseName(ad.DatabaseName.Value) ?? throw new SqlError(5011, 14, 5, "User does not have permission to alter database '{0}', the database does not exist, or the database is not in a state that allows access checks.".Arguments(ad.DatabaseName.Value));
+					// restricted_user / single_user with rollback immediate: the other sessions using the database end.
+					if (ad.Termination != null && (ad.Termination.ImmediateRollback || ad.Termination.RollbackAfter != null))
+						foreach (var other in server.Sessions.Where(x => x != this && x.Database.Equals(db, StringComparison.OrdinalIgnoreCase) && !x.IsSysAdmin).ToList())
+							other.Kill();
+					break;
+				}
 			case AlterDatabaseModifyNameStatement: throw SqlError.Unsupported("ALTER DATABASE MODIFY NAME");
 			case CreateLoginStatement cl:
 				{

@@ -41,6 +41,16 @@ sealed partial class Session
 	public long NextId() => Interlocked.Increment(ref nextId);
 	public Server Server => server;
 
+	/// <summary>Ends the session from another session (alter database ... with rollback immediate).</summary>
+	public Action Disconnect;
+
+	public void Kill()
+	{
+		server.Sessions.Remove(this);
+		try { connection.Dispose(); } catch { }
+		Disconnect?.Invoke();
+	}
+
 	public void Close()
 	{
 		try { connection.Dispose(); } catch { }

@@ -163,6 +163,7 @@ sealed class TdsConnection
 			Send(0x04, t.ToArray());
 			return false;
 		}
+		session.Disconnect = () => { try { socket.Shutdown(SocketShutdown.Both); socket.Close(); } catch (Exception) { } };
 		if (requested >= 512 && requested <= 32767) packetSize = requested;
 		t.EnvChange(1, session.Database, "master");
 		t.EnvChangeCollation();

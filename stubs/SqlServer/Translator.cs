@@ -325,7 +325,7 @@ sealed class Translator
 		}
 	}
 
-	static List<(string, SqlType)> Rename(List<(string Name, SqlType Type)> cols, IList<Identifier> names)
+	static List<(string Name, SqlType Type)> Rename(List<(string Name, SqlType Type)> cols, IList<Identifier> names)
 	{
 		if (names == null || names.Count == 0) return cols;
 		return names.Select((n, i) => (n.Value, i < cols.Count ? cols[i].Type : null)).ToList();
@@ -368,8 +368,18 @@ sealed class Translator
 					break;
 				}
 			case PivotedTableReference p:
-				scope[p.Alias.Value] = new List<(string, SqlType)>();
-				break;
+				{
+					var source = p.TableReference is QueryDerivedTable d ? Rename(Columns(d.QueryExpression), d.Columns) : new List<(string Name, SqlType Type)>();
+					string pivotColumn = p.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value;
+					var values = p.ValueColumns.Select(v => v.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+					var valueType = source.FirstOrDefault(c => values.Count > 0 && c.Name.Equals(values[0], StringComparison.OrdinalIgnoreCase)).Type;
+					string aggregate = p.AggregateFunctionIdentifier.Identifiers.Last().Value.ToLowerInvariant();
+					if (aggregate is "count") valueType = SqlType.Parse("int");
+					List<(string, SqlType)> cols = source.Where(c => !c.Name.Equals(pivotColumn, StringComparison.OrdinalIgnoreCase) && !values.Contains(c.Name, StringComparer.OrdinalIgnoreCase)).Select(c => (c.Name, c.Type)).ToList();
+					cols.AddRange(p.InColumns.Select(i => (i.Value, valueType)));
+					scope[p.Alias.Value] = cols;
+					break;
+				}
 		}
 	}
 
