@@ -41,7 +41,9 @@ static class DbFiles
 
 static class Catalog
 {
-	static string WindowsPath(string path) => path.Replace('/', '\\');
+	/// <summary>The file name joined to its folder with a backslash, as SQL Server shows it, so that the code's
+	/// replace(physical_name, '\master.mdf', '') yields the folder; the folder keeps this machine's separators.</summary>
+	static string WindowsPath(string path) => string.IsNullOrEmpty(path) ? "" : Path.GetDirectoryName(path) + "\\" + Path.GetFileName(path);
 
 	/// <summary>The SQLite text of a system view (sys.* and INFORMATION_SCHEMA.*) of one database.</summary>
 	public static string SystemView(Session s, string db, string schema, string name)

@@ -252,6 +252,7 @@ sealed partial class Session
 					{
 						object value = p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier.Identifiers.Count == 1
 							? cr.MultiPartIdentifier.Identifiers[0].Value // a bare word: sp_password 'a', 'b', sa
+							: p.ParameterValue is IdentifierLiteral il ? il.Value
 							: p.ParameterValue is DefaultLiteral ? Argument.Default : Evaluate(p.ParameterValue, f);
 						args.Add(new Argument { Name = p.Variable?.Name, Value = value, Output = p.IsOutput, Target = p.IsOutput ? p.ParameterValue as VariableReference : null });
 					}
