@@ -563,15 +563,18 @@ sealed partial class Session
 				{
 					string text = A(0) ?? "";
 					var frame = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure };
-					if (args.Count > 1 && A(1) is string decl && decl.Trim().Length > 0) DeclareRpcTypes(decl, frame);
+					var declared = args.Count > 1 && A(1) is string decl && decl.Trim().Length > 0 ? DeclareRpcTypes(decl, frame) : new List<string>();
+					var bound = new List<string>();
 					for (int i = 2; i < args.Count; i++)
 					{
-						if (args[i].Name == null) throw SqlError.Unsupported("sp_executesql with positional parameter values");
-						if (!frame.Variables.TryGetValue(args[i].Name, out var v)) frame.Variables[args[i].Name] = v = new Variable();
+						// Values without a name go to the declared parameters in order.
+						string pname = args[i].Name ?? (i - 2 < declared.Count ? declared[i - 2] : throw new SqlError(8144, 16, 2, "Procedure or function has too many arguments specified."));
+						if (!frame.Variables.TryGetValue(pname, out var v)) frame.Variables[pname] = v = new Variable();
 						v.Value = Values.Coerce(args[i].Value, v.Type);
+						bound.Add(pname);
 					}
 					RunStatements(Parse(text).Batches.SelectMany(b => b.Statements).ToList(), frame);
-					for (int i = 2; i < args.Count; i++) if (args[i].Output) args[i].Value = frame.Variables[args[i].Name].Value;
+					for (int i = 2; i < args.Count; i++) if (args[i].Output) args[i].Value = frame.Variables[bound[i - 2]].Value;
 					return 0L;
 				}
 			case "sp_addlogin":

@@ -67,7 +67,7 @@ static class Builtins
 			return a[0] is long ? (long)r : (double)r;
 		});
 		F("_trunc", a => a[0] == null ? null : (long)Math.Truncate(Values.ToDouble(a[0])));
-		F("_getdate", a => Values.DateTimeText(DateTime.Now), false);
+		F("_getdate", a => Values.DateTimeText(Values.RoundDatetime(DateTime.Now)), false);
 		F("_getutcdate", a => Values.DateTimeText(DateTime.UtcNow), false);
 		F("_datediff", a => a[1] == null || a[2] == null ? null : DateDiff((string)a[0], Values.ToDateTime(a[1]), Values.ToDateTime(a[2])));
 		F("_dateadd", a => a[1] == null || a[2] == null ? null : Values.DateTimeText(DateAdd((string)a[0], Values.ToLong(a[1]), Values.ToDateTime(a[2]))));

@@ -391,20 +391,25 @@ sealed partial class Session
 		}
 	}
 
-	void DeclareRpcTypes(string declarations, Frame frame)
+	List<string> DeclareRpcTypes(string declarations, Frame frame)
 	{
+		var names = new List<string>();
 		try
 		{
 			var script = Parse("declare " + Regex.Replace(declarations, @"\b(output|out)\b", "", RegexOptions.IgnoreCase));
 			foreach (var d in script.Batches[0].Statements.OfType<DeclareVariableStatement>())
 				foreach (var v in d.Declarations)
+				{
+					names.Add(v.VariableName.Value);
 					if (frame.Variables.TryGetValue(v.VariableName.Value, out var existing))
 					{
 						existing.Type = ResolveType(v.DataType, frame.Database);
 						existing.Value = Values.Coerce(existing.Value, existing.Type);
 					}
 					else frame.Variables[v.VariableName.Value] = new Variable { Type = ResolveType(v.DataType, frame.Database) };
+				}
 		}
 		catch (SqlError) { }
+		return names;
 	}
 }
