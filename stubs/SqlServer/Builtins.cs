@@ -42,7 +42,7 @@ static class Builtins
 		F("_sub", a => Sub(a[0], a[1]));
 		F("_div", a => Div(a[0], a[1]));
 		F("_xor", a => a[0] == null || a[1] == null ? null : Values.ToLong(a[0]) ^ Values.ToLong(a[1]));
-		F("_convert", a => Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1));
+		F("_convert", a => Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1, a.Length > 3 && a[3] != null ? TypeOf((string)a[3]) : null));
 		F("_tryconvert", a => { try { return Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1); } catch (SqlError) { return null; } });
 		F("_like", a => a[0] == null || a[1] == null ? null : Like(Values.ToText(a[0]), a.Length > 2 ? Values.ToText(a[2]) : null).IsMatch(Values.ToText(a[1])) ? 1L : 0L);
 		F("_left", a => a[0] == null || a[1] == null ? null : Left(Values.ToText(a[0]), (int)Values.ToLong(a[1])));

@@ -80,7 +80,14 @@ sealed class Server
 				new Thread(connection.Run) { IsBackground = true }.Start();
 			}
 		}) { IsBackground = true }.Start();
-		var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+		UdpClient udp;
+		try { udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434)); }
+		catch (SocketException x)
+		{
+			// Another program holds the SQL Server Browser port: the instance is then reached by its TCP port only.
+			Console.Error.WriteLine("UDP 1434 (SQL Server Browser) is in use ({0}); connect with Data Source=127.0.0.1,{1}".Arguments(x.Message, Port));
+			return;
+		}
 		new Thread(() => Browser(udp)) { IsBackground = true }.Start();
 	}
 

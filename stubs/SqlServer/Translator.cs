@@ -125,6 +125,19 @@ sealed class Translator
 
 	string Spec(QuerySpecification q, bool top, List<string> probes)
 	{
+		var savedScope = scope;
+		scope = new Dictionary<string, List<(string, SqlType)>>(StringComparer.OrdinalIgnoreCase);
+		try
+		{
+			if (q.FromClause != null) foreach (var r in q.FromClause.TableReferences) AddScope(r);
+		}
+		catch (SqlError) { }
+		try { return SpecText(q, top, probes); }
+		finally { scope = savedScope; }
+	}
+
+	string SpecText(QuerySpecification q, bool top, List<string> probes)
+	{
 		var sb = new StringBuilder("select ");
 		if (q.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("distinct ");
 		string from = null;
@@ -800,7 +813,8 @@ sealed class Translator
 	{
 		var t = session.ResolveType(type, Database);
 		if (t.Name is "varchar" or "nvarchar" && type is SqlDataTypeReference sd && sd.Parameters.Count == 0) t = new SqlType(t.Name, 30, 0, 0);
-		return "_convert(" + Expr(value) + ", " + Literal(t.ToString()) + ", " + (style != null ? Expr(style) : "-1") + ")";
+		var source = t.IsText ? StaticType(value) : null;
+		return "_convert(" + Expr(value) + ", " + Literal(t.ToString()) + ", " + (style != null ? Expr(style) : "-1") + (source != null ? ", " + Literal(source.ToString()) : "") + ")";
 	}
 
 	string Function(FunctionCall f)
