@@ -66,6 +66,11 @@ static class Builtins
 			decimal r = digits >= 0 ? scaled / factor : scaled * factor;
 			return a[0] is long ? (long)r : (double)r;
 		});
+		F("_maxrec", a =>
+		{
+			if (Values.ToLong(a[0]) > 100) throw new SqlError(530, 16, 1, "The statement terminated. The maximum recursion 100 has been exhausted before statement completion.");
+			return a[0];
+		}, false);
 		F("_trunc", a => a[0] == null ? null : (long)Math.Truncate(Values.ToDouble(a[0])));
 		F("_getdate", a => Values.DateTimeText(Values.RoundDatetime(DateTime.Now)), false);
 		F("_getutcdate", a => Values.DateTimeText(DateTime.UtcNow), false);

@@ -51,6 +51,20 @@ sealed partial class Session
 		Disconnect?.Invoke();
 	}
 
+	volatile bool cancelled;
+
+	/// <summary>The client sent an attention (cancel, command timeout): the running statement stops.</summary>
+	public void Interrupt()
+	{
+		cancelled = true;
+		try { SQLitePCL.raw.sqlite3_interrupt(connection.Handle); } catch (Exception) { }
+	}
+
+	void CheckCancelled()
+	{
+		if (cancelled) throw new FlowSignal("cancel");
+	}
+
 	public void Close()
 	{
 		try { connection.Dispose(); } catch { }
@@ -266,6 +280,7 @@ sealed partial class Session
 	public T Guard<T>(Func<T> work, string statement, string table = null)
 	{
 		try { return work(); }
+		catch (SqliteException x) when (x.SqliteErrorCode == 9 && cancelled) { throw new FlowSignal("cancel"); }
 		catch (SqliteException x)
 		{
 			var pending = PendingError;
@@ -306,6 +321,7 @@ sealed partial class Session
 		lock (server.Lock)
 		{
 			output = t;
+			cancelled = false;
 			frame ??= new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -338,6 +354,7 @@ sealed partial class Session
 	{
 		foreach (var s in statements)
 		{
+			CheckCancelled();
 			var previous = currentFrame;
 			currentFrame = frame;
 			try

@@ -33,6 +33,7 @@ sealed partial class Session
 			case WhileStatement w:
 				while (Test(w.Predicate, f))
 				{
+					CheckCancelled();
 					try { Statement(w.Statement, f); }
 					catch (FlowSignal sig) when (sig.Kind == "break") { break; }
 					catch (FlowSignal sig) when (sig.Kind == "continue") { }
@@ -376,6 +377,7 @@ sealed partial class Session
 		lock (server.Lock)
 		{
 			output = t;
+			cancelled = false;
 			var frame = new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -387,6 +389,7 @@ sealed partial class Session
 				t.ReturnStatus((int)Values.ToLong(result ?? 0L));
 			}
 			catch (SqlError e) { WriteError(e); failed = true; }
+			catch (FlowSignal) { }
 			t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}
 	}

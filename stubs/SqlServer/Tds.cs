@@ -192,8 +192,36 @@ sealed class TdsConnection
 		int start = SkipAllHeaders(body);
 		string text = Encoding.Unicode.GetString(body, start, body.Length - start);
 		var t = new TokenWriter();
-		session.ExecuteBatch(text, null, t, false);
+		Watched(() => session.ExecuteBatch(text, null, t, false));
 		Send(0x04, t.ToArray());
+	}
+
+	/// <summary>Runs a request while watching the socket: an attention from the client interrupts it.</summary>
+	void Watched(Action run)
+	{
+		bool done = false;
+		var watcher = new Thread(() =>
+		{
+			var one = new byte[1];
+			try
+			{
+				while (!Volatile.Read(ref done))
+				{
+					if (!socket.Poll(100_000, SelectMode.SelectRead)) continue;
+					if (Volatile.Read(ref done)) break;
+					if (socket.Available == 0 || (socket.Receive(one, 0, 1, SocketFlags.Peek) == 1 && one[0] == 0x06))
+					{
+						session.Interrupt();
+						break;
+					}
+					Thread.Sleep(50);
+				}
+			}
+			catch (Exception) { }
+		}) { IsBackground = true };
+		watcher.Start();
+		try { run(); }
+		finally { Volatile.Write(ref done, true); watcher.Join(); }
 	}
 
 	void Rpc(byte[] body)
@@ -219,7 +247,7 @@ sealed class TdsConnection
 				var (type, value) = r.TypedValue();
 				parameters.Add(new RpcParameter { Name = pName, Type = type, Value = value, Output = (status & 1) != 0 });
 			}
-			session.ExecuteRpc(name, parameters, t);
+			Watched(() => session.ExecuteRpc(name, parameters, t));
 			if (r.Position < body.Length) r.Byte();
 		}
 		Send(0x04, t.ToArray());

@@ -54,9 +54,78 @@ sealed class Translator
 		{
 			if (!first) sb.Append(", ");
 			first = false;
+			if (References(c.QueryExpression, c.ExpressionName.Value))
+			{
+				RecursiveCte(sb, c);
+				continue;
+			}
 			sb.Append(Quote(c.ExpressionName.Value));
 			if (c.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", c.Columns.Select(x => Quote(x.Value)))).Append(')');
 			sb.Append(" as (").Append(Query(c.QueryExpression)).Append(") ");
+		}
+	}
+
+	readonly Dictionary<string, string> recursiveNames = new(StringComparer.OrdinalIgnoreCase);
+	readonly Dictionary<QuerySpecification, string> levelParts = new();
+
+	sealed class NamedReferences : TSqlFragmentVisitor
+	{
+		public readonly List<NamedTableReference> Found = new();
+		public override void Visit(NamedTableReference node) => Found.Add(node);
+	}
+
+	static bool References(TSqlFragment f, string name)
+	{
+		var v = new NamedReferences();
+		f.Accept(v);
+		return v.Found.Any(n => n.SchemaObject.Identifiers.Count == 1 && n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+	}
+
+	static IEnumerable<QuerySpecification> UnionParts(QueryExpression q) => q switch
+	{
+		QuerySpecification s => new[] { s },
+		BinaryQueryExpression b => UnionParts(b.FirstQueryExpression).Concat(UnionParts(b.SecondQueryExpression)),
+		QueryParenthesisExpression p => UnionParts(p.QueryExpression),
+		_ => Array.Empty<QuerySpecification>(),
+	};
+
+	/// <summary>A recursive CTE carries its recursion level in a hidden column, so that, as on SQL Server, more than
+	/// 100 levels (a cycle in the data) end the statement with error 530 instead of running forever.</summary>
+	void RecursiveCte(StringBuilder sb, CommonTableExpression c)
+	{
+		string name = c.ExpressionName.Value;
+		var parts = UnionParts(c.QueryExpression).ToList();
+		List<string> names = c.Columns.Count > 0 ? c.Columns.Select(x => x.Value).ToList() : Columns(parts[0]).Select(x => x.Name).ToList();
+		string inner = "__r_" + name;
+		string cols = string.Join(", ", names.Select(Quote));
+		foreach (var p in parts)
+		{
+			var reference = NamedTables(p.FromClause?.TableReferences).FirstOrDefault(n => n.SchemaObject.Identifiers.Count == 1 && n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+			levelParts[p] = reference == null ? "0" : "_maxrec(" + Quote(reference.Alias?.Value ?? name) + ".\"__lvl\" + 1)";
+		}
+		recursiveNames[name] = inner;
+		string body;
+		try { body = Query(c.QueryExpression); }
+		finally { recursiveNames.Remove(name); foreach (var p in parts) levelParts.Remove(p); }
+		sb.Append(Quote(inner)).Append(" (").Append(cols).Append(", \"__lvl\") as (").Append(body).Append("), ");
+		sb.Append(Quote(name)).Append(" (").Append(cols).Append(") as (select ").Append(cols).Append(" from ").Append(Quote(inner)).Append(") ");
+	}
+
+	static IEnumerable<NamedTableReference> NamedTables(IEnumerable<TableReference> refs)
+	{
+		if (refs == null) yield break;
+		foreach (var r in refs)
+		{
+			switch (r)
+			{
+				case NamedTableReference n: yield return n; break;
+				case JoinTableReference j:
+					foreach (var x in NamedTables(new[] { j.FirstTableReference, j.SecondTableReference })) yield return x;
+					break;
+				case JoinParenthesisTableReference p:
+					foreach (var x in NamedTables(new[] { p.Join })) yield return x;
+					break;
+			}
 		}
 	}
 
@@ -164,6 +233,7 @@ sealed class Translator
 				default: throw SqlError.Unsupported(e.GetType().Name);
 			}
 		}
+		if (levelParts.TryGetValue(q, out var level)) sb.Append(", ").Append(level);
 		if (top && probes != null)
 		{
 			int i = 0;
@@ -504,6 +574,11 @@ sealed class Translator
 	string NamedSource(SchemaObjectName name, ref string alias)
 	{
 		string baseName = name.BaseIdentifier.Value;
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && recursiveNames.TryGetValue(baseName, out var recursive))
+		{
+			alias ??= baseName;
+			return Quote(recursive);
+		}
 		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && cteScopes.Any(s => s.Contains(baseName)))
 			return Quote(baseName);
 		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && frame.TriggerTables != null && frame.TriggerTables.TryGetValue(baseName, out var triggerTable))
