@@ -78,12 +78,28 @@ sealed partial class Session
 			type ??= StoredType(decl.Count > i ? decl[i] : null);
 			if (type == null && probes.TryGetValue(i, out int p)) type = StoredType(decl.Count > p ? decl[p] : null);
 			int index = i;
+			// A declared type the values do not fit (SQLite stores what it is given) gives way to the values' own type.
+			if (type != null && !rows.All(r => Fits(r[index], type))) type = null;
 			type ??= Values.TypeOfValues(rows.Select(r => r[index]));
 			bool plp = (type.Length == -1 && type.Wire is WireType.Text or WireType.Binary) || rows.Any(r => r[index] is string s && s.Length > 4000 || r[index] is byte[] b && b.Length > 8000);
 			if (type.Wire == WireType.Text && rows.Any(r => r[index] is byte[])) type = SqlType.Parse("varbinary(max)");
 			columns.Add(new ResultColumn { Name = names[i], Type = type, Plp = plp || type.Name is "text" or "ntext" or "image" || type.Wire == WireType.Binary });
 		}
 		return columns;
+	}
+
+	static bool Fits(object v, SqlType t)
+	{
+		if (v == null) return true;
+		switch (t.Wire)
+		{
+			case WireType.Int: case WireType.Bit: case WireType.Float: case WireType.Money: case WireType.Decimal:
+				if (v is long || v is double) return t.Wire != WireType.Int || v is long || Math.Abs((double)v) < 9e18;
+				return v is string s && double.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
+			case WireType.DateTime: return v is string d ? Values.TryDateTime(d, out _) : v is long || v is double;
+			case WireType.Guid: return v is string g && Guid.TryParse(g, out _);
+			default: return true;
+		}
 	}
 
 	/// <summary>The SQL type of a column as written into the SQLite schema (decimal and money are stored as REAL).</summary>
@@ -238,6 +254,7 @@ sealed partial class Session
 	void Insert(InsertStatement ins, Frame f)
 	{
 		var spec = ins.InsertSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var target = ResolveTarget(spec.Target, f, t);
 		if (!f.InObject && !target.Temp) CheckPermission(target.Db, target.Table, "INSERT");
@@ -359,6 +376,7 @@ sealed partial class Session
 	void Update(UpdateStatement upd, Frame f)
 	{
 		var spec = upd.UpdateSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var with = new StringBuilder();
 		t.With(with, upd.WithCtesAndXmlNamespaces);
@@ -440,6 +458,7 @@ sealed partial class Session
 	void Delete(DeleteStatement del, Frame f)
 	{
 		var spec = del.DeleteSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var with = new StringBuilder();
 		t.With(with, del.WithCtesAndXmlNamespaces);
