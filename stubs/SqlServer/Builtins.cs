@@ -68,7 +68,8 @@ static class Builtins
 		});
 		F("_maxrec", a =>
 		{
-			if (Values.ToLong(a[0]) > 100) throw new SqlError(530, 16, 1, "The statement terminated. The maximum recursion 100 has been exhausted before statement completion.");
+			long limit = a.Length > 1 && a[1] != null ? Values.ToLong(a[1]) : 100;
+			if (limit > 0 && Values.ToLong(a[0]) > limit) throw new SqlError(530, 16, 1, "The statement terminated. The maximum recursion {0} has been exhausted before statement completion.".Arguments(limit));
 			return a[0];
 		}, false);
 		F("_trunc", a => a[0] == null ? null : (long)Math.Truncate(Values.ToDouble(a[0])));

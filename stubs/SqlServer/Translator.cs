@@ -33,8 +33,13 @@ sealed class Translator
 
 	// ---------------- queries ----------------
 
+	/// <summary>OPTION (MAXRECURSION n) of the statement; 0 is no limit.</summary>
+	public long MaxRecursion = 100;
+
 	public string Select(SelectStatement s, out List<string> names, out List<SqlType> declared)
 	{
+		foreach (var h in s.OptimizerHints.OfType<LiteralOptimizerHint>())
+			if (h.HintKind == OptimizerHintKind.MaxRecursion) MaxRecursion = long.Parse(h.Value.Value);
 		var sb = new StringBuilder();
 		With(sb, s.WithCtesAndXmlNamespaces);
 		sb.Append(QueryTop(s.QueryExpression, out names, out declared));
@@ -101,7 +106,7 @@ sealed class Translator
 		foreach (var p in parts)
 		{
 			var reference = NamedTables(p.FromClause?.TableReferences).FirstOrDefault(n => n.SchemaObject.Identifiers.Count == 1 && n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
-			levelParts[p] = reference == null ? "0" : "_maxrec(" + Quote(reference.Alias?.Value ?? name) + ".\"__lvl\" + 1)";
+			levelParts[p] = reference == null ? "0" : "_maxrec(" + Quote(reference.Alias?.Value ?? name) + ".\"__lvl\" + 1, " + MaxRecursion + ")";
 		}
 		recursiveNames[name] = inner;
 		string body;
