@@ -231,6 +231,7 @@ sealed partial class Session
 		}
 		string sql = "create " + (temp ? "temp " : "") + "table " + (temp ? "" : schema + ".") + Translator.Quote(baseName) + " (" + string.Join(", ", parts) + ")";
 		Guard(() => { Exec(sql); return 0; }, "CREATE TABLE", baseName);
+		if (temp && f.TempTables != null) f.TempTables.Add(baseName);
 		foreach (var (col, seed, inc) in identities)
 		{
 			if (identityPk != null && col.Equals(identityPk, StringComparison.OrdinalIgnoreCase))

@@ -38,6 +38,8 @@ sealed class Frame
 	public int Depth;
 	public int TryDepth;
 	public string ProcedureName;
+	/// <summary>#tables made in this procedure or dynamic batch: they go when it ends, as on SQL Server.</summary>
+	public List<string> TempTables;
 
 	public Variable FindVariable(string name) => Variables.TryGetValue(name, out var v) ? v : null;
 

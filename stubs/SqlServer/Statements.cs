@@ -237,11 +237,11 @@ sealed partial class Session
 				{
 					var sb = new StringBuilder();
 					foreach (var part in list.Strings) sb.Append(Values.ToText(Evaluate(part, f)));
-					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, CatchError = f.CatchError };
+					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, CatchError = f.CatchError, TempTables = new List<string>() };
 					string before = Database;
 					Database = f.Database;
 					try { RunStatements(Parse(sb.ToString()).Batches.SelectMany(b => b.Statements).ToList(), inner); }
-					finally { Database = before; }
+					finally { Database = before; DropTempTables(inner); }
 					break;
 				}
 			case ExecutableProcedureReference proc:
@@ -265,6 +265,12 @@ sealed partial class Session
 				}
 			default: throw SqlError.Unsupported("EXECUTE " + spec.ExecutableEntity.GetType().Name);
 		}
+	}
+
+	void DropTempTables(Frame frame)
+	{
+		foreach (var name in frame.TempTables)
+			try { Exec("drop table if exists temp." + Translator.Quote(name)); } catch (Microsoft.Data.Sqlite.SqliteException) { }
 	}
 
 	public sealed class Argument
@@ -301,11 +307,13 @@ sealed partial class Session
 		if (frame.Depth > 32) throw new SqlError(217, 16, 1, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
 		BindParameters(obj.Name, body.Parameters, args, frame, caller);
 		string before = Database;
+		bool noCount = NoCount;
 		Database = obj.Database;
+		frame.TempTables = new List<string>();
 		object result = 0L;
 		try { RunStatements(body.StatementList?.Statements ?? new List<TSqlStatement>(), frame); }
 		catch (FlowSignal sig) when (sig.Kind == "return") { result = sig.Value ?? 0L; }
-		finally { Database = before; }
+		finally { Database = before; NoCount = noCount; DropTempTables(frame); }
 		for (int i = 0; i < body.Parameters.Count; i++)
 		{
 			var p = body.Parameters[i];
