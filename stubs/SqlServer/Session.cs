@@ -362,9 +362,10 @@ sealed partial class Session
 				Statement(s, frame);
 				LastError = 0;
 			}
-			catch (SqlError e) when (e.Number == 50000 && frame.TryDepth == 0 && e.Severity < 20 && e.Data.Contains("raiserror"))
+			catch (SqlError e) when (frame.TryDepth == 0 && e.Severity < 20 && (e.Data.Contains("raiserror") || e.Number is 2627 or 2601 or 547 or 515 or 229 or 230 or 8134 or 8115 or 3902 or 3903))
 			{
-				// raiserror outside try/catch: the message goes to the client and the batch goes on.
+				// raiserror and the statement-ending errors (keys, constraints, nulls, permissions, arithmetic) outside
+				// try/catch: the message goes to the client and the batch goes on with the next statement.
 				WriteError(e);
 			}
 			catch (SqlError e) when (e.Line <= 1 && s.StartLine > 1 && !e.Data.Contains("line"))
