@@ -19,7 +19,16 @@ sealed partial class Session
 				break;
 			case BackupDatabaseStatement b: Backup(b, f); break;
 			case RestoreStatement r: Restore(r, f); break;
-			case AlterDatabaseSetStatement: RequireSysAdmin("ALTER DATABASE"); break;
+			case AlterDatabaseSetStatement ad:
+				{
+					RequireSysAdmin("ALTER DATABASE");
+					string db = server.DatabaseName(ad.DatabaseName.Value) ?? throw new SqlError(5011, 14, 5, "User does not have permission to alter database '{0}', the database does not exist, or the database is not in a state that allows access checks.".Arguments(ad.DatabaseName.Value));
+					// restricted_user / single_user with rollback immediate: the other sessions using the database end.
+					if (ad.Termination != null && (ad.Termination.ImmediateRollback || ad.Termination.RollbackAfter != null))
+						foreach (var other in server.Sessions.Where(x => x != this && x.Database.Equals(db, StringComparison.OrdinalIgnoreCase) && !x.IsSysAdmin).ToList())
+							other.Kill();
+					break;
+				}
 			case AlterDatabaseModifyNameStatement: throw SqlError.Unsupported("ALTER DATABASE MODIFY NAME");
 			case CreateLoginStatement cl:
 				{
@@ -650,7 +659,7 @@ sealed partial class Session
 					string server1 = Named(name == "sp_dropserver" ? "@server" : "@rmtsrvname", 0);
 					using var m = server.OpenMaster();
 					if (name == "sp_droplinkedsrvlogin") { Server.Exec(m, "delete from __linkedlogins where server = @n", ("@n", server1)); return 0L; }
-					if (Server.Scalar(m, "select name from __servers where name = @n and server_id > 0", ("@n", server1)) == null)
+					if (Server.Scalar(m, "select name from __servers where name = @n", ("@n", server1)) == null)
 						throw new SqlError(15015, 16, 1, "The server '{0}' does not exist. Use sp_helpserver to show available servers.".Arguments(server1));
 					Server.Exec(m, "delete from __servers where name = @n", ("@n", server1));
 					Server.Exec(m, "delete from __linkedlogins where server = @n", ("@n", server1));
