@@ -42,7 +42,7 @@ static class Builtins
 		F("_sub", a => Sub(a[0], a[1]));
 		F("_div", a => Div(a[0], a[1]));
 		F("_xor", a => a[0] == null || a[1] == null ? null : Values.ToLong(a[0]) ^ Values.ToLong(a[1]));
-		F("_convert", a => Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1));
+		F("_convert", a => Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1, a.Length > 3 && a[3] != null ? TypeOf((string)a[3]) : null));
 		F("_tryconvert", a => { try { return Values.Coerce(a[0], TypeOf((string)a[1]), a.Length > 2 && a[2] != null ? (int)Values.ToLong(a[2]) : -1); } catch (SqlError) { return null; } });
 		F("_like", a => a[0] == null || a[1] == null ? null : Like(Values.ToText(a[0]), a.Length > 2 ? Values.ToText(a[2]) : null).IsMatch(Values.ToText(a[1])) ? 1L : 0L);
 		F("_left", a => a[0] == null || a[1] == null ? null : Left(Values.ToText(a[0]), (int)Values.ToLong(a[1])));
@@ -67,7 +67,7 @@ static class Builtins
 			return a[0] is long ? (long)r : (double)r;
 		});
 		F("_trunc", a => a[0] == null ? null : (long)Math.Truncate(Values.ToDouble(a[0])));
-		F("_getdate", a => Values.DateTimeText(DateTime.Now), false);
+		F("_getdate", a => Values.DateTimeText(Values.RoundDatetime(DateTime.Now)), false);
 		F("_getutcdate", a => Values.DateTimeText(DateTime.UtcNow), false);
 		F("_datediff", a => a[1] == null || a[2] == null ? null : DateDiff((string)a[0], Values.ToDateTime(a[1]), Values.ToDateTime(a[2])));
 		F("_dateadd", a => a[1] == null || a[2] == null ? null : Values.DateTimeText(DateAdd((string)a[0], Values.ToLong(a[1]), Values.ToDateTime(a[2]))));
