@@ -3,15 +3,17 @@
 // speaks TDS on that port, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom, interprets the procedural
 // statements itself and hands the relational work to SQLite (one SQLite file per database, in <data>/Data).
 // Start: dotnet run --project stubs/SqlServer -- --data <folder> --sa-password <password> [--port <tcp port>]
+//        [--parent-pid <pid>: stop when that process ends (the test fixture passes its own)]
 using SqlServerStandIn;
 
 string data = null, saPassword = null;
-int port = 0;
+int port = 0, parent = 0;
 for (int i = 0; i < args.Length - 1; i++)
 {
 	if (args[i] == "--data") data = args[++i];
 	else if (args[i] == "--sa-password") saPassword = args[++i];
 	else if (args[i] == "--port") port = int.Parse(args[++i]);
+	else if (args[i] == "--parent-pid") parent = int.Parse(args[++i]);
 }
 if (data == null || saPassword == null)
 {
@@ -21,5 +23,15 @@ if (data == null || saPassword == null)
 var server = new Server(Path.GetFullPath(data), saPassword);
 server.Start(port);
 Console.WriteLine("SQL Server stand-in: instance {0} on 127.0.0.1:{1}, browser on UDP 1434, data in {2}".Arguments(Server.MachineInstance, server.Port, server.DataFolder));
-Thread.Sleep(Timeout.Infinite);
+while (true)
+{
+	Thread.Sleep(1000);
+	if (parent == 0) continue;
+	try
+	{
+		using var p = System.Diagnostics.Process.GetProcessById(parent);
+		if (p.HasExited) break;
+	}
+	catch (ArgumentException) { break; }
+}
 return 0;

@@ -41,7 +41,7 @@ namespace Enterprise.Tests
 				throw new InvalidOperationException("The SQL Server stand-in is not built: " + dll + " is missing (build Enterprise.sln first).");
 			DataFolder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(DataFolder);
-			var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + DataFolder + "\" --sa-password \"" + SaPassword + "\"")
+			var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + DataFolder + "\" --sa-password \"" + SaPassword + "\" --parent-pid " + Process.GetCurrentProcess().Id)
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
