@@ -26,6 +26,9 @@ namespace Enterprise.Tests.Schema
 			"Setup05-17-SgnDstEvlItems", "Setup05-18-Summary&Assertions", "Setup05-19-Settings",
 		};
 
+		/// <summary>One case database for the tests of this class; each test changes rows of its own.</summary>
+		static readonly Lazy<string> Case = new Lazy<string>(CreateCase);
+
 		public CaseDatabaseTests(SqlServerFixture server)
 		{
 		}
@@ -47,7 +50,7 @@ namespace Enterprise.Tests.Schema
 				return reader.ReadToEnd().Split(new[] { "\r\ngo\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
-		SqlConnection Sa(string database)
+		static SqlConnection Sa(string database)
 		{
 			var connection = new SqlConnection(ConnectionString(database, "sa", SqlServerFixture.SaPassword));
 			connection.Open();
@@ -75,7 +78,7 @@ namespace Enterprise.Tests.Schema
 		}
 
 		/// <summary>Creates a case database as Main.CreateDb does and returns its name.</summary>
-		string CreateCase()
+		static string CreateCase()
 		{
 			string name = "Byla" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var connection = Sa("master"))
@@ -91,7 +94,7 @@ namespace Enterprise.Tests.Schema
 		[Fact]
 		public void CreateDb_BuildsTheObjectsAndTheSettingsRow()
 		{
-			string db = CreateCase();
+			string db = Case.Value;
 			using (var connection = Sa(db))
 			{
 				Assert.Equal(9, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'V'")));
@@ -110,7 +113,7 @@ namespace Enterprise.Tests.Schema
 		[InlineData("Upgrade.sql")]
 		public void CopyScript_FillsANewCaseWithEveryRowOfTheSource(string copyScript)
 		{
-			string source = CreateCase();
+			string source = Case.Value;
 			string copy = "X" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var connection = Sa("master"))
 			{
@@ -131,7 +134,7 @@ namespace Enterprise.Tests.Schema
 		[Fact]
 		public void AccountChildsUpd_PassesTheFlaggedSettingsToTheChildrenOnly()
 		{
-			string db = CreateCase();
+			string db = Case.Value;
 			using (var connection = Sa(db))
 			{
 				// AccountsEdit.SQLUpdateGroups: group 1 passes debit 0, type 2, field 2 and profit line 3; only debit, type and field are flagged
@@ -145,7 +148,7 @@ namespace Enterprise.Tests.Schema
 		[Fact]
 		public void FieldControlNumericUpd_SavesTheCellAndTheTriggerLogsItWithTheDocument()
 		{
-			string db = CreateCase();
+			string db = Case.Value;
 			using (var connection = Sa(db))
 			{
 				// Update.asmx UpdateNumeric: AdtProcedures.Sum of row 2 on the document 3.1.1
@@ -159,7 +162,7 @@ namespace Enterprise.Tests.Schema
 		[Fact]
 		public void UserInsAndUpd_GiveTheLoginTheRightsOfItsRole()
 		{
-			string db = CreateCase();
+			string db = Case.Value;
 			string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var connection = Sa("master"))
 				// UsersEdit: [db]..spUserIns '<login>', '<first>', '<last>', <role>; role 0 reads only
@@ -188,7 +191,7 @@ namespace Enterprise.Tests.Schema
 		[Fact]
 		public void ErrorHandler_ReraisesTheLoginCheckOfAUserNoLongerOnTheCase()
 		{
-			string db = CreateCase();
+			string db = Case.Value;
 			using (var connection = Sa(db))
 			{
 				Execute(connection, "insert into Users (Id, FrsName, LstName, Role) values ('buves', N'Petras', N'Petraitis', 5)");
