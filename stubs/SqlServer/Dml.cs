@@ -502,10 +502,18 @@ sealed partial class Session
 	List<DbObject> Triggers(string db, string table, char action) =>
 		Objects(db).Where(o => o.Type == "TR" && table.Equals(o.Parent, StringComparison.OrdinalIgnoreCase) && (o.Events ?? "").Contains(action)).ToList();
 
+	/// <summary>A temp table with the columns and declared types of the target (inserted, deleted).</summary>
+	string EmptyCopy(Target target, string prefix)
+	{
+		string name = prefix + NextId();
+		var columns = TableColumns(target.Source.Substring(0, target.Source.IndexOf('.')), target.Table);
+		Exec("create temp table " + Translator.Quote(name) + " (" + string.Join(", ", columns.Select(c => Translator.Quote(c.Name) + " " + StorageType(c.Type) + (c.Type.IsText ? " collate nocase" : ""))) + ")");
+		return name;
+	}
+
 	string Snapshot(Target target, List<long> ids)
 	{
-		string name = "__deleted" + NextId();
-		Exec("create temp table " + Translator.Quote(name) + " as select * from " + target.Source + " where 0");
+		string name = EmptyCopy(target, "__rows");
 		for (int i = 0; i < ids.Count; i += 500)
 			Exec("insert into temp." + Translator.Quote(name) + " select * from " + target.Source + " where rowid in (" + string.Join(", ", ids.Skip(i).Take(500)) + ")");
 		return name;
@@ -522,8 +530,7 @@ sealed partial class Session
 			string empty = null;
 			if (inserted == null || deleted == null)
 			{
-				empty = "__empty" + NextId();
-				Exec("create temp table " + Translator.Quote(empty) + " as select * from " + target.Source + " where 0");
+				empty = EmptyCopy(target, "__empty");
 			}
 			tables["inserted"] = inserted ?? empty;
 			tables["deleted"] = deleted ?? empty;
