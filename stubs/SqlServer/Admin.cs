@@ -685,6 +685,7 @@ sealed partial class Session
 						var parts = old.Split('.');
 						string table = FindTable(db, parts[^2]) ?? throw new SqlError(15248, 11, 1, "Either the parameter @objname is ambiguous or the claimed @objtype (COLUMN) is wrong.");
 						Guard(() => { Exec("alter table " + Alias(db) + "." + Translator.Quote(table) + " rename column " + Translator.Quote(parts[^1]) + " to " + Translator.Quote(newName)); return 0; }, "ALTER TABLE");
+						ForgetTables();
 						return 0L;
 					}
 					string t = FindTable(db, old.Split('.').Last());

@@ -158,6 +158,15 @@ sealed partial class Session
 
 	public List<ColumnInfo> TableColumns(string alias, string table)
 	{
+		string key = alias + "." + table;
+		if (ColumnCache.TryGetValue(key, out var cached)) return cached;
+		var list = ReadTableColumns(alias, table);
+		if (alias != "temp" || !table.StartsWith("__")) ColumnCache[key] = list;
+		return list;
+	}
+
+	List<ColumnInfo> ReadTableColumns(string alias, string table)
+	{
 		var list = new List<ColumnInfo>();
 		string sql = ScalarRaw("select sql from " + alias + ".sqlite_master where type = 'table' and name = @n", ("@n", table)) as string ?? "";
 		bool autoincrement = sql.Contains("autoincrement", StringComparison.OrdinalIgnoreCase);

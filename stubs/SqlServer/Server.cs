@@ -18,6 +18,8 @@ sealed class Server
 	public readonly object Lock = new();
 	public readonly List<Session> Sessions = new();
 	int nextSpid = 51;
+	/// <summary>Counts changes of table definitions, so that sessions know when their cached definitions are old.</summary>
+	public long SchemaGeneration;
 
 	public Server(string root, string saPassword)
 	{
@@ -161,6 +163,7 @@ sealed class Server
 	/// <summary>Closes the files of a database in every session, before it is dropped or overwritten.</summary>
 	public void ReleaseDatabase(string name)
 	{
+		SchemaGeneration++;
 		foreach (var s in Sessions) s.Detach(name);
 	}
 

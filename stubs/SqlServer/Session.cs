@@ -107,7 +107,7 @@ sealed partial class Session
 		attached.Remove(db);
 		attachOrder.Remove(db);
 		try { Exec("detach database " + alias); } catch (SqliteException) { }
-		tableCache.Clear();
+		ClearCaches();
 	}
 
 	public void UseDatabase(string name, bool atLogin)
@@ -180,7 +180,27 @@ sealed partial class Session
 		return found;
 	}
 
-	public void ForgetTables() => tableCache.Clear();
+	/// <summary>After a change of a table's definition: every session reads the table definitions again.</summary>
+	public void ForgetTables()
+	{
+		server.SchemaGeneration++;
+		ClearCaches();
+	}
+
+	long cacheGeneration;
+	public readonly Dictionary<string, List<ColumnInfo>> ColumnCache = new(StringComparer.OrdinalIgnoreCase);
+
+	void ClearCaches()
+	{
+		tableCache.Clear();
+		ColumnCache.Clear();
+		cacheGeneration = server.SchemaGeneration;
+	}
+
+	void CheckCaches()
+	{
+		if (cacheGeneration != server.SchemaGeneration) ClearCaches();
+	}
 
 	public string TempName(string name) => name;
 
@@ -322,6 +342,7 @@ sealed partial class Session
 		{
 			output = t;
 			cancelled = false;
+			CheckCaches();
 			frame ??= new Frame { Database = Database };
 			bool failed = false;
 			try

@@ -386,6 +386,7 @@ sealed partial class Session
 		{
 			output = t;
 			cancelled = false;
+			CheckCaches();
 			var frame = new Frame { Database = Database };
 			bool failed = false;
 			try

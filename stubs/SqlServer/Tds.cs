@@ -207,7 +207,7 @@ sealed class TdsConnection
 			{
 				while (!Volatile.Read(ref done))
 				{
-					if (!socket.Poll(100_000, SelectMode.SelectRead)) continue;
+					if (!socket.Poll(20_000, SelectMode.SelectRead)) continue;
 					if (Volatile.Read(ref done)) break;
 					if (socket.Available == 0 || (socket.Receive(one, 0, 1, SocketFlags.Peek) == 1 && one[0] == 0x06))
 					{
@@ -220,8 +220,9 @@ sealed class TdsConnection
 			catch (Exception) { }
 		}) { IsBackground = true };
 		watcher.Start();
+		// The watcher ends by itself at its next look (the answer is only sent after done is set).
 		try { run(); }
-		finally { Volatile.Write(ref done, true); watcher.Join(); }
+		finally { Volatile.Write(ref done, true); }
 	}
 
 	void Rpc(byte[] body)
