@@ -22,7 +22,7 @@ if (data == null || saPassword == null)
 }
 var server = new Server(Path.GetFullPath(data), saPassword);
 server.Start(port);
-Console.WriteLine("SQL Server stand-in: instance {0} on 127.0.0.1:{1}, browser on UDP 1434, data in {2}".Arguments(Server.MachineInstance, server.Port, server.DataFolder));
+Console.WriteLine("SQL Server stand-in: instance {0} on 127.0.0.1:{1}{2}, data in {3}".Arguments(Server.MachineInstance, server.Port, server.Browsing ? ", browser on UDP 1434" : "", server.DataFolder));
 while (true)
 {
 	Thread.Sleep(1000);

@@ -14,6 +14,7 @@ sealed class Server
 	public readonly string Root, DataFolder, BackupFolder;
 	string saPassword;
 	public int Port;
+	public bool Browsing;
 	/// <summary>Every batch of every session runs under this lock: the server runs one batch at a time.</summary>
 	public readonly object Lock = new();
 	public readonly List<Session> Sessions = new();
@@ -90,6 +91,7 @@ sealed class Server
 			Console.Error.WriteLine("UDP 1434 (SQL Server Browser) is in use ({0}); connect with Data Source=127.0.0.1,{1}".Arguments(x.Message, Port));
 			return;
 		}
+		Browsing = true;
 		new Thread(() => Browser(udp)) { IsBackground = true }.Start();
 	}
 

@@ -33,6 +33,8 @@ sealed partial class Session
 		connection.Open();
 		Builtins.Register(connection, this);
 		Exec("pragma foreign_keys = on");
+		// Batches run one at a time, so waiting for another session's open transaction could only time out.
+		Exec("pragma busy_timeout = 200");
 		Exec("pragma recursive_triggers = off");
 	}
 
@@ -95,7 +97,6 @@ sealed partial class Session
 			cmd.Parameters.AddWithValue("@f", file);
 			cmd.ExecuteNonQuery();
 		}
-		Exec("pragma " + alias + ".busy_timeout = 10000");
 		attached[db] = alias;
 		attachOrder.AddFirst(db);
 		return alias;
