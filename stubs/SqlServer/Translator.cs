@@ -79,6 +79,19 @@ sealed class Translator
 		public override void Visit(NamedTableReference node) => Found.Add(node);
 	}
 
+	sealed class ColumnReferences : TSqlFragmentVisitor
+	{
+		public readonly List<ColumnReferenceExpression> Found = new();
+		public override void Visit(ColumnReferenceExpression node) => Found.Add(node);
+	}
+
+	sealed class DerivedTables : TSqlFragmentVisitor
+	{
+		public readonly List<string> Aliases = new();
+		public override void Visit(QueryDerivedTable node) { if (node.Alias != null) Aliases.Add(node.Alias.Value); }
+		public override void Visit(SchemaObjectFunctionTableReference node) { if (node.Alias != null) Aliases.Add(node.Alias.Value); }
+	}
+
 	static bool References(TSqlFragment f, string name)
 	{
 		var v = new NamedReferences();
@@ -285,6 +298,30 @@ sealed class Translator
 		_ => null,
 	};
 
+	static double Precedence(SqlType t) => t.Name switch
+	{
+		"datetime" or "datetime2" or "smalldatetime" or "date" => 10, "float" => 9, "real" => 8.5, "decimal" or "numeric" => 8,
+		"money" or "smallmoney" => 7, "bigint" => 6, "int" => 5, "smallint" => 4, "tinyint" => 3, "bit" => 2, "uniqueidentifier" => 1.5,
+		"nvarchar" or "nchar" or "ntext" => 1, _ => 0.5,
+	};
+
+	/// <summary>The type of CASE, COALESCE and UNION: the one of highest precedence (decimals keep the largest scale).</summary>
+	static SqlType Dominant(IEnumerable<SqlType> types)
+	{
+		var known = types.Where(t => t != null).ToList();
+		if (known.Count == 0) return null;
+		var top = known.OrderByDescending(Precedence).First();
+		if (top.Wire == WireType.Decimal)
+		{
+			int scale = known.Where(t => t.Wire == WireType.Decimal).Max(t => t.Scale);
+			int integer = known.Where(t => t.Wire == WireType.Decimal).Max(t => t.Precision - t.Scale);
+			if (known.Any(t => t.Wire == WireType.Int)) integer = Math.Max(integer, 10);
+			return new SqlType(top.Name, 0, Math.Min(38, integer + scale), scale);
+		}
+		if (top.IsText) return new SqlType(top.Name, known.Any(t => t.Length < 0) ? -1 : 4000, 0, 0);
+		return top;
+	}
+
 	/// <summary>The type an expression has without looking at data, or null.</summary>
 	public SqlType StaticType(ScalarExpression e)
 	{
@@ -309,9 +346,10 @@ sealed class Translator
 					catch (SqlError) { return null; }
 				}
 			case SearchedCaseExpression s:
-				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+				return Dominant(s.WhenClauses.Select(w => StaticType(w.ThenExpression)).Append(s.ElseExpression != null ? StaticType(s.ElseExpression) : null));
 			case SimpleCaseExpression s:
-				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+				return Dominant(s.WhenClauses.Select(w => StaticType(w.ThenExpression)).Append(s.ElseExpression != null ? StaticType(s.ElseExpression) : null));
+			case IIfCall i: return Dominant(new[] { StaticType(i.ThenExpression), StaticType(i.ElseExpression) });
 			case LeftFunctionCall: case RightFunctionCall: return SqlType.Parse("nvarchar(4000)");
 			case FunctionCall f:
 				switch (f.FunctionName.Value.ToLowerInvariant())
@@ -334,7 +372,7 @@ sealed class Translator
 							return null;
 						}
 				}
-			case CoalesceExpression c: return StaticType(c.Expressions[0]);
+			case CoalesceExpression c: return Dominant(c.Expressions.Select(StaticType));
 			case BinaryExpression b:
 				{
 					var t1 = StaticType(b.FirstExpression);
@@ -399,13 +437,10 @@ sealed class Translator
 			case BinaryQueryExpression b:
 				{
 					var first = Columns(b.FirstQueryExpression);
-					if (first.Any(c => c.Type == null))
-					{
-						List<(string Name, SqlType Type)> second;
-						try { second = Columns(b.SecondQueryExpression); } catch (SqlError) { second = null; }
-						if (second != null && second.Count == first.Count)
-							for (int i = 0; i < first.Count; i++) if (first[i].Type == null) first[i] = (first[i].Name, second[i].Type);
-					}
+					List<(string Name, SqlType Type)> second;
+					try { second = Columns(b.SecondQueryExpression); } catch (SqlError) { second = null; }
+					if (second != null && second.Count == first.Count)
+						for (int i = 0; i < first.Count; i++) first[i] = (first[i].Name, Dominant(new[] { first[i].Type, second[i].Type }));
 					return first;
 				}
 			case QueryParenthesisExpression p: return Columns(p.QueryExpression);
@@ -662,6 +697,22 @@ sealed class Translator
 		var obj = session.FindObject(f.SchemaObject, Database) ?? throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(f.SchemaObject.BaseIdentifier.Value));
 		string left = Table(u.FirstTableReference);
 		var args = f.Parameters.Select(Expr).ToList();
+		// Arguments that name no table of the left side (an outer query's column, a variable, a constant): the
+		// function is an ordinary (correlated) subquery joined to the left side.
+		var leftNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		var tableFinder = new NamedReferences();
+		u.FirstTableReference.Accept(tableFinder);
+		foreach (var n in tableFinder.Found) leftNames.Add(n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value);
+		var derivedFinder = new DerivedTables();
+		u.FirstTableReference.Accept(derivedFinder);
+		foreach (var n in derivedFinder.Aliases) leftNames.Add(n);
+		var columnFinder = new ColumnReferences();
+		foreach (var p in f.Parameters) p.Accept(columnFinder);
+		if (!columnFinder.Found.Any(c => c.MultiPartIdentifier == null || c.MultiPartIdentifier.Identifiers.Count < 2 || leftNames.Contains(c.MultiPartIdentifier.Identifiers[^2].Value)))
+		{
+			string inlined = "(" + InlineFunction(obj, args) + ") as " + Quote(f.Alias?.Value ?? obj.Name);
+			return left + (u.UnqualifiedJoinType == UnqualifiedJoinType.OuterApply ? " left join " + inlined + " on 1" : " cross join " + inlined);
+		}
 		string table = "__apply" + session.NextId() + "_" + applyCount++;
 		var fn = (FunctionStatementBody)session.ParseObject(obj);
 		// Distinct argument values of the left side.
