@@ -337,7 +337,7 @@ sealed partial class Session
 	}
 
 	/// <summary>Runs a SQL batch from the client (or the text of sp_executesql with its parameters).</summary>
-	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc)
+	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc, Action beforeDone = null)
 	{
 		lock (server.Lock)
 		{
@@ -360,6 +360,7 @@ sealed partial class Session
 				WriteError(new SqlError(50001, 16, 1, "Internal error of the SQL Server stand-in: " + x.Message));
 				failed = true;
 			}
+			beforeDone?.Invoke();
 			if (!inProc) t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false);
 			else t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}

@@ -379,7 +379,12 @@ sealed partial class Session
 				frame.Variables[parameters[i].Name] = new Variable { Type = parameters[i].Type, Value = parameters[i].Value };
 			if (parameters.Count > 1 && parameters[1].Value is string declarations && declarations.Trim().Length > 0)
 				DeclareRpcTypes(declarations, frame);
-			ExecuteBatch(text, frame, t, true);
+			ExecuteBatch(text, frame, t, true, () =>
+			{
+				for (int i = 2; i < parameters.Count; i++)
+					if (parameters[i].Output && frame.Variables.TryGetValue(parameters[i].Name, out var v))
+						t.ReturnValue(i, parameters[i].Name, parameters[i].Type, Values.Coerce(v.Value, parameters[i].Type));
+			});
 			return;
 		}
 		lock (server.Lock)
@@ -396,6 +401,9 @@ sealed partial class Session
 				var procName = ((ExecutableProcedureReference)parsed.ExecuteSpecification.ExecutableEntity).ProcedureReference.ProcedureReference.Name;
 				object result = CallProcedure(procName, args, frame);
 				t.ReturnStatus((int)Values.ToLong(result ?? 0L));
+				for (int i = 0; i < args.Count; i++)
+					if (args[i].Output && parameters[i].Type != null)
+						t.ReturnValue(i, parameters[i].Name, parameters[i].Type, Values.Coerce(args[i].Value, parameters[i].Type));
 			}
 			catch (SqlError e) { WriteError(e); failed = true; }
 			catch (FlowSignal) { }

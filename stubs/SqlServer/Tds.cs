@@ -518,6 +518,23 @@ class TokenWriter
 		foreach (var c in columns)
 		{
 			U32(0); U16(0x0001 | 0x0008);
+			TypeInfo(c);
+			BVarchar(c.Name);
+		}
+	}
+
+	/// <summary>RETURNVALUE of an output parameter.</summary>
+	public void ReturnValue(int ordinal, string name, SqlType type, object value)
+	{
+		var c = new ResultColumn { Name = name, Type = type, Plp = type.Length < 0 && type.Wire is WireType.Text or WireType.Binary };
+		U8(0xAC); U16(ordinal); BVarchar(name); U8(1); U32(0); U16(0x0001);
+		TypeInfo(c);
+		Value(c, value);
+	}
+
+	void TypeInfo(ResultColumn c)
+	{
+		{
 			var t = c.Type;
 			switch (t.Wire)
 			{
@@ -531,17 +548,18 @@ class TokenWriter
 				case WireType.Guid: U8(0x24); U8(16); break;
 				default: U8(0xE7); U16(c.Plp ? 0xFFFF : 8000); m.Write(Collation); break;
 			}
-			BVarchar(c.Name);
 		}
 	}
 
 	public virtual void Row(IList<ResultColumn> columns, object[] row)
 	{
 		U8(0xD1);
-		for (int i = 0; i < columns.Count; i++)
+		for (int i = 0; i < columns.Count; i++) Value(columns[i], row[i]);
+	}
+
+	void Value(ResultColumn c, object v)
+	{
 		{
-			var c = columns[i];
-			object v = row[i];
 			switch (c.Type.Wire)
 			{
 				case WireType.Int:
