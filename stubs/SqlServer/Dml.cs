@@ -343,7 +343,7 @@ sealed partial class Session
 				n = rowids.Count;
 			}
 			else n = Guard(() => cmd.ExecuteNonQuery(), "INSERT", target.Table);
-			if (all.Any(c => c.Identity)) LastIdentity = ScalarRaw("select last_insert_rowid()") is long id ? id : 0;
+			if (all.Any(c => c.Identity)) f.ScopeIdentity = LastIdentity = ScalarRaw("select last_insert_rowid()") is long id ? id : 0;
 			RunTriggers(triggers, target, rowids, null, null, n, f);
 			return n;
 		});
