@@ -276,13 +276,16 @@ sealed partial class Session
 		Server.Exec(m, "insert into __logins values (@n, @p, @d)", ("@n", name), ("@p", password ?? ""), ("@d", defaultDb));
 	}
 
-	void ChangePassword(string login, string old, string newPassword, bool checkOld)
+	void ChangePassword(string login, string old, string newPassword, bool checkOld, bool fromSpPassword = false)
 	{
+		var wrongOld = fromSpPassword
+			? new SqlError(15211, 16, 1, "Old (current) password incorrect for user. The password was not changed.")
+			: new SqlError(15151, 16, 1, "Cannot alter the login '{0}', because it does not exist or you do not have permission.".Arguments(login));
 		bool self = login.Equals(Login, StringComparison.OrdinalIgnoreCase);
 		if (!self) RequireSysAdmin("ALTER LOGIN");
 		if (login.Equals("sa", StringComparison.OrdinalIgnoreCase))
 		{
-			if (checkOld && old != server.SaPassword) throw new SqlError(15151, 16, 1, "Cannot alter the login 'sa', because it does not exist or you do not have permission.");
+			if (checkOld && old != server.SaPassword) throw wrongOld;
 			server.SaPassword = newPassword;
 			return;
 		}
@@ -290,7 +293,7 @@ sealed partial class Session
 		var current = Server.Scalar(m, "select password from __logins where name = @n", ("@n", login));
 		if (current == null) throw new SqlError(15151, 16, 1, "Cannot alter the login '{0}', because it does not exist or you do not have permission.".Arguments(login));
 		if ((checkOld || (self && !IsSysAdmin)) && (string)current != (old ?? ""))
-			throw new SqlError(15151, 16, 1, "Cannot alter the login '{0}', because it does not exist or you do not have permission.".Arguments(login));
+			throw wrongOld;
 		Server.Exec(m, "update __logins set password = @p where name = @n", ("@p", newPassword ?? ""), ("@n", login));
 	}
 
@@ -589,7 +592,7 @@ sealed partial class Session
 					string old = Named("@old", 0), newPassword = Named("@new", 1), login = Named("@loginame", 2) ?? Login;
 					bool self = login.Equals(Login, StringComparison.OrdinalIgnoreCase);
 					if (self && !IsSysAdmin && old == null) throw new SqlError(15151, 16, 1, "Cannot alter the login '{0}', because it does not exist or you do not have permission.".Arguments(login));
-					ChangePassword(login, old, newPassword, !IsSysAdmin || (self && old != null && !login.Equals("sa", StringComparison.OrdinalIgnoreCase)) ? true : false);
+					ChangePassword(login, old, newPassword, !IsSysAdmin, true);
 					return 0L;
 				}
 			case "sp_defaultdb":
