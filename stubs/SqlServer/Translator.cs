@@ -803,7 +803,7 @@ sealed class Translator
 						BooleanComparisonType.NotGreaterThan => " <= ",
 						_ => throw SqlError.Unsupported("comparison " + c.ComparisonType),
 					};
-					return Compared(c.FirstExpression) + op + Compared(c.SecondExpression) + " collate nocase";
+					return Compared(c.FirstExpression, c.SecondExpression) + op + Compared(c.SecondExpression, c.FirstExpression) + " collate nocase";
 				}
 			case BooleanBinaryExpression bb:
 				return "(" + Bool(bb.FirstExpression) + (bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " and " : " or ") + Bool(bb.SecondExpression) + ")";
@@ -812,8 +812,8 @@ sealed class Translator
 			case BooleanIsNullExpression n: return "(" + Expr(n.Expression) + (n.IsNot ? " is not null)" : " is null)");
 			case InPredicate i:
 				{
-					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v) + " collate nocase"));
-					return "(" + Compared(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
+					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v, i.Expression) + " collate nocase"));
+					return "(" + Expr(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
 				}
 			case LikePredicate l:
 				{
@@ -823,7 +823,7 @@ sealed class Translator
 			case ExistsPredicate e: return "exists (" + Query(e.Subquery.QueryExpression) + ")";
 			case BooleanTernaryExpression t:
 				{
-					string s = "(" + Compared(t.FirstExpression) + " between " + Compared(t.SecondExpression) + " and " + Compared(t.ThirdExpression) + ")";
+					string s = "(" + Expr(t.FirstExpression) + " between " + Compared(t.SecondExpression, t.FirstExpression) + " and " + Compared(t.ThirdExpression, t.FirstExpression) + ")";
 					return t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? "(not " + s + ")" : s;
 				}
 			case SubqueryComparisonPredicate sq:
@@ -845,10 +845,16 @@ sealed class Translator
 	}
 
 	/// <summary>A compared operand: a string literal that reads as a date is compared as the stored date text.</summary>
-	string Compared(ScalarExpression e)
+	string Compared(ScalarExpression e, ScalarExpression other)
 	{
-		if (e is StringLiteral s && s.Value.Length >= 8 && !(s.Value.Length >= 10 && s.Value[4] == '-') && Values.TryDateTime(s.Value, out var d) && (s.Value.Contains('/') || s.Value.Contains(':') || s.Value.Contains('.')))
-			return Literal(Values.DateTimeText(d));
+		// A string compared with a datetime is read as a date, as SQL Server converts it; where the other side's type
+		// is not known, only the M/d/yyyy form that the code writes for dates is read so.
+		if (e is StringLiteral s && s.Value.Length >= 8 && Values.TryDateTime(s.Value, out var d))
+		{
+			var t = StaticType(other);
+			if ((t != null && t.Wire == WireType.DateTime) || (t == null && s.Value.Contains('/')))
+				return Literal(Values.DateTimeText(d));
+		}
 		return Expr(e);
 	}
 
@@ -921,7 +927,7 @@ sealed class Translator
 			case SearchedCaseExpression s:
 				return "(case" + string.Concat(s.WhenClauses.Select(w => " when " + Bool(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case SimpleCaseExpression s:
-				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
+				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression, s.InputExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case CoalesceExpression c: return "coalesce(" + string.Join(", ", c.Expressions.Select(Expr)) + (c.Expressions.Count == 1 ? ", null" : "") + ")";
 			case NullIfExpression n: return "nullif(" + Expr(n.FirstExpression) + ", " + Expr(n.SecondExpression) + ")";
 			case IIfCall i: return "(case when " + Bool(i.Predicate) + " then " + Expr(i.ThenExpression) + " else " + Expr(i.ElseExpression) + " end)";
@@ -1010,7 +1016,7 @@ sealed class Translator
 					{
 						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
 						if (name is "datediff" or "dateadd" or "datepart" or "datename")
-							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Expr)) : "") + ")";
 						return "_" + name + "(" + All() + ")";
 					}
 			}
