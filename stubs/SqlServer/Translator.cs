@@ -885,8 +885,9 @@ sealed class Translator
 			case VariableReference v:
 				if (substitutions.TryGetValue(v.Name, out var sub)) return sub;
 				if (frame.FindVariable(v.Name) == null) throw new SqlError(137, 15, 2, "Must declare the scalar variable \"{0}\".".Arguments(v.Name));
-				Parameters.Add(v.Name);
-				return v.Name;
+				// Variable names are case-insensitive; SQLite's parameter names are not.
+				Parameters.Add(v.Name.ToLowerInvariant());
+				return v.Name.ToLowerInvariant();
 			case GlobalVariableExpression g: return SqlLiteral(session.GlobalVariable(g.Name, frame));
 			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
 			case UnaryExpression u:
