@@ -354,9 +354,9 @@ sealed class Translator
 			case FunctionCall f:
 				switch (f.FunctionName.Value.ToLowerInvariant())
 				{
-					case "count": case "len": case "charindex": case "patindex": case "datediff": case "datepart": case "year": case "month": case "day": case "row_number": case "rank": case "dense_rank": case "sign" when f.Parameters.Count > 0 && StaticType(f.Parameters[0]) is { Wire: WireType.Int }: case "object_id": case "db_id": case "isnumeric": case "xact_state": case "error_number": case "error_severity": case "error_state": case "error_line": case "ascii": case "unicode": case "datalength":
+					case "count": case "len": case "charindex": case "patindex": case "datediff": case "datepart": case "year": case "month": case "day": case "sign" when f.Parameters.Count > 0 && StaticType(f.Parameters[0]) is { Wire: WireType.Int }: case "object_id": case "db_id": case "isnumeric": case "xact_state": case "error_number": case "error_severity": case "error_state": case "error_line": case "ascii": case "unicode": case "datalength":
 						return SqlType.Parse("int");
-					case "count_big": return SqlType.Parse("bigint");
+					case "count_big": case "row_number": case "rank": case "dense_rank": return SqlType.Parse("bigint");
 					case "getdate": case "dateadd": case "getutcdate": case "sysdatetime": return SqlType.Parse("datetime");
 					case "replicate": case "replace": case "substring": case "ltrim": case "rtrim": case "upper": case "lower": case "str": case "quotename": case "db_name": case "suser_sname": case "user_name": case "suser_name": case "error_message": case "error_procedure": case "space": case "char": case "nchar": case "stuff": case "reverse": case "concat": case "object_name": case "host_name": case "app_name": case "newid": case "format": case "trim":
 						return SqlType.Parse("nvarchar(4000)");
