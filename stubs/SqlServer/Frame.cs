@@ -40,8 +40,6 @@ sealed class Frame
 	public string ProcedureName;
 	/// <summary>#tables made in this procedure or dynamic batch: they go when it ends, as on SQL Server.</summary>
 	public List<string> TempTables;
-	/// <summary>The last identity value inserted in this scope (scope_identity(); triggers have their own scope).</summary>
-	public object ScopeIdentity;
 
 	public Variable FindVariable(string name) => Variables.TryGetValue(name, out var v) ? v : null;
 

@@ -1006,8 +1006,7 @@ sealed class Translator
 				case "error_message": case "error_number": case "error_severity": case "error_state": case "error_line": case "error_procedure":
 					return SqlLiteral(frame.ErrorValue(name));
 				case "xact_state": return SqlLiteral(session.InTransaction ? 1L : 0L);
-				case "scope_identity": return SqlLiteral(frame.ScopeIdentity);
-				case "ident_current": return SqlLiteral(session.LastIdentity);
+				case "scope_identity": case "ident_current": return SqlLiteral(session.LastIdentity);
 				case "is_member": case "is_srvrolemember": return "_is_member(" + Literal(Database) + ", " + All() + ")";
 				case "has_dbaccess": return "_has_dbaccess(" + A(0) + ")";
 				case "is_rolemember": return "_is_rolemember(" + Literal(Database) + ", " + All() + ")";
