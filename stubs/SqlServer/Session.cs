@@ -369,6 +369,8 @@ sealed partial class Session
 	public void WriteError(SqlError e)
 	{
 		LastError = e.Number;
+		// The errors sent to clients are also written to standard error (the test fixture keeps them in its Log).
+		if (e.Severity > 10) Console.Error.WriteLine("spid {0} {1}: error {2}: {3}".Arguments(Spid, Database, e.Number, e.Message));
 		if (e.Severity <= 10) output.Info(e);
 		else output.Error(e);
 	}
