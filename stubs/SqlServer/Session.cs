@@ -337,8 +337,11 @@ sealed partial class Session
 	}
 
 	/// <summary>Runs a SQL batch from the client (or the text of sp_executesql with its parameters).</summary>
+	string batchText;
+
 	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc, Action beforeDone = null)
 	{
+		batchText = text;
 		lock (server.Lock)
 		{
 			output = t;
@@ -370,7 +373,9 @@ sealed partial class Session
 	{
 		LastError = e.Number;
 		// The errors sent to clients are also written to standard error (the test fixture keeps them in its Log).
-		if (e.Severity > 10) Console.Error.WriteLine("spid {0} {1}: error {2}: {3}".Arguments(Spid, Database, e.Number, e.Message));
+		if (e.Severity > 10)
+			Console.Error.WriteLine("spid {0} {1}: error {2}: {3}\n    in: {4}".Arguments(Spid, Database, e.Number, e.Message,
+				System.Text.RegularExpressions.Regex.Replace(batchText ?? "", @"\s+", " ").Trim() is var b && b.Length > 300 ? b.Substring(0, 300) + " ..." : b));
 		if (e.Severity <= 10) output.Info(e);
 		else output.Error(e);
 	}

@@ -371,6 +371,7 @@ sealed partial class Session
 
 	public void ExecuteRpc(string name, List<RpcParameter> parameters, TokenWriter t)
 	{
+		batchText = "RPC " + name;
 		if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
 		{
 			string text = Values.ToText(parameters[0].Value);
