@@ -34,7 +34,7 @@ static class Errors
 					return new SqlError(515, 16, 2, "Cannot insert the value NULL into column '{0}', table '{1}.dbo.{2}'; column does not allow nulls. {3} fails.".Arguments(mm.Groups[2].Value, db, mm.Groups[1].Success ? mm.Groups[1].Value : tableName, statement == "UPDATE" ? "UPDATE" : "INSERT"));
 				}
 		}
-		var c = Regex.Match(text, @"no such column: ([^ ]*)");
+		var c = Regex.Match(text, @"no such column: ""?([^"" ]*)");
 		if (c.Success) return new SqlError(207, 16, 1, "Invalid column name '{0}'.".Arguments(c.Groups[1].Value.Split('.').Last()));
 		c = Regex.Match(text, @"no such table: (.*)$");
 		if (c.Success) return new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(c.Groups[1].Value.Split('.').Last()));
