@@ -157,6 +157,7 @@ sealed class TdsConnection
 		}
 		catch (SqlError e)
 		{
+			Console.Error.WriteLine("login '{0}' to '{1}': error {2}: {3}".Arguments(user, database, e.Number, e.Message));
 			t.Error(e);
 			if (e.Number == 4060) t.Error(new SqlError(18456, 14, 1, "Login failed for user '{0}'.".Arguments(user)));
 			t.Done(0x02, 0, 0, false);
