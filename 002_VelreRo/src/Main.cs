@@ -11,6 +11,9 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using Prineren.Library;
 using VelreRo;
+using Button = Prineren.Library.Button;
+using GroupBox = Prineren.Library.GroupBox;
+using Panel = Prineren.Library.Panel;
 
 namespace VelreRo
 {

@@ -50,7 +50,7 @@ namespace VelreRo
 					if (userPassword.HasValue())
 						server.Connect(".\\TORBETO", "master", "sa", userPassword);
 					else
-						(new Connect() as Form).ShowDialog();
+						(new Connect() as System.Windows.Forms.Form).ShowDialog();
 
 					// The connect dialog can close without a connection; the program then just
 					// exits.
@@ -59,7 +59,7 @@ namespace VelreRo
 						var main = new Main();
 						if (automatedBackup)
 							main.Backup();
-						else Application.Run(main as Form);
+						else Application.Run(main as System.Windows.Forms.Form);
 					}
 				}
 			}
