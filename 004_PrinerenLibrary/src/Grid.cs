@@ -612,8 +612,8 @@ namespace Prineren.Library
                                 int ColumnIndex = e.ColumnIndex;
                                 // Walks left from the entered column over columns that are not
                                 // displayed and adds up their widths. It stops at the first
-                                // displayed one, which may be cut off at the right edge.
-                                while (!Columns[ColumnIndex].Displayed)
+                                // displayed one, which may be cut off at the right edge, or at the first column.
+                                while (ColumnIndex > 0 && !Columns[ColumnIndex].Displayed)
                                 {
                                     Centerer += Columns[ColumnIndex].Width;
                                     ColumnIndex -= 1;
