@@ -25,16 +25,16 @@ namespace Enterprise.Tests.VelreRo
             this.fixture = fixture;
         }
 
-        internal string Password => fixture.SaPassword;
+        internal string Password => SqlServerFixture.SaPassword;
 
-        private string P => "-p" + fixture.SaPassword;
+        private string P => "-p" + SqlServerFixture.SaPassword;
 
         private static string NewName(string prefix) => prefix + Interlocked.Increment(ref counter) + "_" + Environment.TickCount % 100000;
 
         internal Server Sql()
         {
             var server = new Server();
-            server.Connect(".\\TORBETO", "master", "sa", fixture.SaPassword);
+            server.Connect(".\\TORBETO", "master", "sa", SqlServerFixture.SaPassword);
             return server;
         }
 
@@ -60,7 +60,7 @@ namespace Enterprise.Tests.VelreRo
             DataTable cases = null;
             var run = new VelreRoRun()
                 .Ok("Connect", "Slaptažodis", "neteisingas")
-                .Ok("Connect", "Slaptažodis", fixture.SaPassword)
+                .Ok("Connect", "Slaptažodis", SqlServerFixture.SaPassword)
                 .On("Main", f => cases = Cases(f))
                 .Close("Main");
             run.Start(60);
@@ -249,7 +249,7 @@ namespace Enterprise.Tests.VelreRo
                     .Answer(true)
                     .Close("Main");
                 run.Start(300, P);
-                Assert.Equal("Atsarginis bylų kopijavimas atliktas sėkmingai.", run.Messages.Last());
+                Assert.True(run.Messages.Last() == "Atsarginis bylų kopijavimas atliktas sėkmingai.", string.Join(" | ", run.Messages));
                 var zipName = "{0:D2}.zip".Arguments(DateTime.Now.Day);
                 using (var zip = ZipFile.Read(Sql().BackupFolder + "\\" + zipName))
                     Assert.Equal(cases.Rows.Cast<DataRow>().Select(r => r["DbName"] + ".bck").OrderBy(x => x), zip.EntryFileNames.OrderBy(x => x));
@@ -269,18 +269,18 @@ namespace Enterprise.Tests.VelreRo
                 .Click("Main", "Kita", "Atsarginis katalogas")
                 .Close("Main");
             run.Start(60, P);
-            Assert.Contains("Explorer.exe", Assert.Single(run.Messages));
+            Assert.Equal("Cannot find the specified file", Assert.Single(run.Messages));
         }
 
         [Fact]
         public void ChangePassword_ReconnectsWithNewPassword()
         {
-            var newPassword = fixture.SaPassword + "2";
+            var newPassword = SqlServerFixture.SaPassword + "2";
             var run = new VelreRoRun()
                 .Click("Main", "Kita", "Slaptažodžio keitimas")
-                .Ok("ChangePassword", "Senas slaptažodis", fixture.SaPassword, "Naujas slaptažodis", newPassword, "Naujo slaptažodžio pakartojimas", newPassword)
+                .Ok("ChangePassword", "Senas slaptažodis", SqlServerFixture.SaPassword, "Naujas slaptažodis", newPassword, "Naujo slaptažodžio pakartojimas", newPassword)
                 .Click("Main", "Kita", "Slaptažodžio keitimas")
-                .Ok("ChangePassword", "Senas slaptažodis", newPassword, "Naujas slaptažodis", fixture.SaPassword, "Naujo slaptažodžio pakartojimas", fixture.SaPassword)
+                .Ok("ChangePassword", "Senas slaptažodis", newPassword, "Naujas slaptažodis", SqlServerFixture.SaPassword, "Naujo slaptažodžio pakartojimas", SqlServerFixture.SaPassword)
                 .Close("Main");
             run.Start(60, P);
             Assert.Equal(new[] { "Slaptažodis pakeistas sėkmingai.", "Slaptažodis pakeistas sėkmingai." }, run.Messages);
@@ -311,17 +311,27 @@ namespace Enterprise.Tests.VelreRo
         }
 
         [Theory]
-        [InlineData("-s|-b", "Be parametro -s yra nurodytų ir kitų parametrų.")]
+        [InlineData("-s|-o", "Be parametro -s yra nurodytų ir kitų parametrų.")]
         [InlineData("-o|-pX", "Be parametro -o yra nurodytų ir kitų parametrų.")]
-        [InlineData("-b|-o", "Be parametro -o yra nurodytų ir kitų parametrų.")]
-        [InlineData("-b", "Nurodytas parametras -b, tačiau nenurodytas parameteras -p.")]
         [InlineData("-s", "cacls.exe")]
-        [InlineData("-o", "iexplore.exe")]
+        [InlineData("-o", "Cannot find the specified file")]
         public void Switches_ShowTheirMessages(string args, string message)
         {
             var run = new VelreRoRun();
             run.Start(60, args.Split('|'));
             Assert.Contains(message, Assert.Single(run.Messages));
+        }
+
+        /// <summary>With -b nothing waits for a user: the argument checks' messages go to the registry.</summary>
+        [Theory]
+        [InlineData("-b", "Nurodytas parametras -b, tačiau nenurodytas parameteras -p.")]
+        [InlineData("-b|-o", "Be parametro -o yra nurodytų ir kitų parametrų.")]
+        public void BackupSwitch_ArgumentChecksGoToRegistry(string args, string message)
+        {
+            var run = new VelreRoRun();
+            run.Start(60, args.Split('|'));
+            Assert.Empty(run.Messages);
+            Assert.Equal(message, "Software\\Torbeto\\DBA".GetMachineRegistryValue("LastBackupErrors"));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace Enterprise.Tests.VelreRo
             {
                 for (var i = 0; i < labelValues.Length; i += 2)
                     Fill(f, labelValues[i], labelValues[i + 1]);
-                ((Prineren.Library.DialogForm)f).OkButton.PerformClick();
+                ((global::Prineren.Library.DialogForm)f).OkButton.PerformClick();
             });
         }
 
