@@ -152,7 +152,32 @@ namespace Prineren.Library
             }
         }
 
+        /// <summary>
+        /// Mono raises the closing events as soon as the OK button sets DialogResult, before the
+        /// button's Click handler: the OK work then runs here, and a failure keeps the dialog open.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK && !okButtonDone)
+            {
+                okButtonDone = true;
+                RunOkButtonClick();
+                e.Cancel = DialogResult == DialogResult.None;
+            }
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>Set while the OK work of the current click has run (see OnFormClosing).</summary>
+        private bool okButtonDone;
+
         private void okButton_Click(object sender, EventArgs e)
+        {
+            if (!okButtonDone)
+                RunOkButtonClick();
+            okButtonDone = okButtonDone ? DialogResult == DialogResult.OK : DialogResult != DialogResult.None;
+        }
+
+        private void RunOkButtonClick()
         {
             try
             {

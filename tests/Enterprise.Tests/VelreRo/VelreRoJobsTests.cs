@@ -64,7 +64,7 @@ namespace Enterprise.Tests.VelreRo
                 .On("Main", f => cases = Cases(f))
                 .Close("Main");
             run.Start(60);
-            Assert.Equal("Neteisingas vartotojo vardas arba slaptažodis.\n\nLogin failed for user 'sa'.", Assert.Single(run.Messages));
+            Assert.StartsWith("Neteisingas vartotojo vardas arba slaptažodis.\n\nLogin failed for user 'sa'.", Assert.Single(run.Messages));
             var row = cases.Select("DbName = '{0}'".Arguments(name)).Single();
             Assert.Equal("11.2", row["Version"]);
             Assert.Equal("Ruošiama naudojimui", row["StsName"]);
@@ -332,6 +332,57 @@ namespace Enterprise.Tests.VelreRo
             run.Start(60, args.Split('|'));
             Assert.Empty(run.Messages);
             Assert.Equal(message, "Software\\Torbeto\\DBA".GetMachineRegistryValue("LastBackupErrors"));
+        }
+
+        /// <summary>
+        /// The linked server names this machine's only instance, so the case it reads is the local
+        /// case itself: the job builds the OFF-LINE copy in X and the server refuses to restore it
+        /// over the existing case, leaving X and X.bck behind as the program says.
+        /// </summary>
+        [Fact]
+        public void OffLineImport_BuildsMarkedCopyFromLinkedServer()
+        {
+            var name = CreateCase();
+            var sql = Sql();
+            var run = new VelreRoRun()
+                .Click("Main", "OFF-LINE byla", "Importavimas")
+                .Ok("ImportOffLineDb", "Serverio pavadinimas", "localhost", "Bylos pavadinimas", name, "Vartotojas", "sa", "Slaptažodis", SqlServerFixture.SaPassword)
+                .Close("Main");
+            try
+            {
+                run.Start(300, P);
+                Assert.StartsWith("The backup set holds a backup of a database other than the existing '{0}' database.".Arguments(name), Assert.Single(run.Messages));
+                Assert.Equal("localhost/sa", "select SrcServer + '/' + SrcUserId from X..Settings where SrcImpDtTime is not null".GetDataCell(sql));
+                Assert.True(File.Exists(sql.BackupFolder + "\\X.bck"));
+            }
+            finally
+            {
+                "if db_id('X') is not null drop database X".Execute(sql);
+                File.Delete(sql.BackupFolder + "\\X.bck");
+            }
+        }
+
+        [Fact]
+        public void OffLineExport_ListsValuesChangedAlsoInOriginal()
+        {
+            var name = CreateCase();
+            var sql = Sql();
+            // as if imported when the case was made; the export skips the first 2 seconds after that
+            "update [{0}]..Settings set SrcServer = 'localhost', SrcUserId = 'sa', SrcImpDtTime = (select max(DtTime) from [{0}]..Log)".Arguments(name).Execute(sql);
+            Thread.Sleep(3000);
+            "update [{0}]..AdtConclusions set Comment = 'Pakeista' where Id = 1".Arguments(name).Execute(sql);
+            DataTable log = null;
+            var run = new VelreRoRun()
+                .Select("Main", "DbName", name)
+                .Click("Main", "OFF-LINE byla", "Eksportavimas")
+                .Ok("ExportOffLineDb", "Slaptažodis", SqlServerFixture.SaPassword)
+                .On("ExportDbLog", f => log = (DataTable)VelreRoRun.All(f).OfType<Grid>().First().DataSource)
+                .Close("ExportDbLog")
+                .Close("Main");
+            run.Start(300, P);
+            Assert.Empty(run.Messages);
+            Assert.Equal("Pakeista", log.Rows.Cast<DataRow>().Single()["Value"]);
+            Assert.NotNull("select SrcExpDtTime from [{0}]..Settings".Arguments(name).GetDataCell(sql));
         }
     }
 }

@@ -27,6 +27,7 @@ namespace Enterprise.Tests.VelreRo
         private readonly HashSet<Form> seenBoxes = new HashSet<Form>();
         public readonly List<string> Messages = new List<string>();
         private Exception failure;
+        private int idleTicks;
 
         private class Step
         {
@@ -143,6 +144,7 @@ namespace Enterprise.Tests.VelreRo
                 return;
             if (top.GetType().Name == "MessageBoxForm")
             {
+                idleTicks = 0;
                 if (seenBoxes.Add(top))
                     Messages.Add((string)Field(top, "msgbox_text"));
                 var buttons = (MessageBoxButtons)Field(top, "msgbox_buttons");
@@ -152,8 +154,16 @@ namespace Enterprise.Tests.VelreRo
                     top.DialogResult = DialogResult.OK;
                 return;
             }
-            if (steps.Count == 0 || steps.Peek().Window != top.GetType().Name || busy.TryGetValue(top, out var n) && n != 0)
+            if (busy.TryGetValue(top, out var n) && n != 0)
                 return;
+            if (steps.Count == 0 || steps.Peek().Window != top.GetType().Name)
+            {
+                // An idle window on top that no step is for: the awaited window did not come.
+                if (++idleTicks > 60)
+                    Fail(new Exception("waiting for {0}, but {1} is on top".Arguments(steps.Count == 0 ? "nothing" : steps.Peek().Window ?? "a question", top.GetType().Name)));
+                return;
+            }
+            idleTicks = 0;
             var step = steps.Dequeue();
             busy[top] = 1;
             // Posted, not run here: a step that opens a modal window returns only when it closes,
@@ -166,16 +176,21 @@ namespace Enterprise.Tests.VelreRo
                 }
                 catch (Exception x)
                 {
-                    failure = failure ?? x;
-                    steps.Clear();
-                    foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        f.Close();
+                    Fail(x);
                 }
                 finally
                 {
                     busy[top] = 0;
                 }
             }));
+        }
+
+        private void Fail(Exception x)
+        {
+            failure = failure ?? x;
+            steps.Clear();
+            foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                f.Close();
         }
 
         private static object Field(object o, string name)
