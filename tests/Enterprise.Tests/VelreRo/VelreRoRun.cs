@@ -36,19 +36,6 @@ namespace Enterprise.Tests.VelreRo
             public Action<Form> Act;
         }
 
-        static VelreRoRun()
-        {
-            // WinForms on Mono needs an X display; a run without one gets its own Xvfb.
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-                return;
-            var display = 50 + Process.GetCurrentProcess().Id % 200;
-            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", ":{0} -screen 0 1280x1024x24 -nolisten tcp".Arguments(display)) { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += delegate { xvfb.Kill(); };
-            for (var i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + display); i++)
-                Thread.Sleep(100);
-            Environment.SetEnvironmentVariable("DISPLAY", ":" + display);
-        }
-
         /// <summary>Does act on the window (its class name: Connect, Main, CreateDb...) once it is on top and idle.</summary>
         public VelreRoRun On(string window, Action<Form> act)
         {
@@ -139,14 +126,23 @@ namespace Enterprise.Tests.VelreRo
 
         private void Tick()
         {
-            var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+            // Only this run's windows: a run that timed out may have left its own behind.
+            var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired);
             if (top == null)
                 return;
+            if (failure != null && top.GetType().Name != "MessageBoxForm")
+            {
+                top.Close();
+                return;
+            }
             if (top.GetType().Name == "MessageBoxForm")
             {
                 idleTicks = 0;
                 if (seenBoxes.Add(top))
+                {
                     Messages.Add((string)Field(top, "msgbox_text"));
+                    Shot(top);
+                }
                 var buttons = (MessageBoxButtons)Field(top, "msgbox_buttons");
                 if (buttons == MessageBoxButtons.YesNo)
                     top.DialogResult = steps.Count != 0 && steps.Peek().Answer.HasValue && steps.Dequeue().Answer.Value ? DialogResult.Yes : DialogResult.No;
@@ -166,6 +162,7 @@ namespace Enterprise.Tests.VelreRo
             idleTicks = 0;
             var step = steps.Dequeue();
             busy[top] = 1;
+            Shot(top);
             // Posted, not run here: a step that opens a modal window returns only when it closes,
             // and the timer must go on ticking meanwhile.
             top.BeginInvoke((Action)(() =>
@@ -185,12 +182,11 @@ namespace Enterprise.Tests.VelreRo
             }));
         }
 
+        /// <summary>Records the first failure; the next ticks then close the windows one by one.</summary>
         private void Fail(Exception x)
         {
             failure = failure ?? x;
             steps.Clear();
-            foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                f.Close();
         }
 
         private static object Field(object o, string name)
@@ -224,8 +220,18 @@ namespace Enterprise.Tests.VelreRo
                 ((Control)editor).Text = value;
         }
 
+        private static int shots;
+
+        /// <summary>With VELRERO_SHOTS set to a folder, each window a step or message acts on is saved there.</summary>
+        private static void Shot(Form f)
+        {
+            var folder = Environment.GetEnvironmentVariable("VELRERO_SHOTS");
+            if (!string.IsNullOrEmpty(folder))
+                Screenshot(f, Path.Combine(folder, "{0:D3}-{1}.png".Arguments(Interlocked.Increment(ref shots), f.GetType().Name)));
+        }
+
         /// <summary>Saves what the screen shows of the window (CopyFromScreen: DrawToBitmap paints only the background on Mono).</summary>
-        public static void Screenshot(Form f, string pngPath)
+        private static void Screenshot(Form f, string pngPath)
         {
             using (var bitmap = new Bitmap(f.Width, f.Height))
             {
