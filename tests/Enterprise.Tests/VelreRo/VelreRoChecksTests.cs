@@ -8,20 +8,18 @@ namespace Enterprise.Tests.VelreRo
     [Collection("SqlServer")]
     public class VelreRoChecksTests
     {
-        private readonly VelreRoJobsTests jobs;
-
+        /// <summary>The fixture is taken so that the collection starts the stand-in.</summary>
         public VelreRoChecksTests(SqlServerFixture fixture)
         {
-            jobs = new VelreRoJobsTests(fixture);
         }
 
-        private string P => "-p" + jobs.Password;
+        private const string P = VelreRoJobsTests.P;
 
         [Fact]
         public void Copy_OfOffLineCaseIsRefused()
         {
-            var name = jobs.CreateCase();
-            "update [{0}]..Settings set SrcServer = 'SERVERIS'".Arguments(name).Execute(jobs.Sql());
+            var name = VelreRoJobsTests.CreateCase();
+            "update [{0}]..Settings set SrcServer = 'SERVERIS'".Arguments(name).Execute(VelreRoJobsTests.Sql());
             var run = new VelreRoRun()
                 .Select("Main", "DbName", name)
                 .Click("Main", "Byla", "Kopijavimas")
@@ -33,8 +31,8 @@ namespace Enterprise.Tests.VelreRo
         [Fact]
         public void Copy_IsStoppedByLeftoverXBck()
         {
-            var name = jobs.CreateCase();
-            var leftover = new FileInfo(jobs.Sql().BackupFolder + "\\X.bck");
+            var name = VelreRoJobsTests.CreateCase();
+            var leftover = new FileInfo(VelreRoJobsTests.Sql().BackupFolder + "\\X.bck");
             File.WriteAllText(leftover.FullName, "");
             try
             {
@@ -55,7 +53,7 @@ namespace Enterprise.Tests.VelreRo
         [Fact]
         public void Upgrade_OfCurrentCaseIsRefused()
         {
-            var name = jobs.CreateCase();
+            var name = VelreRoJobsTests.CreateCase();
             var run = new VelreRoRun()
                 .Select("Main", "DbName", name)
                 .Click("Main", "Byla", "Atnaujinimas")

@@ -18,20 +18,17 @@ namespace Enterprise.Tests.VelreRo
     public class VelreRoJobsTests
     {
         private static int counter;
-        private readonly SqlServerFixture fixture;
 
+        /// <summary>The fixture is taken so that the collection starts the stand-in.</summary>
         public VelreRoJobsTests(SqlServerFixture fixture)
         {
-            this.fixture = fixture;
         }
 
-        internal string Password => SqlServerFixture.SaPassword;
-
-        private string P => "-p" + SqlServerFixture.SaPassword;
+        internal const string P = "-p" + SqlServerFixture.SaPassword;
 
         private static string NewName(string prefix) => prefix + Interlocked.Increment(ref counter) + "_" + Environment.TickCount % 100000;
 
-        internal Server Sql()
+        internal static Server Sql()
         {
             var server = new Server();
             server.Connect(".\\TORBETO", "master", "sa", SqlServerFixture.SaPassword);
@@ -41,7 +38,7 @@ namespace Enterprise.Tests.VelreRo
         /// <summary>The case list the main window shows.</summary>
         internal static DataTable Cases(Form main) => (DataTable)VelreRoRun.All(main).OfType<Grid>().First().DataSource;
 
-        internal string CreateCase()
+        internal static string CreateCase()
         {
             var name = NewName("Byla");
             var run = new VelreRoRun()

@@ -24,7 +24,7 @@ namespace Enterprise.Tests
             if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
                 return;
             // -displayfd: Xvfb picks a free display number and writes it once it is ready.
-            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x1024x24 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1920x1200x24 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain.CurrentDomain.ProcessExit += delegate { xvfb.Kill(); };
             var display = xvfb.StandardOutput.ReadLine();
             Environment.SetEnvironmentVariable("DISPLAY", ":" + display);
