@@ -78,12 +78,28 @@ sealed partial class Session
 			type ??= StoredType(decl.Count > i ? decl[i] : null);
 			if (type == null && probes.TryGetValue(i, out int p)) type = StoredType(decl.Count > p ? decl[p] : null);
 			int index = i;
+			// A declared type the values do not fit (SQLite stores what it is given) gives way to the values' own type.
+			if (type != null && !rows.All(r => Fits(r[index], type))) type = null;
 			type ??= Values.TypeOfValues(rows.Select(r => r[index]));
 			bool plp = (type.Length == -1 && type.Wire is WireType.Text or WireType.Binary) || rows.Any(r => r[index] is string s && s.Length > 4000 || r[index] is byte[] b && b.Length > 8000);
 			if (type.Wire == WireType.Text && rows.Any(r => r[index] is byte[])) type = SqlType.Parse("varbinary(max)");
 			columns.Add(new ResultColumn { Name = names[i], Type = type, Plp = plp || type.Name is "text" or "ntext" or "image" || type.Wire == WireType.Binary });
 		}
 		return columns;
+	}
+
+	static bool Fits(object v, SqlType t)
+	{
+		if (v == null) return true;
+		switch (t.Wire)
+		{
+			case WireType.Int: case WireType.Bit: case WireType.Float: case WireType.Money: case WireType.Decimal:
+				if (v is long || v is double) return t.Wire != WireType.Int || v is long || Math.Abs((double)v) < 9e18;
+				return v is string s && double.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
+			case WireType.DateTime: return v is string d ? Values.TryDateTime(d, out _) : v is long || v is double;
+			case WireType.Guid: return v is string g && Guid.TryParse(g, out _);
+			default: return true;
+		}
 	}
 
 	/// <summary>The SQL type of a column as written into the SQLite schema (decimal and money are stored as REAL).</summary>
@@ -96,15 +112,15 @@ sealed partial class Session
 			case "TEXT": return SqlType.Parse("nvarchar(max)");
 			case "REAL": case "NUM": case "": return null;
 		}
-		var dm = System.Text.RegularExpressions.Regex.Match(decl, @"^decimal_(\d+)_(\d+)_real", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-		if (dm.Success) return new SqlType("decimal", 0, int.Parse(dm.Groups[1].Value), int.Parse(dm.Groups[2].Value));
+		var dm = System.Text.RegularExpressions.Regex.Match(decl, @"^(decimal|numeric)_(\d+)_(\d+)_real", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+		if (dm.Success) return new SqlType(dm.Groups[1].Value, 0, int.Parse(dm.Groups[2].Value), int.Parse(dm.Groups[3].Value));
 		var t = SqlType.Parse(decl.Replace("_real", "", StringComparison.OrdinalIgnoreCase).Replace("_max", "(max)", StringComparison.OrdinalIgnoreCase));
 		return t != null && SqlType.IsKnown(t.Name) ? t : null;
 	}
 
 	public static string StorageType(SqlType t) => t.Name switch
 	{
-		"decimal" => "decimal_{0}_{1}_real".Arguments(t.Precision, t.Scale),
+		"decimal" or "numeric" => t.Name + "_{0}_{1}_real".Arguments(t.Precision, t.Scale),
 		"money" or "smallmoney" => t.Name + "_real",
 		"varchar" or "nvarchar" or "char" or "nchar" or "varbinary" or "binary" when t.Length < 0 => t.Name + "_max",
 		_ => t.ToString(),
@@ -238,6 +254,7 @@ sealed partial class Session
 	void Insert(InsertStatement ins, Frame f)
 	{
 		var spec = ins.InsertSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var target = ResolveTarget(spec.Target, f, t);
 		if (!f.InObject && !target.Temp) CheckPermission(target.Db, target.Table, "INSERT");
@@ -359,6 +376,7 @@ sealed partial class Session
 	void Update(UpdateStatement upd, Frame f)
 	{
 		var spec = upd.UpdateSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var with = new StringBuilder();
 		t.With(with, upd.WithCtesAndXmlNamespaces);
@@ -440,6 +458,7 @@ sealed partial class Session
 	void Delete(DeleteStatement del, Frame f)
 	{
 		var spec = del.DeleteSpecification;
+		if (spec.OutputClause != null || spec.OutputIntoClause != null) throw SqlError.Unsupported("OUTPUT clause");
 		var t = new Translator(this, f, f.Database);
 		var with = new StringBuilder();
 		t.With(with, del.WithCtesAndXmlNamespaces);

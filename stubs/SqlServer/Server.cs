@@ -35,7 +35,7 @@ sealed class Server
 			create table if not exists __linkedlogins (server text collate nocase, login text, remote_login text, remote_password text);");
 		Exec(c, "insert or ignore into __databases values ('master', @f, @l, 1)", ("@f", MasterFile), ("@l", Path.Combine(DataFolder, "mastlog.ldf")));
 		if (!File.Exists(Path.Combine(DataFolder, "mastlog.ldf"))) File.WriteAllBytes(Path.Combine(DataFolder, "mastlog.ldf"), Array.Empty<byte>());
-		Exec(c, "insert or ignore into __servers values (@n, @n, 0)", ("@n", MachineInstance));
+		if (Scalar(c, "select count(*) from __servers where server_id = 0") is long n && n == 0) Exec(c, "insert or ignore into __servers values (@n, @n, 0)", ("@n", MachineInstance));
 		DbFiles.EnsureMeta(c, "main");
 	}
 
@@ -80,7 +80,14 @@ sealed class Server
 				new Thread(connection.Run) { IsBackground = true }.Start();
 			}
 		}) { IsBackground = true }.Start();
-		var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+		UdpClient udp;
+		try { udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434)); }
+		catch (SocketException x)
+		{
+			// Another program holds the SQL Server Browser port: the instance is then reached by its TCP port only.
+			Console.Error.WriteLine("UDP 1434 (SQL Server Browser) is in use ({0}); connect with Data Source=127.0.0.1,{1}".Arguments(x.Message, Port));
+			return;
+		}
 		new Thread(() => Browser(udp)) { IsBackground = true }.Start();
 	}
 

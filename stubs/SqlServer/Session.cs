@@ -41,6 +41,30 @@ sealed partial class Session
 	public long NextId() => Interlocked.Increment(ref nextId);
 	public Server Server => server;
 
+	/// <summary>Ends the session from another session (alter database ... with rollback immediate).</summary>
+	public Action Disconnect;
+
+	public void Kill()
+	{
+		server.Sessions.Remove(this);
+		try { connection.Dispose(); } catch { }
+		Disconnect?.Invoke();
+	}
+
+	volatile bool cancelled;
+
+	/// <summary>The client sent an attention (cancel, command timeout): the running statement stops.</summary>
+	public void Interrupt()
+	{
+		cancelled = true;
+		try { SQLitePCL.raw.sqlite3_interrupt(connection.Handle); } catch (Exception) { }
+	}
+
+	void CheckCancelled()
+	{
+		if (cancelled) throw new FlowSignal("cancel");
+	}
+
 	public void Close()
 	{
 		try { connection.Dispose(); } catch { }
@@ -256,6 +280,7 @@ sealed partial class Session
 	public T Guard<T>(Func<T> work, string statement, string table = null)
 	{
 		try { return work(); }
+		catch (SqliteException x) when (x.SqliteErrorCode == 9 && cancelled) { throw new FlowSignal("cancel"); }
 		catch (SqliteException x)
 		{
 			var pending = PendingError;
@@ -296,6 +321,7 @@ sealed partial class Session
 		lock (server.Lock)
 		{
 			output = t;
+			cancelled = false;
 			frame ??= new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -328,6 +354,7 @@ sealed partial class Session
 	{
 		foreach (var s in statements)
 		{
+			CheckCancelled();
 			var previous = currentFrame;
 			currentFrame = frame;
 			try
@@ -335,9 +362,10 @@ sealed partial class Session
 				Statement(s, frame);
 				LastError = 0;
 			}
-			catch (SqlError e) when (e.Number == 50000 && frame.TryDepth == 0 && e.Severity < 20 && e.Data.Contains("raiserror"))
+			catch (SqlError e) when (frame.TryDepth == 0 && e.Severity < 20 && (e.Data.Contains("raiserror") || e.Number is 2627 or 2601 or 547 or 515 or 229 or 230 or 8134 or 8115 or 3902 or 3903))
 			{
-				// raiserror outside try/catch: the message goes to the client and the batch goes on.
+				// raiserror and the statement-ending errors (keys, constraints, nulls, permissions, arithmetic) outside
+				// try/catch: the message goes to the client and the batch goes on with the next statement.
 				WriteError(e);
 			}
 			catch (SqlError e) when (e.Line <= 1 && s.StartLine > 1 && !e.Data.Contains("line"))

@@ -33,6 +33,7 @@ sealed partial class Session
 			case WhileStatement w:
 				while (Test(w.Predicate, f))
 				{
+					CheckCancelled();
 					try { Statement(w.Statement, f); }
 					catch (FlowSignal sig) when (sig.Kind == "break") { break; }
 					catch (FlowSignal sig) when (sig.Kind == "continue") { }
@@ -236,11 +237,11 @@ sealed partial class Session
 				{
 					var sb = new StringBuilder();
 					foreach (var part in list.Strings) sb.Append(Values.ToText(Evaluate(part, f)));
-					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, CatchError = f.CatchError };
+					var inner = new Frame { Database = f.Database, Depth = f.Depth + 1, TryDepth = f.TryDepth, InProcedure = f.InProcedure, CatchError = f.CatchError, TempTables = new List<string>() };
 					string before = Database;
 					Database = f.Database;
 					try { RunStatements(Parse(sb.ToString()).Batches.SelectMany(b => b.Statements).ToList(), inner); }
-					finally { Database = before; }
+					finally { Database = before; DropTempTables(inner); }
 					break;
 				}
 			case ExecutableProcedureReference proc:
@@ -252,6 +253,7 @@ sealed partial class Session
 					{
 						object value = p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier.Identifiers.Count == 1
 							? cr.MultiPartIdentifier.Identifiers[0].Value // a bare word: sp_password 'a', 'b', sa
+							: p.ParameterValue is IdentifierLiteral il ? il.Value
 							: p.ParameterValue is DefaultLiteral ? Argument.Default : Evaluate(p.ParameterValue, f);
 						args.Add(new Argument { Name = p.Variable?.Name, Value = value, Output = p.IsOutput, Target = p.IsOutput ? p.ParameterValue as VariableReference : null });
 					}
@@ -263,6 +265,12 @@ sealed partial class Session
 				}
 			default: throw SqlError.Unsupported("EXECUTE " + spec.ExecutableEntity.GetType().Name);
 		}
+	}
+
+	void DropTempTables(Frame frame)
+	{
+		foreach (var name in frame.TempTables)
+			try { Exec("drop table if exists temp." + Translator.Quote(name)); } catch (Microsoft.Data.Sqlite.SqliteException) { }
 	}
 
 	public sealed class Argument
@@ -299,11 +307,13 @@ sealed partial class Session
 		if (frame.Depth > 32) throw new SqlError(217, 16, 1, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
 		BindParameters(obj.Name, body.Parameters, args, frame, caller);
 		string before = Database;
+		bool noCount = NoCount;
 		Database = obj.Database;
+		frame.TempTables = new List<string>();
 		object result = 0L;
 		try { RunStatements(body.StatementList?.Statements ?? new List<TSqlStatement>(), frame); }
 		catch (FlowSignal sig) when (sig.Kind == "return") { result = sig.Value ?? 0L; }
-		finally { Database = before; }
+		finally { Database = before; NoCount = noCount; DropTempTables(frame); }
 		for (int i = 0; i < body.Parameters.Count; i++)
 		{
 			var p = body.Parameters[i];
@@ -375,6 +385,7 @@ sealed partial class Session
 		lock (server.Lock)
 		{
 			output = t;
+			cancelled = false;
 			var frame = new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -386,24 +397,30 @@ sealed partial class Session
 				t.ReturnStatus((int)Values.ToLong(result ?? 0L));
 			}
 			catch (SqlError e) { WriteError(e); failed = true; }
+			catch (FlowSignal) { }
 			t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}
 	}
 
-	void DeclareRpcTypes(string declarations, Frame frame)
+	List<string> DeclareRpcTypes(string declarations, Frame frame)
 	{
+		var names = new List<string>();
 		try
 		{
 			var script = Parse("declare " + Regex.Replace(declarations, @"\b(output|out)\b", "", RegexOptions.IgnoreCase));
 			foreach (var d in script.Batches[0].Statements.OfType<DeclareVariableStatement>())
 				foreach (var v in d.Declarations)
+				{
+					names.Add(v.VariableName.Value);
 					if (frame.Variables.TryGetValue(v.VariableName.Value, out var existing))
 					{
 						existing.Type = ResolveType(v.DataType, frame.Database);
 						existing.Value = Values.Coerce(existing.Value, existing.Type);
 					}
 					else frame.Variables[v.VariableName.Value] = new Variable { Type = ResolveType(v.DataType, frame.Database) };
+				}
 		}
 		catch (SqlError) { }
+		return names;
 	}
 }

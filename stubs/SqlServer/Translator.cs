@@ -33,8 +33,13 @@ sealed class Translator
 
 	// ---------------- queries ----------------
 
+	/// <summary>OPTION (MAXRECURSION n) of the statement; 0 is no limit.</summary>
+	public long MaxRecursion = 100;
+
 	public string Select(SelectStatement s, out List<string> names, out List<SqlType> declared)
 	{
+		foreach (var h in s.OptimizerHints.OfType<LiteralOptimizerHint>())
+			if (h.HintKind == OptimizerHintKind.MaxRecursion) MaxRecursion = long.Parse(h.Value.Value);
 		var sb = new StringBuilder();
 		With(sb, s.WithCtesAndXmlNamespaces);
 		sb.Append(QueryTop(s.QueryExpression, out names, out declared));
@@ -54,9 +59,78 @@ sealed class Translator
 		{
 			if (!first) sb.Append(", ");
 			first = false;
+			if (References(c.QueryExpression, c.ExpressionName.Value))
+			{
+				RecursiveCte(sb, c);
+				continue;
+			}
 			sb.Append(Quote(c.ExpressionName.Value));
 			if (c.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", c.Columns.Select(x => Quote(x.Value)))).Append(')');
 			sb.Append(" as (").Append(Query(c.QueryExpression)).Append(") ");
+		}
+	}
+
+	readonly Dictionary<string, string> recursiveNames = new(StringComparer.OrdinalIgnoreCase);
+	readonly Dictionary<QuerySpecification, string> levelParts = new();
+
+	sealed class NamedReferences : TSqlFragmentVisitor
+	{
+		public readonly List<NamedTableReference> Found = new();
+		public override void Visit(NamedTableReference node) => Found.Add(node);
+	}
+
+	static bool References(TSqlFragment f, string name)
+	{
+		var v = new NamedReferences();
+		f.Accept(v);
+		return v.Found.Any(n => n.SchemaObject.Identifiers.Count == 1 && n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+	}
+
+	static IEnumerable<QuerySpecification> UnionParts(QueryExpression q) => q switch
+	{
+		QuerySpecification s => new[] { s },
+		BinaryQueryExpression b => UnionParts(b.FirstQueryExpression).Concat(UnionParts(b.SecondQueryExpression)),
+		QueryParenthesisExpression p => UnionParts(p.QueryExpression),
+		_ => Array.Empty<QuerySpecification>(),
+	};
+
+	/// <summary>A recursive CTE carries its recursion level in a hidden column, so that, as on SQL Server, more than
+	/// 100 levels (a cycle in the data) end the statement with error 530 instead of running forever.</summary>
+	void RecursiveCte(StringBuilder sb, CommonTableExpression c)
+	{
+		string name = c.ExpressionName.Value;
+		var parts = UnionParts(c.QueryExpression).ToList();
+		List<string> names = c.Columns.Count > 0 ? c.Columns.Select(x => x.Value).ToList() : Columns(parts[0]).Select(x => x.Name).ToList();
+		string inner = "__r_" + name;
+		string cols = string.Join(", ", names.Select(Quote));
+		foreach (var p in parts)
+		{
+			var reference = NamedTables(p.FromClause?.TableReferences).FirstOrDefault(n => n.SchemaObject.Identifiers.Count == 1 && n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
+			levelParts[p] = reference == null ? "0" : "_maxrec(" + Quote(reference.Alias?.Value ?? name) + ".\"__lvl\" + 1, " + MaxRecursion + ")";
+		}
+		recursiveNames[name] = inner;
+		string body;
+		try { body = Query(c.QueryExpression); }
+		finally { recursiveNames.Remove(name); foreach (var p in parts) levelParts.Remove(p); }
+		sb.Append(Quote(inner)).Append(" (").Append(cols).Append(", \"__lvl\") as (").Append(body).Append("), ");
+		sb.Append(Quote(name)).Append(" (").Append(cols).Append(") as (select ").Append(cols).Append(" from ").Append(Quote(inner)).Append(") ");
+	}
+
+	static IEnumerable<NamedTableReference> NamedTables(IEnumerable<TableReference> refs)
+	{
+		if (refs == null) yield break;
+		foreach (var r in refs)
+		{
+			switch (r)
+			{
+				case NamedTableReference n: yield return n; break;
+				case JoinTableReference j:
+					foreach (var x in NamedTables(new[] { j.FirstTableReference, j.SecondTableReference })) yield return x;
+					break;
+				case JoinParenthesisTableReference p:
+					foreach (var x in NamedTables(new[] { p.Join })) yield return x;
+					break;
+			}
 		}
 	}
 
@@ -125,6 +199,19 @@ sealed class Translator
 
 	string Spec(QuerySpecification q, bool top, List<string> probes)
 	{
+		var savedScope = scope;
+		scope = new Dictionary<string, List<(string, SqlType)>>(StringComparer.OrdinalIgnoreCase);
+		try
+		{
+			if (q.FromClause != null) foreach (var r in q.FromClause.TableReferences) AddScope(r);
+		}
+		catch (SqlError) { }
+		try { return SpecText(q, top, probes); }
+		finally { scope = savedScope; }
+	}
+
+	string SpecText(QuerySpecification q, bool top, List<string> probes)
+	{
 		var sb = new StringBuilder("select ");
 		if (q.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("distinct ");
 		string from = null;
@@ -151,6 +238,7 @@ sealed class Translator
 				default: throw SqlError.Unsupported(e.GetType().Name);
 			}
 		}
+		if (levelParts.TryGetValue(q, out var level)) sb.Append(", ").Append(level);
 		if (top && probes != null)
 		{
 			int i = 0;
@@ -325,7 +413,7 @@ sealed class Translator
 		}
 	}
 
-	static List<(string, SqlType)> Rename(List<(string Name, SqlType Type)> cols, IList<Identifier> names)
+	static List<(string Name, SqlType Type)> Rename(List<(string Name, SqlType Type)> cols, IList<Identifier> names)
 	{
 		if (names == null || names.Count == 0) return cols;
 		return names.Select((n, i) => (n.Value, i < cols.Count ? cols[i].Type : null)).ToList();
@@ -368,8 +456,18 @@ sealed class Translator
 					break;
 				}
 			case PivotedTableReference p:
-				scope[p.Alias.Value] = new List<(string, SqlType)>();
-				break;
+				{
+					var source = p.TableReference is QueryDerivedTable d ? Rename(Columns(d.QueryExpression), d.Columns) : new List<(string Name, SqlType Type)>();
+					string pivotColumn = p.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value;
+					var values = p.ValueColumns.Select(v => v.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+					var valueType = source.FirstOrDefault(c => values.Count > 0 && c.Name.Equals(values[0], StringComparison.OrdinalIgnoreCase)).Type;
+					string aggregate = p.AggregateFunctionIdentifier.Identifiers.Last().Value.ToLowerInvariant();
+					if (aggregate is "count") valueType = SqlType.Parse("int");
+					List<(string, SqlType)> cols = source.Where(c => !c.Name.Equals(pivotColumn, StringComparison.OrdinalIgnoreCase) && !values.Contains(c.Name, StringComparer.OrdinalIgnoreCase)).Select(c => (c.Name, c.Type)).ToList();
+					cols.AddRange(p.InColumns.Select(i => (i.Value, valueType)));
+					scope[p.Alias.Value] = cols;
+					break;
+				}
 		}
 	}
 
@@ -481,6 +579,11 @@ sealed class Translator
 	string NamedSource(SchemaObjectName name, ref string alias)
 	{
 		string baseName = name.BaseIdentifier.Value;
+		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && recursiveNames.TryGetValue(baseName, out var recursive))
+		{
+			alias ??= baseName;
+			return Quote(recursive);
+		}
 		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && cteScopes.Any(s => s.Contains(baseName)))
 			return Quote(baseName);
 		if (name.DatabaseIdentifier == null && name.SchemaIdentifier == null && frame.TriggerTables != null && frame.TriggerTables.TryGetValue(baseName, out var triggerTable))
@@ -790,7 +893,8 @@ sealed class Translator
 	{
 		var t = session.ResolveType(type, Database);
 		if (t.Name is "varchar" or "nvarchar" && type is SqlDataTypeReference sd && sd.Parameters.Count == 0) t = new SqlType(t.Name, 30, 0, 0);
-		return "_convert(" + Expr(value) + ", " + Literal(t.ToString()) + ", " + (style != null ? Expr(style) : "-1") + ")";
+		var source = t.IsText ? StaticType(value) : null;
+		return "_convert(" + Expr(value) + ", " + Literal(t.ToString()) + ", " + (style != null ? Expr(style) : "-1") + (source != null ? ", " + Literal(source.ToString()) : "") + ")";
 	}
 
 	string Function(FunctionCall f)
@@ -825,7 +929,7 @@ sealed class Translator
 				case "len": return "length(rtrim(" + A(0) + "))";
 				case "datalength": return "_datalength(" + A(0) + ")";
 				case "substring": return "substr(" + A(0) + ", " + A(1) + ", " + A(2) + ")";
-				case "upper": case "lower": case "ltrim": case "rtrim": case "abs": case "replace": case "coalesce": case "nullif": case "reverse":
+				case "upper": case "lower": case "ltrim": case "rtrim": case "abs": case "replace": case "coalesce": case "nullif":
 					return name + "(" + All() + ")";
 				case "trim": return "trim(" + A(0) + ")";
 				case "round": return "_round(" + All() + ")";
@@ -850,11 +954,11 @@ sealed class Translator
 				case "is_rolemember": return "_is_rolemember(" + Literal(Database) + ", " + All() + ")";
 				case "charindex": case "patindex": case "replicate": case "space": case "str": case "isnumeric": case "datediff": case "dateadd": case "datepart":
 				case "year": case "month": case "day": case "sign": case "floor": case "ceiling": case "quotename": case "stuff": case "char": case "nchar": case "ascii": case "unicode":
-				case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
+				case "reverse": case "power": case "sqrt": case "square": case "exp": case "log": case "log10": case "concat": case "datename": case "eomonth": case "format": case "isdate": case "pi": case "rand":
 					{
 						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
 						if (name is "datediff" or "dateadd" or "datepart" or "datename")
-							return "_" + name + "(" + Literal(((ColumnReferenceExpression)args[0]).MultiPartIdentifier.Identifiers[0].Value) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
 						return "_" + name + "(" + All() + ")";
 					}
 			}
