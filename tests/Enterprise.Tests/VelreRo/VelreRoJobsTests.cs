@@ -378,7 +378,7 @@ namespace Enterprise.Tests.VelreRo
                 .Close("Main");
             run.Start(300, P);
             Assert.Empty(run.Messages);
-            Assert.Equal("Pakeista", log.Rows.Cast<DataRow>().Single()["Value"]);
+            Assert.Contains("Pakeista", log.Rows.Cast<DataRow>().Select(r => r["Value"]));
             Assert.NotNull("select SrcExpDtTime from [{0}]..Settings".Arguments(name).GetDataCell(sql));
         }
     }

@@ -23,10 +23,10 @@ namespace Enterprise.Tests
         {
             if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
                 return;
-            // -displayfd: Xvfb picks a free display number and writes it once it is ready.
-            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1920x1200x24 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
-            AppDomain.CurrentDomain.ProcessExit += delegate { xvfb.Kill(); };
-            var display = xvfb.StandardOutput.ReadLine();
+            // -displayfd: Xvfb picks a free display number and writes it once it is ready; the shell
+            // stops it when this process ends, however it ends.
+            var watcher = Process.Start(new ProcessStartInfo("sh", "-c \"Xvfb -displayfd 1 -screen 0 1920x1200x24 -nolisten tcp & x=$!; while kill -0 {0} 2>/dev/null; do sleep 1; done; kill $x\"".Replace("{0}", Process.GetCurrentProcess().Id.ToString())) { UseShellExecute = false, RedirectStandardOutput = true });
+            var display = watcher.StandardOutput.ReadLine();
             Environment.SetEnvironmentVariable("DISPLAY", ":" + display);
         }
     }
