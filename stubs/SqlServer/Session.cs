@@ -33,6 +33,8 @@ sealed partial class Session
 		connection.Open();
 		Builtins.Register(connection, this);
 		Exec("pragma foreign_keys = on");
+		// Batches run one at a time, so waiting for another session's open transaction could only time out.
+		Exec("pragma busy_timeout = 200");
 		Exec("pragma recursive_triggers = off");
 	}
 
@@ -95,7 +97,6 @@ sealed partial class Session
 			cmd.Parameters.AddWithValue("@f", file);
 			cmd.ExecuteNonQuery();
 		}
-		Exec("pragma " + alias + ".busy_timeout = 10000");
 		attached[db] = alias;
 		attachOrder.AddFirst(db);
 		return alias;
@@ -107,7 +108,7 @@ sealed partial class Session
 		attached.Remove(db);
 		attachOrder.Remove(db);
 		try { Exec("detach database " + alias); } catch (SqliteException) { }
-		tableCache.Clear();
+		ClearCaches();
 	}
 
 	public void UseDatabase(string name, bool atLogin)
@@ -180,7 +181,27 @@ sealed partial class Session
 		return found;
 	}
 
-	public void ForgetTables() => tableCache.Clear();
+	/// <summary>After a change of a table's definition: every session reads the table definitions again.</summary>
+	public void ForgetTables()
+	{
+		server.SchemaGeneration++;
+		ClearCaches();
+	}
+
+	long cacheGeneration;
+	public readonly Dictionary<string, List<ColumnInfo>> ColumnCache = new(StringComparer.OrdinalIgnoreCase);
+
+	void ClearCaches()
+	{
+		tableCache.Clear();
+		ColumnCache.Clear();
+		cacheGeneration = server.SchemaGeneration;
+	}
+
+	void CheckCaches()
+	{
+		if (cacheGeneration != server.SchemaGeneration) ClearCaches();
+	}
 
 	public string TempName(string name) => name;
 
@@ -316,12 +337,16 @@ sealed partial class Session
 	}
 
 	/// <summary>Runs a SQL batch from the client (or the text of sp_executesql with its parameters).</summary>
-	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc)
+	string batchText;
+
+	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc, Action beforeDone = null)
 	{
+		batchText = text;
 		lock (server.Lock)
 		{
 			output = t;
 			cancelled = false;
+			CheckCaches();
 			frame ??= new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -338,6 +363,7 @@ sealed partial class Session
 				WriteError(new SqlError(50001, 16, 1, "Internal error of the SQL Server stand-in: " + x.Message));
 				failed = true;
 			}
+			beforeDone?.Invoke();
 			if (!inProc) t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false);
 			else t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}
@@ -346,6 +372,10 @@ sealed partial class Session
 	public void WriteError(SqlError e)
 	{
 		LastError = e.Number;
+		// The errors sent to clients are also written to standard error (the test fixture keeps them in its Log).
+		if (e.Severity > 10)
+			Console.Error.WriteLine("spid {0} {1}: error {2}: {3}\n    in: {4}".Arguments(Spid, Database, e.Number, e.Message,
+				System.Text.RegularExpressions.Regex.Replace(batchText ?? "", @"\s+", " ").Trim() is var b && b.Length > 300 ? b.Substring(0, 300) + " ..." : b));
 		if (e.Severity <= 10) output.Info(e);
 		else output.Error(e);
 	}

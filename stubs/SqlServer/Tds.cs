@@ -157,6 +157,7 @@ sealed class TdsConnection
 		}
 		catch (SqlError e)
 		{
+			Console.Error.WriteLine("login '{0}' to '{1}': error {2}: {3}".Arguments(user, database, e.Number, e.Message));
 			t.Error(e);
 			if (e.Number == 4060) t.Error(new SqlError(18456, 14, 1, "Login failed for user '{0}'.".Arguments(user)));
 			t.Done(0x02, 0, 0, false);
@@ -207,7 +208,7 @@ sealed class TdsConnection
 			{
 				while (!Volatile.Read(ref done))
 				{
-					if (!socket.Poll(100_000, SelectMode.SelectRead)) continue;
+					if (!socket.Poll(20_000, SelectMode.SelectRead)) continue;
 					if (Volatile.Read(ref done)) break;
 					if (socket.Available == 0 || (socket.Receive(one, 0, 1, SocketFlags.Peek) == 1 && one[0] == 0x06))
 					{
@@ -220,8 +221,9 @@ sealed class TdsConnection
 			catch (Exception) { }
 		}) { IsBackground = true };
 		watcher.Start();
+		// The watcher ends by itself at its next look (the answer is only sent after done is set).
 		try { run(); }
-		finally { Volatile.Write(ref done, true); watcher.Join(); }
+		finally { Volatile.Write(ref done, true); }
 	}
 
 	void Rpc(byte[] body)
@@ -517,6 +519,23 @@ class TokenWriter
 		foreach (var c in columns)
 		{
 			U32(0); U16(0x0001 | 0x0008);
+			TypeInfo(c);
+			BVarchar(c.Name);
+		}
+	}
+
+	/// <summary>RETURNVALUE of an output parameter.</summary>
+	public void ReturnValue(int ordinal, string name, SqlType type, object value)
+	{
+		var c = new ResultColumn { Name = name, Type = type, Plp = type.Length < 0 && type.Wire is WireType.Text or WireType.Binary };
+		U8(0xAC); U16(ordinal); BVarchar(name); U8(1); U32(0); U16(0x0001);
+		TypeInfo(c);
+		Value(c, value);
+	}
+
+	void TypeInfo(ResultColumn c)
+	{
+		{
 			var t = c.Type;
 			switch (t.Wire)
 			{
@@ -530,17 +549,18 @@ class TokenWriter
 				case WireType.Guid: U8(0x24); U8(16); break;
 				default: U8(0xE7); U16(c.Plp ? 0xFFFF : 8000); m.Write(Collation); break;
 			}
-			BVarchar(c.Name);
 		}
 	}
 
 	public virtual void Row(IList<ResultColumn> columns, object[] row)
 	{
 		U8(0xD1);
-		for (int i = 0; i < columns.Count; i++)
+		for (int i = 0; i < columns.Count; i++) Value(columns[i], row[i]);
+	}
+
+	void Value(ResultColumn c, object v)
+	{
 		{
-			var c = columns[i];
-			object v = row[i];
 			switch (c.Type.Wire)
 			{
 				case WireType.Int:
