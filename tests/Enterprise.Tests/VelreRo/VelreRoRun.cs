@@ -67,7 +67,7 @@ namespace Enterprise.Tests.VelreRo
             });
         }
 
-        /// <summary>Makes the case named dbName the current row of the window's grid.</summary>
+        /// <summary>Makes the row whose column holds value the current row of the window's grid.</summary>
         public VelreRoRun Select(string window, string column, string value)
         {
             return On(window, f =>
