@@ -53,7 +53,10 @@ AjaxControlToolkit.ModalPopupBehavior.prototype = {
 	},
 	_clientSize: function() {
 		var d = document.documentElement, b = document.body;
-		return { width: Math.max(d.clientWidth || 0, b.scrollWidth || 0), height: Math.max(d.clientHeight || 0, b.scrollHeight || 0) };
+		return {
+			width: Math.max(d.clientWidth || 0, d.scrollWidth || 0, b.scrollWidth || 0, window.innerWidth || 0),
+			height: Math.max(d.clientHeight || 0, d.scrollHeight || 0, b.scrollHeight || 0, window.innerHeight || 0)
+		};
 	},
 	_scrollTop: function() {
 		return document.documentElement.scrollTop || document.body.scrollTop || 0;
