@@ -153,7 +153,7 @@ namespace LantaVio
 		protected override void OnPreRender(EventArgs e)
 		{
 			// A fresh load of the page numbers its cells anew.
-			if (!IsPostBack) CellsContext.Clear();
+			if (!IsPostBack && CellsData != null) CellsContext.Clear();
 			base.OnPreRender(e);
 		}
 
