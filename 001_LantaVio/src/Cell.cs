@@ -156,6 +156,7 @@ namespace LantaVio
 					case FieldControlType.Numeric:
 					case FieldControlType.Number:
 					case FieldControlType.DecimalField:
+					case FieldControlType.@decimal:
 					case FieldControlType.Money:
 						return (int)FieldControlType.Numeric;
 					case FieldControlType.Date:

@@ -13,6 +13,7 @@ namespace LantaVio
 		Percent = 3,
 		Number,
 		DecimalField,
+		@decimal,
 		Money,
 		FreeText,
 		String,
