@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/CommentsService.cs" Class="CommentService" %>

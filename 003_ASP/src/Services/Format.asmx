@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/FormatValue.asmx.cs" Class="Format" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/LogService.asmx.cs" Class="LogService" %>

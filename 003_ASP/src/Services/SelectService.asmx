@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/SelectService.asmx.cs" Class="SelectService" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/Update.asmx.cs" Class="Update" %>
