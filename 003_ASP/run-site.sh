@@ -2,6 +2,8 @@
 # Starts the web site at http://localhost/TORBETO112/ (127.0.0.1 only): the SQL Server stand-in
 # (when nothing answers on UDP 1434 yet), Mono's FastCGI server for 003_ASP/src and nginx in
 # front of it (003_ASP/nginx.conf). "run-site.sh stop" stops what it started.
+# The stand-in keeps its databases in $TORBETO_DATA (default /tmp/torbeto112/data) and needs the sa
+# password in $TORBETO_SA_PASSWORD.
 # Needs: mono-fastcgi-server4, nginx-light; the site built by "dotnet build 003_ASP/Web.csproj".
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -27,7 +29,9 @@ fi
 export MONO_IOMAP=all
 if ! ss -lun | grep -q '127.0.0.1:1434\|0.0.0.0:1434\|\*:1434'; then
 	dotnet build -v q "$root/stubs/SqlServer/SqlServer.csproj" -o "$run/sqlserver" >/dev/null
-	nohup dotnet "$run/sqlserver/SqlServer.dll" >"$run/sqlserver.log" 2>&1 &
+	nohup dotnet "$run/sqlserver/SqlServer.dll" --data "${TORBETO_DATA:-$run/data}" \
+		--sa-password "${TORBETO_SA_PASSWORD:?set TORBETO_SA_PASSWORD for the SQL Server stand-in}" \
+		>"$run/sqlserver.log" 2>&1 &
 	echo $! >"$run/sqlserver.pid"
 fi
 
