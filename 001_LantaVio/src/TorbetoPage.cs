@@ -66,7 +66,7 @@ namespace LantaVio
 		/// </summary>
 		public string PageCellsKey
 		{
-			get { return "Cells " + Request.AppRelativeCurrentExecutionFilePath; }
+			get { return "Cells " + Context.Request.FilePath; }
 		}
 
 		public CellsContext CellsContext
@@ -118,7 +118,7 @@ namespace LantaVio
 
 		private string CellsDataKey
 		{
-			get { return "CellsData " + Request.AppRelativeCurrentExecutionFilePath; }
+			get { return "CellsData " + Context.Request.FilePath; }
 		}
 
 		/// <summary>
@@ -153,7 +153,7 @@ namespace LantaVio
 		protected override void OnPreRender(EventArgs e)
 		{
 			// A fresh load of the page numbers its cells anew.
-			if (!IsPostBack) CellsContext.Clear();
+			if (!IsPostBack && CellsData != null) CellsContext.Clear();
 			base.OnPreRender(e);
 		}
 
