@@ -27,7 +27,7 @@
                         <td class="tableImage" runat="server">
                              <uc1:ItemExpander runat="server"
                                  NodeId='<%# (int?)Eval("IdT") %>'
-                                 ParentId='<%# (int?)Eval("ParentIdT") %>'
+                                 ParentId='<%# Eval("ParentIdT") as int? %>'
                                  Group='<%# (int)Eval("Group") == 1 %>' />
                         </td>
                         <td id="tdDocCode" runat="server">
