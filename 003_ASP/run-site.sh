@@ -15,14 +15,16 @@ ln -sfn "$here/src" "$run/site"
 stop() {
 	for name in nginx fastcgi sqlserver; do
 		if [ -f "$run/$name.pid" ]; then
-			kill "$(cat "$run/$name.pid")" 2>/dev/null || true
+			pid=$(cat "$run/$name.pid")
+			kill "$pid" 2>/dev/null || true
+			for i in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
 			rm -f "$run/$name.pid"
 		fi
 	done
 }
 
+stop
 if [ "${1:-start}" = "stop" ]; then
-	stop
 	exit 0
 fi
 
