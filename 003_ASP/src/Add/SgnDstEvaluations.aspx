@@ -56,10 +56,11 @@
             <tr ID="Tr1" runat="server" Visible='<%# Eval("RskLvlEstimated") %>'><td runat="server" ColSpan="2" class="noMrgPdg"><td runat="server" class="tableEditableText width70">
                                 <torbeto:Cell ID="FieldControl1" runat="server" TableId="SgnDstEvaluations" ColumnId="InbComment" Text='<%# Eval("InbComment") %>' RowId='<%# Eval("Id") %>' />
                             </td>
+<asp:Literal runat="server" Text='
                             <td rowspan="2">
                                 <table style="width: 200px; height:15px; margin: 0px" class="dataTable">
                                     <tr>
-                                        <td runat="server" class="tableText noLeftBorder noTopBorder tableEditableText" style="width: 100px">
+' />                                        <td runat="server" class="tableText noLeftBorder noTopBorder tableEditableText" style="width: 100px">
                                             <torbeto:Cell ID="fcInbRskLevelSelect" runat="server" TableId="SgnDstEvaluations" ColumnId="InbRskLevel" FieldType="Select" DataName="RiskLevel" RowId='<%# Eval("Id") %>' Value='<%# Eval("InbRskLevel") %>' />
                                         </td>
                                         <td runat="server" class="tableNumeric noRightBorder noTopBorder">
