@@ -7,16 +7,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Torbeto.Enums;
-using TorbetoData;
-using TorbetoDB;
-using TorbetoDev;
-using TorbetoWeb.Classes;
-using TorbetoWeb.Interfaces;
-using Resources;
 using LantaVio;
-using LantaVio.Enums;
-using LantaVio.Management;
 using System.Data.SqlClient;
 
 /// <summary>

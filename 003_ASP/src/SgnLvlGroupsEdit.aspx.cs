@@ -10,8 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using LantaVio;
-using LantaVio.DbServer;
-using LantaVio.DbMetadata;
+using static LantaVio.DbServer;
 
 /// <summary>
 /// Page to add or edit significance group.
