@@ -187,7 +187,7 @@ TELVOTRO.CellEngine.currentRowCssClass = "currentEditableRow";
 TELVOTRO.CellEngine.pageCellsKeyId = "pageCellsKey";
 TELVOTRO.CellEngine.messageId = "cellMessage";
 TELVOTRO.CellEngine.errorHeader = "Klaida:";
-TELVOTRO.CellEngine.wrongValueMessage = "Neteisinga reikšmė: {0}";
+TELVOTRO.CellEngine.wrongValueMessage = "Neteisinga reik\u0161m\u0117: {0}";
 TELVOTRO.CellEngine._current = null;
 
 TELVOTRO.CellEngine.getCurrent = function() {

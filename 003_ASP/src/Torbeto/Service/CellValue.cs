@@ -3,7 +3,7 @@ namespace Torbeto.Service
 	/// <summary>
 	/// Value of a single cell.
 	/// </summary>
-	public struct CellValue
+	public class CellValue
 	{
 		/// <summary>
 		/// Cell identifier.
