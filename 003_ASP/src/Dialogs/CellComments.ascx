@@ -1,0 +1,71 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CellComments.2.ascx.cs" Inherits="Dialogs_CellComments" %>
+<%-- The comments of the cell the context menu was opened on (CommentService.getComments); the user's own
+	comments can be deleted (CommentService.delComment). --%>
+<div id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>" class="dialog" style="display: none; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
+	<div class="dialogHeader" style="text-align: right;">
+		<span style="float: left; font-weight: bold;">Komentarai</span>
+		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="cursor: pointer;"
+			onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.showCommentsDialogId %>');" />
+	</div>
+	<table class="dataTable">
+		<thead>
+			<tr>
+				<th class="tableHead">Data</th>
+				<th class="tableHead">Laikas</th>
+				<th class="tableHead">Vartotojas</th>
+				<th class="tableHead">Komentaras</th>
+				<th class="tableHead"></th>
+			</tr>
+		</thead>
+		<tbody id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>Rows"></tbody>
+	</table>
+	<p id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>Empty">Komentarų nėra.</p>
+	<input type="button" value="Pridėti komentarą" onclick="showAddCellComment(cellCommentsCell);" />
+</div>
+<script type="text/javascript">
+var cellCommentsCell = null;
+
+function showCellComments(cell) {
+	var dialogId = "<%= LantaVio.TorbetoConfig.showCommentsDialogId %>";
+	cell = cell || TELVOTRO.CellEngine.getCurrent().get_menuCell();
+	if (!cell) return;
+	cellCommentsCell = cell;
+	CommentService.getComments(cell.getAttribute("tableId"), cell.getAttribute("columnId"), parseInt(cell.getAttribute("rowId"), 10),
+		function(comments) {
+			var body = $get(dialogId + "Rows");
+			while (body.rows.length > 0) body.deleteRow(0);
+			for (var i = 0; i < comments.length; i++) {
+				var row = body.insertRow(-1);
+				var texts = [comments[i].Date, comments[i].Time, comments[i].userName, comments[i].comment];
+				for (var j = 0; j < texts.length; j++) {
+					var td = row.insertCell(-1);
+					td.className = "tableText";
+					td.appendChild(document.createTextNode(texts[j] == null ? "" : texts[j]));
+				}
+				var action = row.insertCell(-1);
+				if (comments[i].deleteVisible) {
+					var image = document.createElement("img");
+					image.src = "<%= ResolveUrl("~" + LantaVio.TorbetoConfig.deleteImage) %>";
+					image.alt = image.title = "Ištrinti";
+					image.style.cursor = "pointer";
+					image.onclick = deleteCellComment(cell, comments[i]);
+					action.appendChild(image);
+				}
+			}
+			$get(dialogId + "Empty").style.display = comments.length > 0 ? "none" : "";
+			TELVOTRO.CellEngine.markCommented(cell, comments.length > 0);
+			TELVOTRO.CellEngine.showDialog(dialogId);
+		},
+		function(error) { TELVOTRO.CellEngine.getCurrent().showMessage(cell, error.get_message()); });
+}
+
+function deleteCellComment(cell, comment) {
+	return function() {
+		if (!confirm("Ištrinti komentarą?")) return;
+		CommentService.delComment(cell.getAttribute("tableId"), cell.getAttribute("columnId"), parseInt(cell.getAttribute("rowId"), 10),
+			comment.DateTime, comment.documentId,
+			function() { showCellComments(cell); },
+			function(error) { TELVOTRO.CellEngine.getCurrent().showMessage(cell, error.get_message()); });
+	};
+}
+</script>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="~/Torbeto/Service/CellService.cs" Class="Torbeto.Service.CellService" %>
