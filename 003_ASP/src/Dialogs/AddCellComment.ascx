@@ -1,11 +1,11 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="AddCellComment.2.ascx.cs" Inherits="Dialogs_AddCellComment" %>
 <%-- A new comment on the cell the context menu was opened on (CommentService.addComment); the cell's
 	comments are shown after it is saved. --%>
-<div id="<%= LantaVio.TorbetoConfig.addCommentsDialogId %>" class="dialog" style="display: none; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
-	<div class="dialogHeader" style="text-align: right;">
-		<span style="float: left; font-weight: bold;">Naujas komentaras</span>
-		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="cursor: pointer;"
+<div id="<%= LantaVio.TorbetoConfig.addCommentsDialogId %>" class="dialog" style="display: none; min-width: 400px; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
+	<div class="dialogHeader" style="font-weight: bold; margin-bottom: 5px;">
+		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="float: right; cursor: pointer;"
 			onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.addCommentsDialogId %>');" />
+		Naujas komentaras
 	</div>
 	<div>
 		<b>Įrašo tekstas:</b><br />

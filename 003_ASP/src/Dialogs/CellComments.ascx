@@ -1,13 +1,13 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CellComments.2.ascx.cs" Inherits="Dialogs_CellComments" %>
 <%-- The comments of the cell the context menu was opened on (CommentService.getComments); the user's own
 	comments can be deleted (CommentService.delComment). --%>
-<div id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>" class="dialog" style="display: none; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
-	<div class="dialogHeader" style="text-align: right;">
-		<span style="float: left; font-weight: bold;">Komentarai</span>
-		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="cursor: pointer;"
+<div id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>" class="dialog" style="display: none; min-width: 400px; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
+	<div class="dialogHeader" style="font-weight: bold; margin-bottom: 5px;">
+		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="float: right; cursor: pointer;"
 			onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.showCommentsDialogId %>');" />
+		Komentarai
 	</div>
-	<table class="dataTable">
+	<table class="dataTable" style="clear: both; width: 100%;">
 		<thead>
 			<tr>
 				<th class="tableHead">Data</th>
@@ -21,6 +21,7 @@
 	</table>
 	<p id="<%= LantaVio.TorbetoConfig.showCommentsDialogId %>Empty">Komentarų nėra.</p>
 	<input type="button" value="Pridėti komentarą" onclick="showAddCellComment(cellCommentsCell);" />
+	<input type="button" value="Uždaryti" onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.showCommentsDialogId %>');" />
 </div>
 <script type="text/javascript">
 var cellCommentsCell = null;

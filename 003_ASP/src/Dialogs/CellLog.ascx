@@ -1,12 +1,12 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CellLog.ascx.cs" Inherits="Dialogs_CellLog" %>
 <%-- The last changes of the cell the context menu was opened on (LogService.getLog). --%>
-<div id="<%= LantaVio.TorbetoConfig.showLogDialogId %>" class="dialog" style="display: none; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
-	<div class="dialogHeader" style="text-align: right;">
-		<span style="float: left; font-weight: bold;">Pakeitimų istorija</span>
-		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="cursor: pointer;"
+<div id="<%= LantaVio.TorbetoConfig.showLogDialogId %>" class="dialog" style="display: none; min-width: 400px; background-color: White; border: 1px solid #B5C8D1; padding: 5px;">
+	<div class="dialogHeader" style="font-weight: bold; margin-bottom: 5px;">
+		<img src="<%= ResolveUrl(LantaVio.TorbetoConfig.closeButtonImageUrl) %>" alt="Uždaryti" title="Uždaryti" style="float: right; cursor: pointer;"
 			onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.showLogDialogId %>');" />
+		Pakeitimų istorija
 	</div>
-	<table class="dataTable">
+	<table class="dataTable" style="clear: both; width: 100%;">
 		<thead>
 			<tr>
 				<th class="tableHead">Data</th>
@@ -18,6 +18,7 @@
 		<tbody id="<%= LantaVio.TorbetoConfig.showLogDialogId %>Rows"></tbody>
 	</table>
 	<p id="<%= LantaVio.TorbetoConfig.showLogDialogId %>Empty">Pakeitimų nėra.</p>
+	<input type="button" value="Uždaryti" onclick="TELVOTRO.CellEngine.hideDialog('<%= LantaVio.TorbetoConfig.showLogDialogId %>');" />
 </div>
 <script type="text/javascript">
 function showCellLog(cell) {
