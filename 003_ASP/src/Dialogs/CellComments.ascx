@@ -45,12 +45,16 @@ function showCellComments(cell) {
 				}
 				var action = row.insertCell(-1);
 				if (comments[i].deleteVisible) {
+					var link = document.createElement("a");
 					var image = document.createElement("img");
 					image.src = "<%= ResolveUrl("~" + LantaVio.TorbetoConfig.deleteImage) %>";
-					image.alt = image.title = "Ištrinti";
-					image.style.cursor = "pointer";
-					image.onclick = deleteCellComment(cell, comments[i]);
-					action.appendChild(image);
+					image.alt = "";
+					link.href = "#";
+					link.title = "Ištrinti";
+					link.onclick = deleteCellComment(cell, comments[i]);
+					link.appendChild(image);
+					link.appendChild(document.createTextNode(" Ištrinti"));
+					action.appendChild(link);
 				}
 			}
 			$get(dialogId + "Empty").style.display = comments.length > 0 ? "none" : "";
@@ -62,11 +66,12 @@ function showCellComments(cell) {
 
 function deleteCellComment(cell, comment) {
 	return function() {
-		if (!confirm("Ištrinti komentarą?")) return;
+		if (!confirm("Ištrinti komentarą?")) return false;
 		CommentService.delComment(cell.getAttribute("tableId"), cell.getAttribute("columnId"), parseInt(cell.getAttribute("rowId"), 10),
 			comment.DateTime, comment.documentId,
 			function() { showCellComments(cell); },
 			function(error) { TELVOTRO.CellEngine.getCurrent().showMessage(cell, error.get_message()); });
+		return false;
 	};
 }
 </script>
