@@ -29,8 +29,9 @@ namespace Enterprise.Tests.Web
 				connection.Open();
 				Execute(connection, "create database " + Name);
 				Execute(connection, "use " + Name);
-				foreach (string script in new[] { "Datatypes", "Setup01", "Setup01-Other", "Setup02", "Setup03", "Setup03-Log", "Setup04",
-					"Setup05-07-Documents", "Setup05-16-Accounts", "Setup05-19-Settings" })
+				// The scripts in the order VelreRo creates a case.
+				foreach (string script in new[] { "Datatypes", "Setup01", "Setup01-Other", "Setup02", "Setup03", "Setup03-Log", "Setup04" }
+					.Concat(Directory.GetFiles(Scripts, "Setup05-*.sql").Select(Path.GetFileNameWithoutExtension).OrderBy(name => name, StringComparer.Ordinal)))
 				{
 					foreach (string batch in File.ReadAllText(Path.Combine(Scripts, script + ".sql")).Split(new[] { "\r\ngo\r\n" }, StringSplitOptions.RemoveEmptyEntries))
 						if (batch.Trim() != "") Execute(connection, batch);
