@@ -7,6 +7,7 @@
     <asp:Repeater ID="rptFirstTable" runat="server" 
         DataSourceID="dtSrcFirstTable" OnItemDataBound="rptFirstTable_ItemDataBound">
 <HeaderTemplate>
+            <table class="dataTable">
             <thead>
                 <tr>
                     <th class="tableHead">
@@ -89,6 +90,7 @@
     <asp:Repeater ID="rptSecondTable" 
         runat="server" DataSourceID="dtSrcSecondTable" OnItemDataBound="rptSecondTable_ItemDataBound">
         <HeaderTemplate>
+            <table class="dataTable">
             <thead>
                 <tr>
                     <th class="tableHead">

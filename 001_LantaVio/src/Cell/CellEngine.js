@@ -194,10 +194,17 @@ TELVOTRO.CellEngine.getCurrent = function() {
 	return TELVOTRO.CellEngine._current;
 };
 
-// The Cell span the element is in, or null.
+// The Cell span the element is in, or the only Cell of the table cell clicked (an empty Cell has no area of
+// its own), or null.
 TELVOTRO.CellEngine.getCell = function(element) {
+	var target = element;
 	for (; element && element.getAttribute; element = element.parentNode) {
 		if (element.getAttribute("tableId") != null && element.getAttribute("columnId") != null) return element;
+	}
+	if (target && target.tagName && target.tagName.toLowerCase() == "td") {
+		var cells = [], spans = target.getElementsByTagName("span");
+		for (var i = 0; i < spans.length; i++) if (spans[i].getAttribute("tableId") != null) cells.push(spans[i]);
+		if (cells.length == 1) return cells[0];
 	}
 	return null;
 };
