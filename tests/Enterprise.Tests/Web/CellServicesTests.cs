@@ -5,10 +5,13 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Web;
 using System.Web.SessionState;
+using System.Web.UI;
 using LantaVio;
+using Torbeto.Service;
 using Xunit;
 
 namespace Enterprise.Tests.Web
@@ -66,12 +69,13 @@ namespace Enterprise.Tests.Web
 	public class CellServicesTests : IClassFixture<WebCase>, IDisposable
 	{
 		private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		private readonly HttpContext context;
 
 		public CellServicesTests()
 		{
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("lt-LT");
 			HttpSessionStateContainer session = new HttpSessionStateContainer("s11", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
-			HttpContext context = new HttpContext(new HttpRequest("Update.asmx", "http://localhost/TORBETO112/Services/Update.asmx", ""), new HttpResponse(TextWriter.Null));
+			context = new HttpContext(new HttpRequest("Update.asmx", "http://localhost/TORBETO112/Services/Update.asmx", ""), new HttpResponse(TextWriter.Null));
 			SessionStateUtility.AddHttpSessionStateToContext(context, session);
 			HttpContext.Current = context;
 			IHttpSessionState signIn = session;
@@ -146,6 +150,34 @@ namespace Enterprise.Tests.Web
 
 			Assert.Equal("Per didelė skaitinė reikšmė.", refused.Message);
 			Assert.Equal(2, Convert.ToInt32(Select("select Quantity from CshNotes where Id = {0}".Arguments(id)).Rows[0][0]));
+		}
+
+		private static void Run(object control, string step)
+		{
+			control.GetType().GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void GetRelatedCellsValues_GivesTheCellsThePageComputesFromTheSavedOne()
+		{
+			int id = CshNote(200);
+			HttpContext.Current = null;
+			TorbetoPage page = new TorbetoPage();
+			HttpContext.Current = context;
+			page.ClientIDMode = ClientIDMode.AutoID;
+			page.CellsData = new CshAuditCells();
+			Cell quantity = new Cell { ID = "fcQuantity", TableId = "CshNotes", ColumnId = "Quantity", RowId = id, CallFunction = "WriteData" };
+			Cell sum = new Cell { ID = "fcCshSum", TableId = "CshNotes", ColumnId = "CshSum", RowId = id, FormatExpression = "{0:#,##0.00}", CallFunction = "ReadData2" };
+			page.Controls.Add(quantity);
+			page.Controls.Add(sum);
+			quantity.RelatedFields += quantity.FldClientID + "#" + sum.FldClientID;
+			foreach (Control control in new Control[] { page, quantity, sum }) Run(control, "OnPreRender");
+			Run(page, "OnPreRenderComplete");
+			new Update().UpdateValue("CshNotes", "Quantity", id, 1, "3", "{0:N0}", "", "", "false");
+
+			List<CellValue> values = new CellService().getRelatedCellsValues(page.PageCellsKey, 0);
+
+			Assert.Equal(new[] { "1 600,00" }, values.Select(value => value.Cell + " " + value.Value.Replace('\u00a0', ' ')).ToArray());
 		}
 
 		[Fact]
