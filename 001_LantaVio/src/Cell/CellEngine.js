@@ -118,6 +118,7 @@ TELVOTRO.CellEngine.prototype = {
 					}
 					else TELVOTRO.CellEngine.setText(cell, result === "" || type != 3 ? result : shown);
 					cell.title = "";
+					engine.hideMessage();
 					engine.refreshRelated(cell);
 				},
 				function(error) { engine.showMessage(cell, error.get_message()); });
