@@ -1,7 +1,7 @@
 // TELVOTRO.FormatBehavior: the client half of FormatExtender. The text box takes at most MaxLength characters
 // (0: no limit); a number box takes only what a number of its FormatType can hold; on leaving the box its value is
-// formatted with FormatExpression through Format.FormatValue, and on entering a number box the group separators
-// are taken out again for editing.
+// formatted with FormatExpression through Format.FormatValue (a percent box holds percent points), and on entering
+// a number box the group separators are taken out again for editing.
 Type.registerNamespace("TELVOTRO");
 
 TELVOTRO.FormatBehavior = function(element) {
@@ -71,7 +71,8 @@ TELVOTRO.FormatBehavior.prototype = {
 		var value = element.value;
 		var type = this._typeCode();
 		if (value.replace(/\s+/g, "") == "" || (type == 0 && this._FormatExpression == "{0}") || typeof(Format) == "undefined") return;
-		Format.FormatValue(type, this._FormatExpression, value,
+		// A percent box holds percent points: "5" is 5 %.
+		Format.FormatValue(type, this._FormatExpression, type == 3 && value.indexOf("%") < 0 ? value + "%" : value,
 			function(result) {
 				if (result !== "" && element.value == value) element.value = result;
 			});
