@@ -162,12 +162,18 @@ TELVOTRO.CellEngine.prototype = {
 		header.appendChild(document.createTextNode(TELVOTRO.CellEngine.errorHeader + " "));
 		this._message.appendChild(header);
 		this._message.appendChild(document.createTextNode(text));
-		var at = cell ? TELVOTRO.CellEngine.location(cell) : { x: 0, y: TELVOTRO.CellEngine.scroll().y };
-		this._message.style.position = "absolute";
-		this._message.style.zIndex = 10002;
-		this._message.style.left = at.x + "px";
-		this._message.style.top = (at.y + (cell ? cell.offsetHeight + 2 : 0)) + "px";
-		this._message.style.display = "";
+		var scroll = TELVOTRO.CellEngine.scroll(), at = { left: 0, bottom: 0 };
+		if (cell) at = (cell.offsetWidth > 0 ? cell : cell.parentNode).getBoundingClientRect();
+		var style = this._message.style;
+		style.position = "absolute";
+		style.zIndex = 10002;
+		style.margin = "0px";
+		style.padding = "2px 5px";
+		style.border = "1px solid #B5C8D1";
+		style.backgroundColor = "White";
+		style.left = (at.left + scroll.x) + "px";
+		style.top = (at.bottom + scroll.y + 2) + "px";
+		style.display = "";
 		if (cell) cell.title = text;
 	},
 
@@ -262,15 +268,6 @@ TELVOTRO.CellEngine.scroll = function() {
 		x: document.documentElement.scrollLeft || document.body.scrollLeft || 0,
 		y: document.documentElement.scrollTop || document.body.scrollTop || 0
 	};
-};
-
-TELVOTRO.CellEngine.location = function(element) {
-	var x = 0, y = 0;
-	for (; element; element = element.offsetParent) {
-		x += element.offsetLeft;
-		y += element.offsetTop;
-	}
-	return { x: x, y: y };
 };
 
 // A dialog (a hidden element of the page) shown in the middle of the window over a background of
