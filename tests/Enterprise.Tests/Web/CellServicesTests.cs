@@ -20,14 +20,15 @@ namespace Enterprise.Tests.Web
 	/// A case database made by the program's schema scripts, with the case user jonas (Jonas Jonaitis), once for
 	/// the class.
 	/// </summary>
-	public class WebCase
+	public class WebCase : IDisposable
 	{
 		public const string Name = "Byla11";
 		public const string User = "jonas";
+		private static readonly string sa = @"Data Source=.\TORBETO;User ID=sa;Password={0};Pooling=False".Arguments(SqlServerFixture.SaPassword);
 
 		public WebCase()
 		{
-			using (SqlConnection connection = new SqlConnection(@"Data Source=.\TORBETO;User ID=sa;Password={0};Pooling=False".Arguments(SqlServerFixture.SaPassword)))
+			using (SqlConnection connection = new SqlConnection(sa))
 			{
 				connection.Open();
 				Execute(connection, "create database " + Name);
@@ -40,6 +41,16 @@ namespace Enterprise.Tests.Web
 						if (batch.Trim() != "") Execute(connection, batch);
 				}
 				Execute(connection, "execute spUserIns '{0}', 'Jonas', 'Jonaitis', 1".Arguments(User));
+			}
+		}
+
+		// The other tests of the server see no trace of the case.
+		public void Dispose()
+		{
+			using (SqlConnection connection = new SqlConnection(sa))
+			{
+				connection.Open();
+				Execute(connection, "drop database " + Name);
 			}
 		}
 
