@@ -355,7 +355,7 @@ create table BlnProfit
 	Debit dtBoolean null,
 	SgnLvlGroupId dtId null,
 	SgnLvlIntAmount dtSum null,
-	AdtPrgSmrGroup int null,
+	AdtPrgSmrGroup dtBoolean null default 0,
 	AdtPrgSmrComment nvarchar (max) null,
 	LstYrFnnDtSum dtSum null,
 	ClnBlnBfrAdtSum dtSum null,

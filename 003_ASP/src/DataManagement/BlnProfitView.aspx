@@ -16,7 +16,7 @@
                                 <td>
                                       <Expander:HeaderExpander runat="server" /></HeaderTemplate>
 <ItemTemplate>
-                    <tr runat="server"><td runat="server" class="tableImage">
+                    <tr><td runat="server" class="tableImage">
                              <Expander:ItemExpander runat="server" NodeId='<%# ((DataBinder.Eval(Container.DataItem, "Id")) as System.Nullable<int>).Value %>' ParentId='<%# (System.Nullable<int>)(((DataBinder.Eval(Container.DataItem, "ParentId")) as System.Nullable<int>)) %>' Group='<%# DataBinder.Eval(Container.DataItem, "Group") %>' />
                         </td><td runat="server" class='<%# ((bool)(DataBinder.Eval(Container.DataItem, "Accumulative"))) ? "tableText em0" : "tableText" %>'>
                             <%# DataBinder.Eval(Container.DataItem, "FllCode") %>

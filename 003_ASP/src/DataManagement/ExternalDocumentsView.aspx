@@ -13,10 +13,10 @@
         <ItemTemplate>
             <tr>
                 <td class="tableText">
-                    <%#: Eval("DocCode") %>
+                    <%# HttpUtility.HtmlEncode(Eval("DocCode")) %>
                 </td>
                 <td class="tableText">
-                    <%#: Eval("Description") %>
+                    <%# HttpUtility.HtmlEncode(Eval("Description")) %>
                 </td>
                 <td class="tableImage">
                     <asp:HyperLink ID="hlUpdate" runat="server" ToolTip="Koregavimas" ImageUrl="~/Images/Edit.png"

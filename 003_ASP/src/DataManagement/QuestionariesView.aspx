@@ -44,7 +44,7 @@
                         <tbody>
                     </HeaderTemplate>                   
                     <ItemTemplate>
-                    <tr runat="server">
+                    <tr>
                         <td class="tableImage">
                              <uc1:ItemExpander runat="server" NodeId='<%# Eval("Id") as int? %>' ParentId='<%# Eval("ParentId") as int? %>' Group='<%# Eval("Group") %>'/>
                         </td>

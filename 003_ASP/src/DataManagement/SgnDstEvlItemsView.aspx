@@ -42,7 +42,7 @@
                         <tbody>
                 </HeaderTemplate>
                 <ItemTemplate>
-                    <tr runat="server">
+                    <tr>
                         <td class="tableImage">
                              <uc:ItemExpander runat="server" NodeId='<%# (Eval("Id") as int?).Value %>'
                                  ParentId='<%# Eval("ParentId") as int? %>' Group='<%# (bool)Eval("Group") %>' />
