@@ -12,6 +12,8 @@ namespace LantaVio
 		Percent,
 		Date,
 		NumbUns2Decs,
-		TorbetoNumber
+		TorbetoNumber,
+		Integer,
+		Numeric
 	}
 }
