@@ -4,6 +4,7 @@
     Išoriniai dokumentai
 </asp:Content>
 <asp:Content ID="Content1" ContentPlaceHolderID="content" runat="server">
+<asp:UpdatePanel ID="updExternalDocuments" runat="server"><ContentTemplate>
     <asp:HyperLink ID="hlView" runat="server" Text="Naujo įrašo įrašymas" NavigateUrl="~/DataManagement/ExternalDocumentsEdit.aspx" />
     <asp:Repeater ID="rExternalDocuments" runat="server" DataSourceID="dtSrcExternalDocuments">
         <HeaderTemplate>
@@ -34,4 +35,5 @@
     <p id="tdError" runat="server" class="errorLabel" visible="false">
     </p>
     <asp:SqlDataSource ID="dtSrcExternalDocuments" runat="server" />
+</ContentTemplate></asp:UpdatePanel>
 </asp:Content>
