@@ -40,8 +40,9 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
         if (dt.Rows.Count == 0) return;
 
         DataRow row = dt.Rows[0];
-        // The lists are bound before their values are set, so SelectedValue finds the item.
-        DataBind();
+        // The lists are bound before their values are set, so SelectedValue finds the item (the lists only:
+        // the master's header binds its own data).
+        foreach (ListControl list in new ListControl[] { ddlParent, ddlAdtField, ddlDocuments, ddlAssertions, ddlExcUsers, ddlVrfUsers }) list.DataBind();
         ddlParent.SelectedValue = row["ParentId"].ToString();
         txtNo.Text = row["No"].ToString();
         txtAdtProcedure.Text = row["Description"].ToString();
