@@ -318,7 +318,9 @@ sealed partial class Session
 			}
 			else n = Guard(() => cmd.ExecuteNonQuery(), "INSERT", target.Table);
 			if (all.Any(c => c.Identity)) LastIdentity = ScalarRaw("select last_insert_rowid()") is long id ? id : 0;
+			long identity = LastIdentity;
 			RunTriggers(triggers, target, rowids, null, null, n, f);
+			LastIdentity = identity;
 			return n;
 		});
 		foreach (var x in t.Cleanup) Exec(x);

@@ -1,0 +1,277 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Resources;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Enterprise.Tests.Web
+{
+	/// <summary>
+	/// The file preparation menu (~/DataManagement/, role 1) on the running site: each list gets two rows through its
+	/// edit page, one edited and one deleted from the list, and an empty required field shows the page's message.
+	/// </summary>
+	[Collection("SqlServer")]
+	public class DataManagementTests : IClassFixture<WebSite>
+	{
+		private const string Ie7 = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
+		private const string P = "ctl00$content$";
+		private readonly WebSite site;
+
+		public DataManagementTests(SqlServerFixture sql, WebSite site)
+		{
+			site.Start(sql);
+			this.site = site;
+		}
+
+		/// <summary>A browser session: cookies, the last page, and its form posted back as the browser would.</summary>
+		private sealed class Browser
+		{
+			private readonly CookieContainer cookies = new CookieContainer();
+			public string Url, Html;
+
+			public Browser(string dbName, string user)
+			{
+				Get("Login/Login.aspx").Post("txtLogin=Prisijungti", "txtDBName=" + dbName, "txtUserId=" + user, "txtPassword=" + user);
+			}
+
+			public Browser Get(string path)
+			{
+				return Send(new Uri(new Uri(WebSite.Url), path), null);
+			}
+
+			/// <summary>Follows a link of the last page.</summary>
+			public Browser Open(string link)
+			{
+				return Send(new Uri(new Uri("http://127.0.0.1" + Url), link), null);
+			}
+
+			/// <summary>Posts the last page's form with the fields given ("name=value"; "ctl00$content$" is put before a name
+			/// of the content that lacks it; "name.x" presses an image button).</summary>
+			public Browser Post(params string[] fields)
+			{
+				var form = new System.Collections.Generic.Dictionary<string, string>();
+				foreach (Match tag in Regex.Matches(Html, "(?s)<input [^>]*>|<select [^>]*>.*?</select>|<textarea [^>]*>[^<]*"))
+				{
+					var a = Regex.Matches(tag.Value, "(\\w+)=\"([^\"]*)\"").Cast<Match>().GroupBy(m => m.Groups[1].Value).ToDictionary(g => g.Key, g => WebUtility.HtmlDecode(g.First().Groups[2].Value));
+					string type = a.ContainsKey("type") ? a["type"] : "";
+					if (!a.ContainsKey("name") || a.ContainsKey("disabled") || type == "submit" || type == "image" || a["name"].StartsWith("__EVENTT") || a["name"].StartsWith("__EVENTA")
+						|| (type == "checkbox" && !a.ContainsKey("checked")))
+						continue;
+					if (tag.Value.StartsWith("<select"))
+						a["value"] = WebUtility.HtmlDecode(Regex.Match(tag.Value, "<option selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value);
+					else if (tag.Value.StartsWith("<textarea"))
+						a["value"] = WebUtility.HtmlDecode(tag.Value.Substring(tag.Value.IndexOf('>') + 1).TrimStart('\r', '\n'));
+					form[a["name"]] = type == "checkbox" ? "on" : a.ContainsKey("value") ? a["value"] : "";
+				}
+				foreach (var field in fields)
+				{
+					int eq = field.IndexOf('=');
+					string name = field.Substring(0, eq), value = field.Substring(eq + 1);
+					if (name.EndsWith(".x"))
+						form[name.Substring(0, name.Length - 2) + ".y"] = value;
+					form[name.StartsWith("ctl00$") || Url.StartsWith("/TORBETO112/Login/") ? name : P + name] = value;
+				}
+				string action = WebUtility.HtmlDecode(Regex.Match(Html, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
+				return Send(new Uri(new Uri("http://127.0.0.1" + Url), action),
+					string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+			}
+
+			/// <summary>The name (or link) of the control <paramref name="id"/> in the list row showing <paramref name="text"/>.</summary>
+			public string InRow(string text, string id)
+			{
+				var row = Regex.Matches(Html, "(?s)<tr[\\s>](?:(?!<tr[\\s>]).)*?</tr>").Cast<Match>().Last(m => m.Value.Contains(text)).Value;
+				return WebUtility.HtmlDecode(Regex.Match(row, "(?:name|href)=\"([^\"]*" + id + "[^\"]*)\"").Groups[1].Value);
+			}
+
+			/// <summary>Opens the whole tree with the list's "expand all" button, when the list has one.</summary>
+			public Browser ExpandAll()
+			{
+				var plus = Regex.Match(Html, "name=\"([^\"]*ibPlus)\"");
+				return plus.Success ? Post(plus.Groups[1].Value + ".x=5") : this;
+			}
+
+			public string Message
+			{
+				get { return WebUtility.HtmlDecode(Regex.Match(Html, "(?:lblMessage|tdError)\"[^>]*>\\s*([^<]*)").Groups[1].Value.Trim()); }
+			}
+
+			private Browser Send(Uri url, string form)
+			{
+				var request = (HttpWebRequest)WebRequest.Create(url);
+				request.UserAgent = Ie7;
+				request.CookieContainer = cookies;
+				if (form != null)
+				{
+					request.Method = "POST";
+					request.ContentType = "application/x-www-form-urlencoded";
+					var body = Encoding.UTF8.GetBytes(form);
+					using (var stream = request.GetRequestStream())
+						stream.Write(body, 0, body.Length);
+				}
+				using (var response = (HttpWebResponse)request.GetResponse())
+				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+				{
+					Url = response.ResponseUri.PathAndQuery;
+					Html = reader.ReadToEnd();
+				}
+				return this;
+			}
+
+			/// <summary>Calls a web service method the way the pages' scripts do (JSON).</summary>
+			public string Service(string path, string json)
+			{
+				var request = (HttpWebRequest)WebRequest.Create(WebSite.Url + path);
+				request.UserAgent = Ie7;
+				request.CookieContainer = cookies;
+				request.Method = "POST";
+				request.ContentType = "application/json; charset=utf-8";
+				var body = Encoding.UTF8.GetBytes(json);
+				using (var stream = request.GetRequestStream())
+					stream.Write(body, 0, body.Length);
+				using (var response = request.GetResponse())
+				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+					return reader.ReadToEnd();
+			}
+		}
+
+		private Browser Jonas()
+		{
+			return new Browser(site.Case, "jonas");
+		}
+
+		private static string With(string fields, string name, string value)
+		{
+			return Regex.Replace(fields, "(^|&)" + Regex.Escape(name) + "=[^&]*", "$1" + name + "=" + value);
+		}
+
+		/// <summary>
+		/// One job of the menu: <paramref name="fields"/> fill the edit page for a row called {0}; the list may first be
+		/// filtered (<paramref name="filter"/>: the filter's value). Two rows are added, the first renamed, the second deleted,
+		/// and saving with the name empty keeps the edit page with <paramref name="required"/>.
+		/// </summary>
+		[Theory]
+		[InlineData("IntCustomerData", "", "ddlParentId=1&txtNo=91&txtDescription={0}&cbMemorandum=on", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("PsbDoAdtEstimations", "", "ddlParentId=1&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("CstBsnInfo", "", "ddlParentId=1&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("SgnDstEvaluations", "", "txtNo=91&txtName={0}&txtHdrDescription=Antraštė&txtDescription=Aprašas", "txtName", "Nenurodytas pavadinimas.")]
+		[InlineData("SgnDstEvlItems", "2", "txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas klausimas.")]
+		[InlineData("SgnLvlGroups", "", "tbNo=91&tbDescription={0}&tbMinRate=1&tbMaxRate=2&tbRtIncrement=0.5", "tbDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("DocGroups", "", "ddlParentId=1&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("ExternalDocuments", "", "ddlParentId=2&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("QstDocuments", "", "ddlParentId=2&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("Questionaries", "18", "ddlParentId=1&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas klausimas.")]
+		[InlineData("AdtProcedures", "1", "ddlParent=1&txtNo=91&txtAdtProcedure={0}&ddlAdtField=1&ddlAssertions=1&ddlExcUsers=jonas", "txtAdtProcedure", "Nenurodyta procedūra.")]
+		[InlineData("AdtFields", "", "txtNo=91&txtDescription={0}&txtGntDescription={0}&ddlDocGroupId=3", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("Assertions", "", "tbDescription={0}&txtMtdReference=Nuoroda", "tbDescription", "Nenurodytas aprašas.")]
+		[InlineData("AdtFieldsControlQuestions", "", "txtDescription={0}", "txtDescription", "Nenurodytas aprašymas.")]
+		[InlineData("BlnProfit", "", "ddlParentId=2&txtCode=9&txtNo=91&txtDescription={0}&ddlType=0&ddlCodeType=0&ddlSortType=0", "txtDescription", "Nenurodytas pavadinimas.")]
+		[InlineData("Accounts", "", "ddlParent=1&txtCode=9&txtNo=129&txtDescription={0}&cbDebit=on&ddlAdtFields=1", "txtDescription", "Nenurodytas pavadinimas.")]
+		public void List_AddsTwoRenamesOneDeletesOne(string job, string filter, string fields, string name, string required)
+		{
+			string tag = job.Substring(0, 3) + DateTime.Now.Ticks % 100000;
+			var browser = Jonas().Get("DataManagement/" + job + "View.aspx");
+			if (filter != "")
+				browser.Post("filter$btnFilter=Filtravimas", "filter$ctl02$ddlFilter=" + filter);
+			foreach (var row in new[] { tag + " A", tag + " B" })
+			{
+				browser.Get("DataManagement/" + job + "Edit.aspx").Post(new[] { "btnSubmit=Įrašymas" }.Concat(string.Format(fields, row).Split('&')).ToArray());
+				Assert.Equal("/TORBETO112/DataManagement/" + job + "View.aspx", browser.Url);
+			}
+
+			browser.Open(browser.ExpandAll().InRow(tag + " A", "Edit.aspx")).Post("btnSubmit=Įrašymas", name + "=" + tag + " A2");
+			browser.ExpandAll().Post(browser.InRow(tag + " B", "ibDelete") + ".x=5");
+			browser.Get("DataManagement/" + job + "View.aspx").ExpandAll();
+
+			Assert.Contains(tag + " A2", browser.Html);
+			Assert.DoesNotContain(tag + " B", browser.Html);
+			browser.Get("DataManagement/" + job + "Edit.aspx").Post(new[] { "btnSubmit=Įrašymas" }.Concat(With(string.Format(fields, tag + " C"), name, "").Split('&')).ToArray());
+			Assert.Equal("/TORBETO112/DataManagement/" + job + "Edit.aspx", browser.Url);
+			Assert.Equal(required, browser.Message);
+		}
+
+		[Fact]
+		public void Tree_ExpandsAndCollapses()
+		{
+			var browser = Jonas().Get("DataManagement/IntCustomerDataView.aspx");
+			Assert.DoesNotContain("Įmonės kodas", browser.Html);
+
+			browser.Post(browser.InRow("Bendrieji duomenys", "imageButton") + ".x=5");
+			Assert.Contains("Įmonės kodas", browser.Html);
+
+			browser.Post(browser.InRow("Bendrieji duomenys", "imageButton") + ".x=5");
+			Assert.DoesNotContain("Įmonės kodas", browser.Html);
+		}
+
+		[Fact]
+		public void Delete_ForbiddenByAForeignKey_ShowsTheServersMessage()
+		{
+			var browser = Jonas().Get("DataManagement/AssertionsView.aspx");
+
+			browser.Post(browser.InRow("Egzistavimas", "ibDelete") + ".x=5");
+
+			Assert.StartsWith(new ResourceManager("LantaVio.DbServer", typeof(global::LantaVio.DbServer).Assembly).GetString("xForeignKeyOnDeleteMessage")
+				+ "\n\nThe DELETE statement conflicted with the REFERENCE constraint", browser.Message);
+			Assert.Contains("Egzistavimas", browser.Html);
+		}
+
+		[Fact]
+		public void Accounts_GroupPassesTheChosenSettingsToItsChildren()
+		{
+			var browser = Jonas().Get("DataManagement/AccountsEdit.aspx?Id=3");
+
+			browser.Post("btnSubmit=Įrašymas", "ddlAdtFields=1", "cbUpdAdtFields=on", "ddlBlnProfit=3");
+
+			Assert.Equal("/TORBETO112/DataManagement/AccountsView.aspx", browser.Url);
+			var children = site.Sql().GetDataTable("select AdtFieldId, BlnProfitId from [" + site.Case + "]..Accounts where ParentId = 3");
+			Assert.All(children.Rows.Cast<System.Data.DataRow>(), row => Assert.Equal("1 4", row[0] + " " + row[1]));
+		}
+
+		[Fact]
+		public void Header_AndAnalysisSettings_AreSavedThroughTheirCells()
+		{
+			var browser = Jonas();
+			browser.Service("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"ClnCmpName\",\"rowId\":1,\"type\":0,\"value\":\"UAB Bandymas\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
+			browser.Service("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"AdmExpBlnProfitId\",\"rowId\":1,\"type\":1,\"value\":\"8\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
+
+			Assert.Contains(">UAB Bandymas</span>", browser.Get("DataManagement/AdtData.aspx").Html);
+			Assert.Matches("fcAdmExpBlnProfitId\"[^>]* value=\"8\">2 - Pardavimo savikaina<", browser.Get("DataManagement/SetBlnProfit.aspx").Html);
+		}
+
+		[Fact]
+		public void Themes_WritesTheFontSizeAndColoursIntoTheStyleSheet()
+		{
+			var root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+				root = Path.GetDirectoryName(root);
+			string css = Path.Combine(root, "003_ASP", "src", "Style", "Style.css");
+			string before = File.ReadAllText(css);
+			try
+			{
+				var browser = Jonas().Get("DataManagement/Themes.aspx").Post("btnSubmit=Pritaikymas", "glbFontSize=9", "bgB=230");
+				Assert.Equal("Tam, kad įsigaliotų pakeitimai, atnaujinkite atidarytus langus.", browser.Message);
+				Assert.Contains(".background { background-color: rgb(255, 255, 230); }", File.ReadAllText(css));
+				Assert.Contains(".globalText, .globalEditor { font-size: 9pt; }", File.ReadAllText(css));
+
+				browser.Post("btnSubmit=Pritaikymas", "bgB=256");
+				Assert.Equal("Neteisinga spalvos reikšmė.", browser.Message);
+			}
+			finally
+			{
+				File.WriteAllText(css, before);
+			}
+		}
+
+		[Fact]
+		public void UserOfAnotherRole_IsSentToTheLoginPage()
+		{
+			site.Sql().Execute("[" + site.Case + "]..spUserIns 'ona', 'Ona', 'Onaitė', 2");
+
+			var browser = new Browser(site.Case, "ona").Get("DataManagement/AccountsView.aspx");
+
+			Assert.Equal("/TORBETO112/Login/Login.aspx?ReturnUrl=%2fTORBETO112%2fDefault.aspx", browser.Url);
+		}
+	}
+}
