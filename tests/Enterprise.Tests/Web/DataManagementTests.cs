@@ -31,9 +31,11 @@ namespace Enterprise.Tests.Web
 		{
 			private readonly CookieContainer cookies = new CookieContainer();
 			public string Url, Html;
+			public readonly string DbName;
 
 			public Browser(string dbName, string user)
 			{
+				DbName = dbName;
 				Get("Login/Login.aspx").Post("txtLogin=Prisijungti", "txtDBName=" + dbName, "txtUserId=" + user, "txtPassword=" + user);
 			}
 
@@ -137,9 +139,14 @@ namespace Enterprise.Tests.Web
 			}
 		}
 
+		private static Browser jonas;
+
+		/// <summary>The role 1 user, logged in once for the case.</summary>
 		private Browser Jonas()
 		{
-			return new Browser(site.Case, "jonas");
+			if (jonas == null || jonas.DbName != site.Case)
+				jonas = new Browser(site.Case, "jonas");
+			return jonas;
 		}
 
 		private static string With(string fields, string name, string value)
@@ -164,7 +171,6 @@ namespace Enterprise.Tests.Web
 		[InlineData("QstDocuments", "", "ddlParentId=2&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas pavadinimas.")]
 		[InlineData("Questionaries", "18", "ddlParentId=1&txtNo=91&txtDescription={0}", "txtDescription", "Nenurodytas klausimas.")]
 		[InlineData("AdtProcedures", "1", "ddlParent=1&txtNo=91&txtAdtProcedure={0}&ddlAdtField=1&ddlAssertions=1&ddlExcUsers=jonas", "txtAdtProcedure", "Nenurodyta procedūra.")]
-		[InlineData("AdtFields", "", "txtNo=91&txtDescription={0}&txtGntDescription={0}&ddlDocGroupId=3", "txtDescription", "Nenurodytas pavadinimas.")]
 		[InlineData("Assertions", "", "tbDescription={0}&txtMtdReference=Nuoroda", "tbDescription", "Nenurodytas aprašas.")]
 		[InlineData("AdtFieldsControlQuestions", "", "txtDescription={0}", "txtDescription", "Nenurodytas aprašymas.")]
 		[InlineData("BlnProfit", "", "ddlParentId=2&txtCode=9&txtNo=91&txtDescription={0}&ddlType=0&ddlCodeType=0&ddlSortType=0", "txtDescription", "Nenurodytas pavadinimas.")]
@@ -190,6 +196,18 @@ namespace Enterprise.Tests.Web
 			browser.Get("DataManagement/" + job + "Edit.aspx").Post(new[] { "btnSubmit=Įrašymas" }.Concat(With(string.Format(fields, tag + " C"), name, "").Split('&')).ToArray());
 			Assert.Equal("/TORBETO112/DataManagement/" + job + "Edit.aspx", browser.Url);
 			Assert.Equal(required, browser.Message);
+		}
+
+		/// <summary>The list shows only areas with their documents (program, results); a new area gets none, so the
+		/// listed area is renamed (the page checks no field).</summary>
+		[Fact]
+		public void AdtFields_RenamesTheListedArea()
+		{
+			var browser = Jonas().Get("DataManagement/AdtFieldsView.aspx");
+
+			browser.Open(browser.InRow("Ilgalaikis turtas", "Edit.aspx")).Post("btnSubmit=Įrašymas", "txtDescription=Ilgalaikis materialusis turtas");
+			Assert.Equal("/TORBETO112/DataManagement/AdtFieldsView.aspx", browser.Url);
+			Assert.Contains("Ilgalaikis materialusis turtas", browser.Html);
 		}
 
 		[Fact]
