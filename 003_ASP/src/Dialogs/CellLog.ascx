@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="../CellLog.ascx.cs" Inherits="Dialogs_CellLog" %>
