@@ -25,7 +25,7 @@ namespace Enterprise.Tests.Web
 
 		public global::Prineren.Library.Server Sql()
 		{
-			return jobs.Sql();
+			return VelreRo.VelreRoJobsTests.Sql();
 		}
 
 		/// <summary>The case through VelreRo's own window, the users through the case's spUserIns as UsersEdit calls it.</summary>
@@ -34,9 +34,9 @@ namespace Enterprise.Tests.Web
 			if (started)
 				return;
 			jobs = new VelreRo.VelreRoJobsTests(sql);
-			Case = jobs.CreateCase();
-			jobs.Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
-			jobs.Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
+			Case = VelreRo.VelreRoJobsTests.CreateCase();
+			VelreRo.VelreRoJobsTests.Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
+			VelreRo.VelreRoJobsTests.Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
 			Script("start");
 			started = true;
 		}
