@@ -104,12 +104,15 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
             // A group hands the ticked fields down to every procedure below it.
             if (id != "" && cbGroup.Checked)
                 DbServer.Main.Execute(SQLUpdateGroup(), CopyOf(values));
-            Page.Response.Redirect("AdtProceduresView.aspx");
         }
         catch (Exception ex)
         {
             myErrMsg.Text = ex.Message;
+            return;
         }
+        // Outside the try: on Mono the abort of Response.End caught by catch (Exception) may stay pending and
+        // break a later request ("Unable to reset abort because no abort was requested").
+        Page.Response.Redirect("AdtProceduresView.aspx");
     }
 
     protected void CancelClicked(object sender, EventArgs e)
