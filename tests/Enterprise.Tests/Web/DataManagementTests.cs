@@ -210,6 +210,20 @@ namespace Enterprise.Tests.Web
 			Assert.Contains("Ilgalaikis materialusis turtas", browser.Html);
 		}
 
+		/// <summary>With no group chosen in the list's filter, "Naujo įrašo įrašymas" opens the edit page, which asks for one.</summary>
+		[Theory]
+		[InlineData("SgnDstEvlItems", "Nenurodyta reikšmingo iškraipymo grupė.")]
+		[InlineData("Questionaries", "Nenurodytas klausimynas.")]
+		public void FilteredList_NewRowWithoutGroup_AsksForIt(string job, string message)
+		{
+			var browser = Jonas().Get("DataManagement/" + job + "View.aspx").Post("filter$btnFilter=Filtravimas", "filter$ctl02$ddlFilter=");
+
+			browser.Open(job + "Edit.aspx").Post("btnSubmit=Įrašymas", "txtNo=1", "txtDescription=Klausimas");
+
+			Assert.Equal("/TORBETO112/DataManagement/" + job + "Edit.aspx", browser.Url);
+			Assert.Equal(message, browser.Message);
+		}
+
 		[Fact]
 		public void Tree_ExpandsAndCollapses()
 		{
