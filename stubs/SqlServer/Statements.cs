@@ -371,6 +371,7 @@ sealed partial class Session
 
 	public void ExecuteRpc(string name, List<RpcParameter> parameters, TokenWriter t)
 	{
+		batchText = "RPC " + name;
 		if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
 		{
 			string text = Values.ToText(parameters[0].Value);
@@ -379,13 +380,19 @@ sealed partial class Session
 				frame.Variables[parameters[i].Name] = new Variable { Type = parameters[i].Type, Value = parameters[i].Value };
 			if (parameters.Count > 1 && parameters[1].Value is string declarations && declarations.Trim().Length > 0)
 				DeclareRpcTypes(declarations, frame);
-			ExecuteBatch(text, frame, t, true);
+			ExecuteBatch(text, frame, t, true, () =>
+			{
+				for (int i = 2; i < parameters.Count; i++)
+					if (parameters[i].Output && frame.Variables.TryGetValue(parameters[i].Name, out var v))
+						t.ReturnValue(i, parameters[i].Name, parameters[i].Type, Values.Coerce(v.Value, parameters[i].Type));
+			});
 			return;
 		}
 		lock (server.Lock)
 		{
 			output = t;
 			cancelled = false;
+			CheckCaches();
 			var frame = new Frame { Database = Database };
 			bool failed = false;
 			try
@@ -395,6 +402,9 @@ sealed partial class Session
 				var procName = ((ExecutableProcedureReference)parsed.ExecuteSpecification.ExecutableEntity).ProcedureReference.ProcedureReference.Name;
 				object result = CallProcedure(procName, args, frame);
 				t.ReturnStatus((int)Values.ToLong(result ?? 0L));
+				for (int i = 0; i < args.Count; i++)
+					if (args[i].Output && parameters[i].Type != null)
+						t.ReturnValue(i, parameters[i].Name, parameters[i].Type, Values.Coerce(args[i].Value, parameters[i].Type));
 			}
 			catch (SqlError e) { WriteError(e); failed = true; }
 			catch (FlowSignal) { }
