@@ -19,24 +19,22 @@ namespace Enterprise.Tests.Web
 		public const string Url = "http://127.0.0.1/TORBETO112/";
 		private readonly string run = Path.Combine(Path.GetTempPath(), "torbeto112-" + Guid.NewGuid().ToString("N"));
 		private bool started;
-		private VelreRo.VelreRoJobsTests jobs;
 
 		public string Case { get; private set; }
 
 		public global::Prineren.Library.Server Sql()
 		{
-			return jobs.Sql();
+			return VelreRo.VelreRoJobsTests.Sql();
 		}
 
 		/// <summary>The case through VelreRo's own window, the users through the case's spUserIns as UsersEdit calls it.</summary>
-		public void Start(SqlServerFixture sql)
+		public void Start()
 		{
 			if (started)
 				return;
-			jobs = new VelreRo.VelreRoJobsTests(sql);
-			Case = jobs.CreateCase();
-			jobs.Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
-			jobs.Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
+			Case = VelreRo.VelreRoJobsTests.CreateCase();
+			Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
+			Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
 			Script("start");
 			started = true;
 		}
@@ -73,7 +71,7 @@ namespace Enterprise.Tests.Web
 
 		public LoginTests(SqlServerFixture sql, WebSite site)
 		{
-			site.Start(sql);
+			site.Start();
 			this.site = site;
 		}
 
