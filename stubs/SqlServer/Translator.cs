@@ -79,6 +79,19 @@ sealed class Translator
 		public override void Visit(NamedTableReference node) => Found.Add(node);
 	}
 
+	sealed class ColumnReferences : TSqlFragmentVisitor
+	{
+		public readonly List<ColumnReferenceExpression> Found = new();
+		public override void Visit(ColumnReferenceExpression node) => Found.Add(node);
+	}
+
+	sealed class DerivedTables : TSqlFragmentVisitor
+	{
+		public readonly List<string> Aliases = new();
+		public override void Visit(QueryDerivedTable node) { if (node.Alias != null) Aliases.Add(node.Alias.Value); }
+		public override void Visit(SchemaObjectFunctionTableReference node) { if (node.Alias != null) Aliases.Add(node.Alias.Value); }
+	}
+
 	static bool References(TSqlFragment f, string name)
 	{
 		var v = new NamedReferences();
@@ -285,6 +298,30 @@ sealed class Translator
 		_ => null,
 	};
 
+	static double Precedence(SqlType t) => t.Name switch
+	{
+		"datetime" or "datetime2" or "smalldatetime" or "date" => 10, "float" => 9, "real" => 8.5, "decimal" or "numeric" => 8,
+		"money" or "smallmoney" => 7, "bigint" => 6, "int" => 5, "smallint" => 4, "tinyint" => 3, "bit" => 2, "uniqueidentifier" => 1.5,
+		"nvarchar" or "nchar" or "ntext" => 1, _ => 0.5,
+	};
+
+	/// <summary>The type of CASE, COALESCE and UNION: the one of highest precedence (decimals keep the largest scale).</summary>
+	static SqlType Dominant(IEnumerable<SqlType> types)
+	{
+		var known = types.Where(t => t != null).ToList();
+		if (known.Count == 0) return null;
+		var top = known.OrderByDescending(Precedence).First();
+		if (top.Wire == WireType.Decimal)
+		{
+			int scale = known.Where(t => t.Wire == WireType.Decimal).Max(t => t.Scale);
+			int integer = known.Where(t => t.Wire == WireType.Decimal).Max(t => t.Precision - t.Scale);
+			if (known.Any(t => t.Wire == WireType.Int)) integer = Math.Max(integer, 10);
+			return new SqlType(top.Name, 0, Math.Min(38, integer + scale), scale);
+		}
+		if (top.IsText) return new SqlType(top.Name, known.Any(t => t.Length < 0) ? -1 : 4000, 0, 0);
+		return top;
+	}
+
 	/// <summary>The type an expression has without looking at data, or null.</summary>
 	public SqlType StaticType(ScalarExpression e)
 	{
@@ -309,9 +346,10 @@ sealed class Translator
 					catch (SqlError) { return null; }
 				}
 			case SearchedCaseExpression s:
-				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+				return Dominant(s.WhenClauses.Select(w => StaticType(w.ThenExpression)).Append(s.ElseExpression != null ? StaticType(s.ElseExpression) : null));
 			case SimpleCaseExpression s:
-				return s.WhenClauses.Select(w => StaticType(w.ThenExpression)).FirstOrDefault(x => x != null) ?? (s.ElseExpression != null ? StaticType(s.ElseExpression) : null);
+				return Dominant(s.WhenClauses.Select(w => StaticType(w.ThenExpression)).Append(s.ElseExpression != null ? StaticType(s.ElseExpression) : null));
+			case IIfCall i: return Dominant(new[] { StaticType(i.ThenExpression), StaticType(i.ElseExpression) });
 			case LeftFunctionCall: case RightFunctionCall: return SqlType.Parse("nvarchar(4000)");
 			case FunctionCall f:
 				switch (f.FunctionName.Value.ToLowerInvariant())
@@ -334,7 +372,7 @@ sealed class Translator
 							return null;
 						}
 				}
-			case CoalesceExpression c: return StaticType(c.Expressions[0]);
+			case CoalesceExpression c: return Dominant(c.Expressions.Select(StaticType));
 			case BinaryExpression b:
 				{
 					var t1 = StaticType(b.FirstExpression);
@@ -399,13 +437,10 @@ sealed class Translator
 			case BinaryQueryExpression b:
 				{
 					var first = Columns(b.FirstQueryExpression);
-					if (first.Any(c => c.Type == null))
-					{
-						List<(string Name, SqlType Type)> second;
-						try { second = Columns(b.SecondQueryExpression); } catch (SqlError) { second = null; }
-						if (second != null && second.Count == first.Count)
-							for (int i = 0; i < first.Count; i++) if (first[i].Type == null) first[i] = (first[i].Name, second[i].Type);
-					}
+					List<(string Name, SqlType Type)> second;
+					try { second = Columns(b.SecondQueryExpression); } catch (SqlError) { second = null; }
+					if (second != null && second.Count == first.Count)
+						for (int i = 0; i < first.Count; i++) first[i] = (first[i].Name, Dominant(new[] { first[i].Type, second[i].Type }));
 					return first;
 				}
 			case QueryParenthesisExpression p: return Columns(p.QueryExpression);
@@ -662,6 +697,22 @@ sealed class Translator
 		var obj = session.FindObject(f.SchemaObject, Database) ?? throw new SqlError(208, 16, 1, "Invalid object name '{0}'.".Arguments(f.SchemaObject.BaseIdentifier.Value));
 		string left = Table(u.FirstTableReference);
 		var args = f.Parameters.Select(Expr).ToList();
+		// Arguments that name no table of the left side (an outer query's column, a variable, a constant): the
+		// function is an ordinary (correlated) subquery joined to the left side.
+		var leftNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		var tableFinder = new NamedReferences();
+		u.FirstTableReference.Accept(tableFinder);
+		foreach (var n in tableFinder.Found) leftNames.Add(n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value);
+		var derivedFinder = new DerivedTables();
+		u.FirstTableReference.Accept(derivedFinder);
+		foreach (var n in derivedFinder.Aliases) leftNames.Add(n);
+		var columnFinder = new ColumnReferences();
+		foreach (var p in f.Parameters) p.Accept(columnFinder);
+		if (!columnFinder.Found.Any(c => c.MultiPartIdentifier == null || c.MultiPartIdentifier.Identifiers.Count < 2 || leftNames.Contains(c.MultiPartIdentifier.Identifiers[^2].Value)))
+		{
+			string inlined = "(" + InlineFunction(obj, args) + ") as " + Quote(f.Alias?.Value ?? obj.Name);
+			return left + (u.UnqualifiedJoinType == UnqualifiedJoinType.OuterApply ? " left join " + inlined + " on 1" : " cross join " + inlined);
+		}
 		string table = "__apply" + session.NextId() + "_" + applyCount++;
 		var fn = (FunctionStatementBody)session.ParseObject(obj);
 		// Distinct argument values of the left side.
@@ -752,7 +803,7 @@ sealed class Translator
 						BooleanComparisonType.NotGreaterThan => " <= ",
 						_ => throw SqlError.Unsupported("comparison " + c.ComparisonType),
 					};
-					return Compared(c.FirstExpression) + op + Compared(c.SecondExpression) + " collate nocase";
+					return Compared(c.FirstExpression, c.SecondExpression) + op + Compared(c.SecondExpression, c.FirstExpression) + " collate nocase";
 				}
 			case BooleanBinaryExpression bb:
 				return "(" + Bool(bb.FirstExpression) + (bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " and " : " or ") + Bool(bb.SecondExpression) + ")";
@@ -761,8 +812,8 @@ sealed class Translator
 			case BooleanIsNullExpression n: return "(" + Expr(n.Expression) + (n.IsNot ? " is not null)" : " is null)");
 			case InPredicate i:
 				{
-					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v) + " collate nocase"));
-					return "(" + Compared(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
+					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v, i.Expression) + " collate nocase"));
+					return "(" + Expr(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
 				}
 			case LikePredicate l:
 				{
@@ -772,7 +823,7 @@ sealed class Translator
 			case ExistsPredicate e: return "exists (" + Query(e.Subquery.QueryExpression) + ")";
 			case BooleanTernaryExpression t:
 				{
-					string s = "(" + Compared(t.FirstExpression) + " between " + Compared(t.SecondExpression) + " and " + Compared(t.ThirdExpression) + ")";
+					string s = "(" + Expr(t.FirstExpression) + " between " + Compared(t.SecondExpression, t.FirstExpression) + " and " + Compared(t.ThirdExpression, t.FirstExpression) + ")";
 					return t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? "(not " + s + ")" : s;
 				}
 			case SubqueryComparisonPredicate sq:
@@ -794,10 +845,16 @@ sealed class Translator
 	}
 
 	/// <summary>A compared operand: a string literal that reads as a date is compared as the stored date text.</summary>
-	string Compared(ScalarExpression e)
+	string Compared(ScalarExpression e, ScalarExpression other)
 	{
-		if (e is StringLiteral s && s.Value.Length >= 8 && !(s.Value.Length >= 10 && s.Value[4] == '-') && Values.TryDateTime(s.Value, out var d) && (s.Value.Contains('/') || s.Value.Contains(':') || s.Value.Contains('.')))
-			return Literal(Values.DateTimeText(d));
+		// A string compared with a datetime is read as a date, as SQL Server converts it; where the other side's type
+		// is not known, only the M/d/yyyy form that the code writes for dates is read so.
+		if (e is StringLiteral s && s.Value.Length >= 8 && Values.TryDateTime(s.Value, out var d))
+		{
+			var t = StaticType(other);
+			if ((t != null && t.Wire == WireType.DateTime) || (t == null && s.Value.Contains('/')))
+				return Literal(Values.DateTimeText(d));
+		}
 		return Expr(e);
 	}
 
@@ -828,8 +885,9 @@ sealed class Translator
 			case VariableReference v:
 				if (substitutions.TryGetValue(v.Name, out var sub)) return sub;
 				if (frame.FindVariable(v.Name) == null) throw new SqlError(137, 15, 2, "Must declare the scalar variable \"{0}\".".Arguments(v.Name));
-				Parameters.Add(v.Name);
-				return v.Name;
+				// Variable names are case-insensitive; SQLite's parameter names are not.
+				Parameters.Add(v.Name.ToLowerInvariant());
+				return v.Name.ToLowerInvariant();
 			case GlobalVariableExpression g: return SqlLiteral(session.GlobalVariable(g.Name, frame));
 			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
 			case UnaryExpression u:
@@ -870,7 +928,7 @@ sealed class Translator
 			case SearchedCaseExpression s:
 				return "(case" + string.Concat(s.WhenClauses.Select(w => " when " + Bool(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case SimpleCaseExpression s:
-				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
+				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression, s.InputExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case CoalesceExpression c: return "coalesce(" + string.Join(", ", c.Expressions.Select(Expr)) + (c.Expressions.Count == 1 ? ", null" : "") + ")";
 			case NullIfExpression n: return "nullif(" + Expr(n.FirstExpression) + ", " + Expr(n.SecondExpression) + ")";
 			case IIfCall i: return "(case when " + Bool(i.Predicate) + " then " + Expr(i.ThenExpression) + " else " + Expr(i.ElseExpression) + " end)";
@@ -948,7 +1006,8 @@ sealed class Translator
 				case "error_message": case "error_number": case "error_severity": case "error_state": case "error_line": case "error_procedure":
 					return SqlLiteral(frame.ErrorValue(name));
 				case "xact_state": return SqlLiteral(session.InTransaction ? 1L : 0L);
-				case "scope_identity": case "ident_current": return SqlLiteral(session.LastIdentity);
+				case "scope_identity": return SqlLiteral(frame.ScopeIdentity);
+				case "ident_current": return SqlLiteral(session.LastIdentity);
 				case "is_member": case "is_srvrolemember": return "_is_member(" + Literal(Database) + ", " + All() + ")";
 				case "has_dbaccess": return "_has_dbaccess(" + A(0) + ")";
 				case "is_rolemember": return "_is_rolemember(" + Literal(Database) + ", " + All() + ")";
@@ -958,7 +1017,7 @@ sealed class Translator
 					{
 						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
 						if (name is "datediff" or "dateadd" or "datepart" or "datename")
-							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Expr)) : "") + ")";
 						return "_" + name + "(" + All() + ")";
 					}
 			}
