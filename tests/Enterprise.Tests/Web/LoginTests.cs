@@ -19,7 +19,6 @@ namespace Enterprise.Tests.Web
 		public const string Url = "http://127.0.0.1/TORBETO112/";
 		private readonly string run = Path.Combine(Path.GetTempPath(), "torbeto112-" + Guid.NewGuid().ToString("N"));
 		private bool started;
-		private VelreRo.VelreRoJobsTests jobs;
 
 		public string Case { get; private set; }
 
@@ -29,14 +28,13 @@ namespace Enterprise.Tests.Web
 		}
 
 		/// <summary>The case through VelreRo's own window, the users through the case's spUserIns as UsersEdit calls it.</summary>
-		public void Start(SqlServerFixture sql)
+		public void Start()
 		{
 			if (started)
 				return;
-			jobs = new VelreRo.VelreRoJobsTests(sql);
 			Case = VelreRo.VelreRoJobsTests.CreateCase();
-			VelreRo.VelreRoJobsTests.Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
-			VelreRo.VelreRoJobsTests.Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
+			Sql().Execute("[" + Case + "]..spUserIns 'jonas', 'Jonas', 'Jonaitis', 1");
+			Sql().Execute("[" + Case + "]..spUserIns 'petras', 'Petras', 'Petraitis', 5");
 			Script("start");
 			started = true;
 		}
@@ -73,7 +71,7 @@ namespace Enterprise.Tests.Web
 
 		public LoginTests(SqlServerFixture sql, WebSite site)
 		{
-			site.Start(sql);
+			site.Start();
 			this.site = site;
 		}
 
