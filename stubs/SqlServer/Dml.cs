@@ -158,6 +158,15 @@ sealed partial class Session
 
 	public List<ColumnInfo> TableColumns(string alias, string table)
 	{
+		string key = alias + "." + table;
+		if (ColumnCache.TryGetValue(key, out var cached)) return cached;
+		var list = ReadTableColumns(alias, table);
+		if (alias != "temp" || !table.StartsWith("__")) ColumnCache[key] = list;
+		return list;
+	}
+
+	List<ColumnInfo> ReadTableColumns(string alias, string table)
+	{
 		var list = new List<ColumnInfo>();
 		string sql = ScalarRaw("select sql from " + alias + ".sqlite_master where type = 'table' and name = @n", ("@n", table)) as string ?? "";
 		bool autoincrement = sql.Contains("autoincrement", StringComparison.OrdinalIgnoreCase);
@@ -334,7 +343,7 @@ sealed partial class Session
 				n = rowids.Count;
 			}
 			else n = Guard(() => cmd.ExecuteNonQuery(), "INSERT", target.Table);
-			if (all.Any(c => c.Identity)) LastIdentity = ScalarRaw("select last_insert_rowid()") is long id ? id : 0;
+			if (all.Any(c => c.Identity)) f.ScopeIdentity = LastIdentity = ScalarRaw("select last_insert_rowid()") is long id ? id : 0;
 			RunTriggers(triggers, target, rowids, null, null, n, f);
 			return n;
 		});
@@ -502,10 +511,18 @@ sealed partial class Session
 	List<DbObject> Triggers(string db, string table, char action) =>
 		Objects(db).Where(o => o.Type == "TR" && table.Equals(o.Parent, StringComparison.OrdinalIgnoreCase) && (o.Events ?? "").Contains(action)).ToList();
 
+	/// <summary>A temp table with the columns and declared types of the target (inserted, deleted).</summary>
+	string EmptyCopy(Target target, string prefix)
+	{
+		string name = prefix + NextId();
+		var columns = TableColumns(target.Source.Substring(0, target.Source.IndexOf('.')), target.Table);
+		Exec("create temp table " + Translator.Quote(name) + " (" + string.Join(", ", columns.Select(c => Translator.Quote(c.Name) + " " + StorageType(c.Type) + (c.Type.IsText ? " collate nocase" : ""))) + ")");
+		return name;
+	}
+
 	string Snapshot(Target target, List<long> ids)
 	{
-		string name = "__deleted" + NextId();
-		Exec("create temp table " + Translator.Quote(name) + " as select * from " + target.Source + " where 0");
+		string name = EmptyCopy(target, "__rows");
 		for (int i = 0; i < ids.Count; i += 500)
 			Exec("insert into temp." + Translator.Quote(name) + " select * from " + target.Source + " where rowid in (" + string.Join(", ", ids.Skip(i).Take(500)) + ")");
 		return name;
@@ -522,8 +539,7 @@ sealed partial class Session
 			string empty = null;
 			if (inserted == null || deleted == null)
 			{
-				empty = "__empty" + NextId();
-				Exec("create temp table " + Translator.Quote(empty) + " as select * from " + target.Source + " where 0");
+				empty = EmptyCopy(target, "__empty");
 			}
 			tables["inserted"] = inserted ?? empty;
 			tables["deleted"] = deleted ?? empty;
