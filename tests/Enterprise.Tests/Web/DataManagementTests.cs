@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Web
 
 		public DataManagementTests(SqlServerFixture sql, WebSite site)
 		{
-			site.Start(sql);
+			site.Start();
 			this.site = site;
 		}
 
