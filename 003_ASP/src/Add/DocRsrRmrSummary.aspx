@@ -1,0 +1,1 @@
+docrsrrmrsummary.aspx
