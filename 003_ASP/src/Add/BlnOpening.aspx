@@ -41,28 +41,28 @@
                     <asp:Repeater ID="rptBlnOpeningItems" runat="server" DataSourceID="dtSrcBlnOpeningItems" OnItemDataBound="rptBlnOpeningItems_ItemDataBound">
                         <ItemTemplate>
                             <tr runat="server">
-                                <td class="tableImage">
-                                    <uc:ItemExpander runat="server" NodeId='<%# Eval("Id") %>' ParentId='<%#Eval("ParentId")%>' Group='<%#Eval("Group") %>' />
+                                <td runat="server" class="tableImage">
+                                    <uc:ItemExpander runat="server" NodeId='<%# Eval("Id") %>' ParentId='<%# Eval("ParentId") as int? %>' Group='<%#Eval("Group") %>' />
                                 </td>
-                                <td class='<%# (bool)Eval("Accumulative") ? "em0 tableText" : "tableText" %>' >
+                                <td runat="server" class='<%# (bool)Eval("Accumulative") ? "em0 tableText" : "tableText" %>' >
                                     <asp:Literal ID="ltrFllCode" runat="server" Text='<%# Eval("FllCode") %>' />
                                 </td>
-                                <td class='<%# (bool)Eval("Accumulative") ? "em0 tableText" : "tableText" %>' >
+                                <td runat="server" class='<%# (bool)Eval("Accumulative") ? "em0 tableText" : "tableText" %>' >
                                     <asp:Literal ID="ltrName" runat="server" Text='<%# Eval("Name") %>' />
                                 </td>
-                                <td class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableEditableNumeric" %>'>
+                                <td runat="server" class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableEditableNumeric" %>'>
                                     <LantaVio:Cell ID="fcLstYrFnnDtSum" TableId="BlnProfit" RowId='<%# Eval("Id") %>' Text='<%# Eval("LstYrFnnDtSum", "{0:#,##0.00}") %>' 
                                         FieldType="DecimalField" runat="server" ColumnId="LstYrFnnDtSum"
                                         FormatExpression='<%# "{0:#,##0.00}" %>' Editable='<%# (bool)Eval("Accumulative") ? false : true %>' WriteNegative='<%# (bool)Eval("Debit") ? false : true %>' CallFunction='<%# (bool)Eval("Accumulative") ? "ReadData" : "WriteData" %>'>
                                     </LantaVio:Cell>
                                 </td>
-                                <td class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableNumeric" %>'>
+                                <td runat="server" class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableNumeric" %>'>
                                     <LantaVio:Cell ID="fcRemainderDiff" RowId='<%# Eval("Id") %>' Text='<%# Eval("IntBalance", "{0:#,##0.00}") %>' 
                                         runat="server" ColumnId="IntBalance"
                                         FormatExpression='<%# "{0:#,##0.00}" %>' Editable="false" CallFunction="ReadData">
                                     </LantaVio:Cell>
                                 </td>
-                                <td class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableNumeric" %>'>
+                                <td runat="server" class='<%# (bool)Eval("Accumulative") ? "em0 tableNumeric" : "tableNumeric" %>'>
                                     <LantaVio:Cell ID="fcDiff" RowId='<%# Eval("Id") %>' Text='<%# Eval("Dfr", "{0:#,##0.00}") %>' 
                                         runat="server" ColumnId="Dfr"
                                         FormatExpression='<%# "{0:#,##0.00}" %>' Editable="false" CallFunction="ReadData">
