@@ -438,7 +438,7 @@ create table AccAnlData
 	CrcAmount dtSum null,
 	CrcSystematic dtBoolean null,
 	CrcCrsAccountId dtId null,
-	IsLstYear dtBoolean null,
+	IsLstYear dtBoolean null default 0,
 	Notes nvarchar (max) null,
 	OthNotes nvarchar (max) null,
 	constraint PK_AccAnlData primary key (Id)
