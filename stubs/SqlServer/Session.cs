@@ -337,8 +337,11 @@ sealed partial class Session
 	}
 
 	/// <summary>Runs a SQL batch from the client (or the text of sp_executesql with its parameters).</summary>
-	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc)
+	string batchText;
+
+	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc, Action beforeDone = null)
 	{
+		batchText = text;
 		lock (server.Lock)
 		{
 			output = t;
@@ -360,6 +363,7 @@ sealed partial class Session
 				WriteError(new SqlError(50001, 16, 1, "Internal error of the SQL Server stand-in: " + x.Message));
 				failed = true;
 			}
+			beforeDone?.Invoke();
 			if (!inProc) t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false);
 			else t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}
@@ -368,6 +372,10 @@ sealed partial class Session
 	public void WriteError(SqlError e)
 	{
 		LastError = e.Number;
+		// The errors sent to clients are also written to standard error (the test fixture keeps them in its Log).
+		if (e.Severity > 10)
+			Console.Error.WriteLine("spid {0} {1}: error {2}: {3}\n    in: {4}".Arguments(Spid, Database, e.Number, e.Message,
+				System.Text.RegularExpressions.Regex.Replace(batchText ?? "", @"\s+", " ").Trim() is var b && b.Length > 300 ? b.Substring(0, 300) + " ..." : b));
 		if (e.Severity <= 10) output.Info(e);
 		else output.Error(e);
 	}

@@ -354,9 +354,9 @@ sealed class Translator
 			case FunctionCall f:
 				switch (f.FunctionName.Value.ToLowerInvariant())
 				{
-					case "count": case "len": case "charindex": case "patindex": case "datediff": case "datepart": case "year": case "month": case "day": case "row_number": case "rank": case "dense_rank": case "sign" when f.Parameters.Count > 0 && StaticType(f.Parameters[0]) is { Wire: WireType.Int }: case "object_id": case "db_id": case "isnumeric": case "xact_state": case "error_number": case "error_severity": case "error_state": case "error_line": case "ascii": case "unicode": case "datalength":
+					case "count": case "len": case "charindex": case "patindex": case "datediff": case "datepart": case "year": case "month": case "day": case "sign" when f.Parameters.Count > 0 && StaticType(f.Parameters[0]) is { Wire: WireType.Int }: case "object_id": case "db_id": case "isnumeric": case "xact_state": case "error_number": case "error_severity": case "error_state": case "error_line": case "ascii": case "unicode": case "datalength":
 						return SqlType.Parse("int");
-					case "count_big": return SqlType.Parse("bigint");
+					case "count_big": case "row_number": case "rank": case "dense_rank": return SqlType.Parse("bigint");
 					case "getdate": case "dateadd": case "getutcdate": case "sysdatetime": return SqlType.Parse("datetime");
 					case "replicate": case "replace": case "substring": case "ltrim": case "rtrim": case "upper": case "lower": case "str": case "quotename": case "db_name": case "suser_sname": case "user_name": case "suser_name": case "error_message": case "error_procedure": case "space": case "char": case "nchar": case "stuff": case "reverse": case "concat": case "object_name": case "host_name": case "app_name": case "newid": case "format": case "trim":
 						return SqlType.Parse("nvarchar(4000)");
@@ -803,7 +803,7 @@ sealed class Translator
 						BooleanComparisonType.NotGreaterThan => " <= ",
 						_ => throw SqlError.Unsupported("comparison " + c.ComparisonType),
 					};
-					return Compared(c.FirstExpression) + op + Compared(c.SecondExpression) + " collate nocase";
+					return Compared(c.FirstExpression, c.SecondExpression) + op + Compared(c.SecondExpression, c.FirstExpression) + " collate nocase";
 				}
 			case BooleanBinaryExpression bb:
 				return "(" + Bool(bb.FirstExpression) + (bb.BinaryExpressionType == BooleanBinaryExpressionType.And ? " and " : " or ") + Bool(bb.SecondExpression) + ")";
@@ -812,8 +812,8 @@ sealed class Translator
 			case BooleanIsNullExpression n: return "(" + Expr(n.Expression) + (n.IsNot ? " is not null)" : " is null)");
 			case InPredicate i:
 				{
-					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v) + " collate nocase"));
-					return "(" + Compared(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
+					string list = i.Subquery != null ? Query(i.Subquery.QueryExpression) : string.Join(", ", i.Values.Select(v => Compared(v, i.Expression) + " collate nocase"));
+					return "(" + Expr(i.Expression) + (i.NotDefined ? " not in (" : " in (") + list + "))";
 				}
 			case LikePredicate l:
 				{
@@ -823,7 +823,7 @@ sealed class Translator
 			case ExistsPredicate e: return "exists (" + Query(e.Subquery.QueryExpression) + ")";
 			case BooleanTernaryExpression t:
 				{
-					string s = "(" + Compared(t.FirstExpression) + " between " + Compared(t.SecondExpression) + " and " + Compared(t.ThirdExpression) + ")";
+					string s = "(" + Expr(t.FirstExpression) + " between " + Compared(t.SecondExpression, t.FirstExpression) + " and " + Compared(t.ThirdExpression, t.FirstExpression) + ")";
 					return t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? "(not " + s + ")" : s;
 				}
 			case SubqueryComparisonPredicate sq:
@@ -845,10 +845,16 @@ sealed class Translator
 	}
 
 	/// <summary>A compared operand: a string literal that reads as a date is compared as the stored date text.</summary>
-	string Compared(ScalarExpression e)
+	string Compared(ScalarExpression e, ScalarExpression other)
 	{
-		if (e is StringLiteral s && s.Value.Length >= 8 && !(s.Value.Length >= 10 && s.Value[4] == '-') && Values.TryDateTime(s.Value, out var d) && (s.Value.Contains('/') || s.Value.Contains(':') || s.Value.Contains('.')))
-			return Literal(Values.DateTimeText(d));
+		// A string compared with a datetime is read as a date, as SQL Server converts it; where the other side's type
+		// is not known, only the M/d/yyyy form that the code writes for dates is read so.
+		if (e is StringLiteral s && s.Value.Length >= 8 && Values.TryDateTime(s.Value, out var d))
+		{
+			var t = StaticType(other);
+			if ((t != null && t.Wire == WireType.DateTime) || (t == null && s.Value.Contains('/')))
+				return Literal(Values.DateTimeText(d));
+		}
 		return Expr(e);
 	}
 
@@ -879,8 +885,9 @@ sealed class Translator
 			case VariableReference v:
 				if (substitutions.TryGetValue(v.Name, out var sub)) return sub;
 				if (frame.FindVariable(v.Name) == null) throw new SqlError(137, 15, 2, "Must declare the scalar variable \"{0}\".".Arguments(v.Name));
-				Parameters.Add(v.Name);
-				return v.Name;
+				// Variable names are case-insensitive; SQLite's parameter names are not.
+				Parameters.Add(v.Name.ToLowerInvariant());
+				return v.Name.ToLowerInvariant();
 			case GlobalVariableExpression g: return SqlLiteral(session.GlobalVariable(g.Name, frame));
 			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
 			case UnaryExpression u:
@@ -921,7 +928,7 @@ sealed class Translator
 			case SearchedCaseExpression s:
 				return "(case" + string.Concat(s.WhenClauses.Select(w => " when " + Bool(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case SimpleCaseExpression s:
-				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
+				return "(case " + Expr(s.InputExpression) + " collate nocase" + string.Concat(s.WhenClauses.Select(w => " when " + Compared(w.WhenExpression, s.InputExpression) + " then " + Expr(w.ThenExpression))) + (s.ElseExpression != null ? " else " + Expr(s.ElseExpression) : "") + " end)";
 			case CoalesceExpression c: return "coalesce(" + string.Join(", ", c.Expressions.Select(Expr)) + (c.Expressions.Count == 1 ? ", null" : "") + ")";
 			case NullIfExpression n: return "nullif(" + Expr(n.FirstExpression) + ", " + Expr(n.SecondExpression) + ")";
 			case IIfCall i: return "(case when " + Bool(i.Predicate) + " then " + Expr(i.ThenExpression) + " else " + Expr(i.ElseExpression) + " end)";
@@ -1009,7 +1016,7 @@ sealed class Translator
 					{
 						// The first argument of datediff/dateadd/datepart/datename is a date part keyword.
 						if (name is "datediff" or "dateadd" or "datepart" or "datename")
-							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Compared)) : "") + ")";
+							return "_" + name + "(" + Literal(args[0] switch { ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[0].Value, Literal l => l.Value, _ => throw SqlError.Unsupported(name + " date part " + args[0].GetType().Name) }) + (args.Count > 1 ? ", " + string.Join(", ", args.Skip(1).Select(Expr)) : "") + ")";
 						return "_" + name + "(" + All() + ")";
 					}
 			}
