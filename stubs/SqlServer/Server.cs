@@ -14,10 +14,13 @@ sealed class Server
 	public readonly string Root, DataFolder, BackupFolder;
 	string saPassword;
 	public int Port;
+	public bool Browsing;
 	/// <summary>Every batch of every session runs under this lock: the server runs one batch at a time.</summary>
 	public readonly object Lock = new();
 	public readonly List<Session> Sessions = new();
 	int nextSpid = 51;
+	/// <summary>Counts changes of table definitions, so that sessions know when their cached definitions are old.</summary>
+	public long SchemaGeneration;
 
 	public Server(string root, string saPassword)
 	{
@@ -88,6 +91,7 @@ sealed class Server
 			Console.Error.WriteLine("UDP 1434 (SQL Server Browser) is in use ({0}); connect with Data Source=127.0.0.1,{1}".Arguments(x.Message, Port));
 			return;
 		}
+		Browsing = true;
 		new Thread(() => Browser(udp)) { IsBackground = true }.Start();
 	}
 
@@ -161,6 +165,7 @@ sealed class Server
 	/// <summary>Closes the files of a database in every session, before it is dropped or overwritten.</summary>
 	public void ReleaseDatabase(string name)
 	{
+		SchemaGeneration++;
 		foreach (var s in Sessions) s.Detach(name);
 	}
 
