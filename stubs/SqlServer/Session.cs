@@ -33,6 +33,8 @@ sealed partial class Session
 		connection.Open();
 		Builtins.Register(connection, this);
 		Exec("pragma foreign_keys = on");
+		// Batches run one at a time, so waiting for another session's open transaction could only time out.
+		Exec("pragma busy_timeout = 200");
 		Exec("pragma recursive_triggers = off");
 	}
 
@@ -95,7 +97,6 @@ sealed partial class Session
 			cmd.Parameters.AddWithValue("@f", file);
 			cmd.ExecuteNonQuery();
 		}
-		Exec("pragma " + alias + ".busy_timeout = 10000");
 		attached[db] = alias;
 		attachOrder.AddFirst(db);
 		return alias;
@@ -336,7 +337,7 @@ sealed partial class Session
 	}
 
 	/// <summary>Runs a SQL batch from the client (or the text of sp_executesql with its parameters).</summary>
-	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc)
+	public void ExecuteBatch(string text, Frame frame, TokenWriter t, bool inProc, Action beforeDone = null)
 	{
 		lock (server.Lock)
 		{
@@ -359,6 +360,7 @@ sealed partial class Session
 				WriteError(new SqlError(50001, 16, 1, "Internal error of the SQL Server stand-in: " + x.Message));
 				failed = true;
 			}
+			beforeDone?.Invoke();
 			if (!inProc) t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false);
 			else t.Done(failed || t.HasError ? 0x02 : 0, 0, 0, false, 0xFE);
 		}
