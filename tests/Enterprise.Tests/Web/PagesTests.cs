@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Web
 
 		public PagesTests(SqlServerFixture sql, WebSite site)
 		{
-			site.Start(sql);
+			site.Start();
 			this.site = site;
 		}
 
