@@ -220,8 +220,8 @@ go
 
 set identity_insert {1}SgnDstEvlItems on
 
-insert into {1}SgnDstEvlItems (Id, ParentId, SgnDstEvaluationId, [No], [Group], Description)
-select Id, ParentId, SgnDstEvaluationId, [No], [Group], Description
+insert into {1}SgnDstEvlItems (Id, ParentId, SgnDstEvaluationId, [No], [Group], Description, Comment)
+select Id, ParentId, SgnDstEvaluationId, [No], [Group], Description, Comment
 from {0}SgnDstEvlItems
 
 set identity_insert {1}SgnDstEvlItems off

@@ -336,6 +336,7 @@ create table SgnDstEvlItems
 	[No] int null,
 	[Group] dtBoolean null,
 	Description nvarchar (max) null,
+	Comment nvarchar (max) null,
 	constraint PK_SgnDstEvlItems primary key (Id)
 )
 

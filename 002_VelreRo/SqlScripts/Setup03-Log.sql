@@ -4949,6 +4949,11 @@ begin try
 	select @DtTime, @TableId, 'Description', Id, @Action, convert(nvarchar(4000), [Description]), @UserId
 	from inserted
 	where [Description] is not null
+
+	insert into [Log] (DtTime, TableId, ColumnId, RowId, Action, Value, UserId)
+	select @DtTime, @TableId, 'Comment', Id, @Action, convert(nvarchar(4000), [Comment]), @UserId
+	from inserted
+	where [Comment] is not null
 end try
 begin catch
 	execute spErrorHandler
@@ -4993,6 +4998,11 @@ begin try
 		insert into [Log] (DtTime, TableId, ColumnId, RowId, Action, Value, UserId)
 		select @DtTime, @TableId, 'Description', Id, @Action, convert(nvarchar(4000), [Description]), @UserId
 		from inserted
+
+	if update([Comment])
+		insert into [Log] (DtTime, TableId, ColumnId, RowId, Action, Value, UserId)
+		select @DtTime, @TableId, 'Comment', Id, @Action, convert(nvarchar(4000), [Comment]), @UserId
+		from inserted
 end try
 begin catch
 	execute spErrorHandler
@@ -5030,6 +5040,10 @@ begin try
 
 	insert into [Log] (DtTime, TableId, ColumnId, RowId, Action, Value, UserId)
 	select @DtTime, @TableId, 'Description', Id, @Action, convert(nvarchar(4000), [Description]), @UserId
+	from deleted
+
+	insert into [Log] (DtTime, TableId, ColumnId, RowId, Action, Value, UserId)
+	select @DtTime, @TableId, 'Comment', Id, @Action, convert(nvarchar(4000), [Comment]), @UserId
 	from deleted
 end try
 begin catch

@@ -33,6 +33,11 @@ values
 	(27, 4, 2, N'4.2', N'Finansinės ataskaitos', N'Finansinės ataskaitos', N'BlnPrfReport.aspx', 0, 0),
 	(28, 4, 3, N'4.3', N'Išlygos ir pastabos', N'Išlygos ir pastabos', N'DocRsrRmrSummary.aspx', 0, 0),
 	(29, 5, 1, N'5.1', N'Pakeitimų suvestinė', N'Pakeitimų suvestinė', N'LogSummary.aspx', 0, 0),
-	(30, 5, 2, N'5.2', N'Komentarų suvestinė', N'Komentarų suvestinė', N'CommentsSummary.aspx', 0, 0)
+	(30, 5, 2, N'5.2', N'Komentarų suvestinė', N'Komentarų suvestinė', N'CommentsSummary.aspx', 0, 0),
+	(31, 31, 5, N'3.1.5', N'Ilgalaikio turto sąskaitų apyvartos', N'Sąskaitų apyvartos', N'Turnovers.aspx?AdtFieldId=1', 0, 0),
+	(32, 31, 6, N'3.1.6', N'Ilgalaikio turto analitiniai duomenys', N'Analitiniai duomenys', N'AnalyticalData.aspx?AdtFieldId=1', 0, 0),
+	(33, 31, 7, N'3.1.7', N'Ilgalaikio turto atrankos paskaičiavimas', N'Atrankos paskaičiavimas', N'SlcCalculations.aspx?AdtFieldId=1', 0, 0),
+	(34, 32, 4, N'3.2.4', N'Pinigų sąskaitų apyvartos', N'Sąskaitų apyvartos', N'Turnovers.aspx?AdtFieldId=2', 0, 0),
+	(35, 32, 5, N'3.2.5', N'Pinigų analitiniai duomenys', N'Analitiniai duomenys', N'AnalyticalData.aspx?AdtFieldId=2', 0, 0)
 
 set identity_insert Documents off

@@ -33,7 +33,7 @@ values
 	(3, null, N'2', N'2', N'Trumpalaikis turtas', 1, 1, null, 0, null, null, null),
 	(4, 3, N'1', N'271', N'Pinigai kasoje', 0, 1, 1, 1, null, 2, 4),
 	(5, null, N'4', N'4', N'Mokėtinos sumos', 1, 0, null, 0, null, null, null),
-	(6, 5, N'1', N'448', N'Mokėtinos socialinio draudimo įmokos', 0, 0, 2, 1, null, null, 6),
+	(6, 5, N'1', N'448', N'Mokėtinos socialinio draudimo įmokos', 0, 0, 2, 1, null, null, 24),
 	(7, null, N'5', N'500', N'Pardavimo pajamos', 0, 0, 2, 1, 2, null, 7)
 
 set identity_insert Accounts off

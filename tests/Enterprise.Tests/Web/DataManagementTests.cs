@@ -255,7 +255,7 @@ namespace Enterprise.Tests.Web
 			browser.Service("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"AdmExpBlnProfitId\",\"rowId\":1,\"type\":1,\"value\":\"8\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
 
 			Assert.Contains(">UAB Bandymas</span>", browser.Get("DataManagement/AdtData.aspx").Html);
-			Assert.Matches("fcAdmExpBlnProfitId\"[^>]* value=\"8\">2 - Pardavimo savikaina<", browser.Get("DataManagement/SetBlnProfit.aspx").Html);
+			Assert.Matches("fcAdmExpBlnProfitId\"[^>]* value=\"8\">II - Pardavimo savikaina<", browser.Get("DataManagement/SetBlnProfit.aspx").Html);
 		}
 
 		[Fact]
