@@ -17,7 +17,7 @@
         <ItemTemplate>
             <tr>
                 <td rowspan='<%# RowSpan(Eval("AssertionId")) %>' class="em0">
-                    <%#: Eval("Description") %>
+                    <%# HttpUtility.HtmlEncode(Convert.ToString(Eval("Description"))) %>
                 </td>
             </tr>
             <asp:Repeater ID="rptAdtRslGnrPrgProceduresItems" runat="server" DataSourceID="dtSrcAdtProcedures"
@@ -25,16 +25,16 @@
                 <ItemTemplate>
                     <tr>
                         <td class="noTopBorder">
-                            <asp:HyperLink ID="hlDocument" runat="server" NavigateUrl='<%# "~/Add/" + Eval("DocWebFrmFlName") %>' Text='<%#: Eval("DocDescription") %>'></asp:HyperLink>
+                            <asp:HyperLink ID="hlDocument" runat="server" NavigateUrl='<%# "~/Add/" + Eval("DocWebFrmFlName") %>' Text='<%# HttpUtility.HtmlEncode(Convert.ToString(Eval("DocDescription"))) %>'></asp:HyperLink>
                         </td>
                         <td class="noTopBorder">
-                            <asp:Label ID="ltrComment" runat="server" Text='<%#: Eval("Comment") %>'></asp:Label>
+                            <asp:Label ID="ltrComment" runat="server" Text='<%# HttpUtility.HtmlEncode(Convert.ToString(Eval("Comment"))) %>'></asp:Label>
                         </td>
                         <td class="noTopBorder tableNumeric">
-                            <asp:Label ID="ltrSum" runat="server" Text='<%#: Eval("Sum") %>'></asp:Label>
+                            <asp:Label ID="ltrSum" runat="server" Text='<%# HttpUtility.HtmlEncode(Convert.ToString(Eval("Sum"))) %>'></asp:Label>
                         </td>
                         <td class="noTopBorder">
-                            <asp:Label ID="ltrConclusion" runat="server" Text='<%#: Eval("Conclusion") %>'></asp:Label>
+                            <asp:Label ID="ltrConclusion" runat="server" Text='<%# HttpUtility.HtmlEncode(Convert.ToString(Eval("Conclusion"))) %>'></asp:Label>
                         </td>
                     </tr>
                 </ItemTemplate>
@@ -77,7 +77,7 @@
                 <%# rowNo++ %>
             </td>
             <td class="tableText description">
-                <%#: Eval("description") %>
+                <%# HttpUtility.HtmlEncode(Convert.ToString(Eval("description"))) %>
             </td>
             <td class="tableEditableText" runat="server">
                 <torbeto:Cell ID="fldComment" RowId='<%# Eval("id") %>' Text='<%# Eval("Comment") %>' runat="server" TableId="AdtPrgSummary" ColumnId="Comment" FieldType="Memo"/>
