@@ -26,7 +26,7 @@ public partial class DataManagement_QuestionariesEdit : DtMngPage
         // always follows the document stored in session.
         dtSrcQuestionariesFilter.SetSql(SQLDocument());
 
-        if (Session["QuestionariesFilterSelectedValue"] != null)
+        if (Session["QuestionariesFilterSelectedValue"] != null && (string)Session["QuestionariesFilterSelectedValue"] != "null")
         {
             dtSrcQuestionaries.SetSql(SQLParent(Session["QuestionariesFilterSelectedValue"].ToString()));
             ddlQuestionariesDocuments.SelectedValue = Session["QuestionariesFilterSelectedValue"].ToString();

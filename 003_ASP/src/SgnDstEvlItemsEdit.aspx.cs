@@ -23,7 +23,7 @@ public partial class DataManagement_SgnDstEvlItemsEdit : DtMngPage
         // The selected evaluation group survives in session between pages; without it the parent
         // list is queried with a null evaluation id, and since "= null" matches no row, only the
         // empty entry is listed.
-        if (Session["SgnDstEvlItemsFilterSelectedValue"] != null)
+        if (Session["SgnDstEvlItemsFilterSelectedValue"] != null && (string)Session["SgnDstEvlItemsFilterSelectedValue"] != "null")
         {
             dtSrcSgnDstEvlItems.SetSql(SQLParent(Session["SgnDstEvlItemsFilterSelectedValue"].ToString()));
             ddlSgnDstEvaluation.SelectedValue = Session["SgnDstEvlItemsFilterSelectedValue"].ToString();
