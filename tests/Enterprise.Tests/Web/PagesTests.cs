@@ -108,7 +108,7 @@ namespace Enterprise.Tests.Web
 				}
 				if (Regex.IsMatch(ended, "^(Error|Login/Login)\\.aspx", RegexOptions.IgnoreCase))
 				{
-					failures.Add(page + ": " + WebUtility.UrlDecode(ended));
+					failures.Add(page + ": " + WebUtility.UrlDecode(ended) + " " + WebUtility.HtmlDecode(Regex.Match(html, "id=\"lblErrorMsg\"[^>]*>([^<]*)<").Groups[1].Value));
 					continue;
 				}
 				opened.Add(ended.Split('?')[0]);
