@@ -86,10 +86,10 @@
                             <%# Eval("DtTime", "{0:t}") %>
                         </td>
                         <td class="tableText">
-                            <%#: Eval("FllName") %>
+                            <%# HttpUtility.HtmlEncode(Eval("FllName")) %>
                         </td>
                         <td class="tableText">
-                            <%#: Eval("Comment") %>
+                            <%# HttpUtility.HtmlEncode(Eval("Comment")) %>
                         </td>
                         <td id="tdDelete" runat="server" class="tableImage">
                             <asp:ImageButton ID="ibDelete" runat="server" AlternateText="Panaikinimas" ImageUrl="~/Images/Delete.png"
