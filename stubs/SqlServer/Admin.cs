@@ -704,6 +704,25 @@ sealed partial class Session
 					SendResult(ResultColumns(null, names, decl, new List<SqlType>(), rows, out _), rows, f);
 					return 0L;
 				}
+			case "sp_columns":
+				{
+					// A table's columns in order, DATA_TYPE as the ODBC code sp_columns gives.
+					var rows = new List<object[]>();
+					foreach (var r in RowsRaw("select c.name, c.type from (" + Catalog.SystemView(this, db, "sys", "columns") + ") c where c.object_id = _object_id_of(@t) order by c.column_id", ("@t", Named("@table_name", 0))))
+					{
+						var type = Session.StoredType((string)r[1]) ?? SqlType.Parse("int");
+						long odbc = type.Name switch
+						{
+							"bit" => -7, "tinyint" => -6, "smallint" => 5, "int" => 4, "bigint" => -5, "decimal" => 3, "numeric" => 2, "money" or "smallmoney" => 3,
+							"float" => 6, "real" => 7, "datetime" or "smalldatetime" or "date" or "datetime2" => 11, "varchar" => 12, "char" => 1, "nchar" => -8,
+							"text" => -1, "ntext" => -10, "varbinary" => -3, "binary" => -2, "image" => -4, "uniqueidentifier" => -11, _ => -9,
+						};
+						rows.Add(new object[] { db, "dbo", Named("@table_name", 0), r[0], odbc, type.Name, (long)rows.Count + 1 });
+					}
+					var names = new List<string> { "TABLE_QUALIFIER", "TABLE_OWNER", "TABLE_NAME", "COLUMN_NAME", "DATA_TYPE", "TYPE_NAME", "ORDINAL_POSITION" };
+					SendResult(ResultColumns(null, names, new List<string>(), new List<SqlType>(), rows, out _), rows, f);
+					return 0L;
+				}
 			case "sp_who":
 			case "sp_who2":
 				{
