@@ -255,22 +255,27 @@ namespace Enterprise.Tests.Web
 		}
 
 		[Fact]
-		public void TableTriggerCreator_WritesLogTriggersThatRunOnTheServer()
+		public void TableTriggerCreator_WritesTheLogTriggersOfTheCaseThatRunOnTheServer()
 		{
 			ToolsOnTheCase();
 			var tool = new TableTriggerCreator();
 			TextBox script = Control<TextBox>(tool, "TextBox1");
+			string triggers = "select name from [{0}].sys.triggers order by name".Arguments(site.Case);
+			var before = site.Sql().GetDataTable(triggers).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
 
 			Click(tool, "Button1_Click");
-			var cshNotes = Regex.Split(script.Text, "\r?\ngo\r?\n").Where(batch => batch.Contains(" on CshNotes for ")).ToArray();
-			foreach (string trigger in new[] { "Ins", "Upd", "Del" })
-				site.Sql().Execute("use [{0}] execute ('drop trigger mtrCshNotesLog{1}') use master".Arguments(site.Case, trigger));
-			foreach (string trigger in cshNotes)
-				site.Sql().Execute("use [{0}] execute ('{1}') use master".Arguments(site.Case, trigger.Replace("'", "''")));
+			foreach (string trigger in before)
+				site.Sql().Execute("use [{0}] execute ('drop trigger {1}') use master".Arguments(site.Case, trigger));
+			foreach (string batch in Regex.Split(script.Text, "\r?\ngo\r?\n").Where(batch => batch.Contains("create trigger")))
+				site.Sql().Execute("use [{0}] execute ('{1}') use master".Arguments(site.Case, batch.Replace("'", "''")));
 			site.Sql().Execute("update [{0}]..CshNotes set Quantity = 11 where Id = (select max(Id) from [{0}]..CshNotes)".Arguments(site.Case));
+			site.Sql().Execute("insert into [{0}]..CshAudit ([Date], Description) values ('2026-12-14 10:30:00', 'Kasos knyga')".Arguments(site.Case));
+			string logged = "select Value, Action from [{0}]..Log where TableId = '{1}' and ColumnId = '{2}' and RowId = (select max(Id) from [{0}]..{1}) order by Id";
 
-			Assert.Equal(3, cshNotes.Length);
-			Assert.Equal("11 1", site.Sql().GetDataTable("select Value, Action from [{0}]..Log where TableId = 'CshNotes' and ColumnId = 'Quantity' and Value = '11'".Arguments(site.Case)).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
+			Assert.Equal(before, site.Sql().GetDataTable(triggers).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+			Assert.Equal("11 1", site.Sql().GetDataTable(logged.Arguments(site.Case, "CshNotes", "Quantity")).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Last());
+			// A dtDtTime column is logged as yyyy.mm.dd hh:mi:ss.
+			Assert.Equal("2026.12.14 10:30:00 0", site.Sql().GetDataTable(logged.Arguments(site.Case, "CshAudit", "Date")).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Single());
 		}
 	}
 }
