@@ -6,6 +6,7 @@ insert into BlnProfit (Id, ParentId, Code, No, Name, Type, CodeType, SortType, A
 values
 	(1, null, N'A', 1, N'Ilgalaikis turtas', 0, 0, 0, 1, 1, 2),
 	(10, 1, N'I', 1, N'Nematerialusis turtas', 0, 0, 0, 0, 1, 2),
+	(29, 1, N'II', 2, N'Materialusis turtas', 0, 0, 0, 0, 1, 2),
 	(2, null, N'B', 2, N'Trumpalaikis turtas', 0, 0, 0, 1, 1, 2),
 	(3, 2, N'I', 1, N'Atsargos ir išankstiniai apmokėjimai', 0, 0, 0, 1, 1, 2),
 	(11, 3, N'1', 1, N'Atsargos', 0, 0, 0, 1, 1, 2),

@@ -29,7 +29,7 @@ set identity_insert Accounts on
 insert into Accounts (Id, ParentId, Code, No, Name, Accumulative, Debit, AccAnlDtTypeId, Crossable, SgnDstEvaluationId, AdtFieldId, BlnProfitId)
 values
 	(1, null, N'1', N'1', N'Ilgalaikis turtas', 1, 1, null, 0, null, null, null),
-	(2, 1, N'1', N'120', N'Pastatai', 0, 1, 1, 1, null, 1, 1),
+	(2, 1, N'1', N'120', N'Pastatai', 0, 1, 1, 1, null, 1, 29),
 	(3, null, N'2', N'2', N'Trumpalaikis turtas', 1, 1, null, 0, null, null, null),
 	(4, 3, N'1', N'271', N'Pinigai kasoje', 0, 1, 1, 1, null, 2, 4),
 	(5, null, N'4', N'4', N'Mokėtinos sumos', 1, 0, null, 0, null, null, null),

@@ -140,7 +140,7 @@ namespace Enterprise.Tests.Schema
 				// AccountsEdit.SQLUpdateGroups: group 1 passes debit 0, type 2, field 2 and profit line 3; only debit, type and field are flagged
 				Execute(connection, "execute spAccountChildsUpd 1, null, 0, 2, 0, null, 2, 3, 0, 1, 1, 0, 0, 1, 0, 0");
 
-				Assert.Equal("0|2|1|2|1", Cell(connection, "select convert(nvarchar, Debit) + '|' + convert(nvarchar, AccAnlDtTypeId) + '|' + convert(nvarchar, Crossable) + '|' + convert(nvarchar, AdtFieldId) + '|' + convert(nvarchar, BlnProfitId) from Accounts where Id = 2"));
+				Assert.Equal("0|2|1|2|29", Cell(connection, "select convert(nvarchar, Debit) + '|' + convert(nvarchar, AccAnlDtTypeId) + '|' + convert(nvarchar, Crossable) + '|' + convert(nvarchar, AdtFieldId) + '|' + convert(nvarchar, BlnProfitId) from Accounts where Id = 2"));
 				Assert.Equal("1|2", Cell(connection, "select convert(nvarchar, Debit) + '|' + convert(nvarchar, AdtFieldId) from Accounts where Id = 4"));
 			}
 		}
