@@ -16,8 +16,12 @@ namespace Enterprise.Tests.Web
 	[Collection("SqlServer")]
 	public class PagesTests : IClassFixture<WebSite>
 	{
-		/// <summary>Pages nothing links to: the file-preparation start page and the two developer tools.</summary>
-		private static readonly string[] Unlinked = { "DataManagement/Default.aspx", "InsertScriptTool.aspx", "TableTriggerCreator.aspx" };
+		/// <summary>
+		/// Pages nothing links to: the file-preparation start page and a developer tool. The other tool,
+		/// InsertScriptTool.aspx, opens as sa with the password the developer writes into web.config's
+		/// ToolsConnectionString (SummariesAndToolsTests runs it with the stand-in's).
+		/// </summary>
+		private static readonly string[] Unlinked = { "DataManagement/Default.aspx", "TableTriggerCreator.aspx" };
 
 		/// <summary>Each page of the site but the start, login and error pages, reached by a link of a new case.</summary>
 		private static readonly string[] Pages =
