@@ -40,8 +40,9 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
         if (dt.Rows.Count == 0) return;
 
         DataRow row = dt.Rows[0];
-        // The lists are bound before their values are set, so SelectedValue finds the item.
-        DataBind();
+        // The lists are bound before their values are set, so SelectedValue finds the item (the lists only:
+        // the master's header binds its own data).
+        foreach (ListControl list in new ListControl[] { ddlParent, ddlAdtField, ddlDocuments, ddlAssertions, ddlExcUsers, ddlVrfUsers }) list.DataBind();
         ddlParent.SelectedValue = row["ParentId"].ToString();
         txtNo.Text = row["No"].ToString();
         txtAdtProcedure.Text = row["Description"].ToString();
@@ -103,12 +104,15 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
             // A group hands the ticked fields down to every procedure below it.
             if (id != "" && cbGroup.Checked)
                 DbServer.Main.Execute(SQLUpdateGroup(), CopyOf(values));
-            Page.Response.Redirect("AdtProceduresView.aspx");
         }
         catch (Exception ex)
         {
             myErrMsg.Text = ex.Message;
+            return;
         }
+        // Outside the try: on Mono the abort of Response.End caught by catch (Exception) may stay pending and
+        // break a later request ("Unable to reset abort because no abort was requested").
+        Page.Response.Redirect("AdtProceduresView.aspx");
     }
 
     protected void CancelClicked(object sender, EventArgs e)
