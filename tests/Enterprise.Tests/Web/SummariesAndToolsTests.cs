@@ -38,7 +38,7 @@ namespace Enterprise.Tests.Web
 				return;
 			site.Sql().Execute("[" + site.Case + "]..spUserIns 'ona', 'Ona', 'Onaitė', 2");
 			site.Sql().Execute("[" + site.Case + "]..spUserIns 'rasa', 'Rasa', 'Rasaitė', 2");
-			var jonas = SignIn("jonas");
+			SignIn("jonas");
 			int note = Convert.ToInt32(DbServer.Main.GetDataTable("select min(Id) from CshNotes").Rows[0][0]);
 			new Update().UpdateValue("CshNotes", "Quantity", note, 1, "3", "{0:N0}", "", "3.2.2", "false");
 			new CommentService().addComment("CshNotes", "Quantity", note, "Kasa patikrinta", "3.2.2");
@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Web
 		}
 
 		/// <summary>The session the cell services run in, as after the user's login to the case.</summary>
-		private HttpContext SignIn(string user)
+		private void SignIn(string user)
 		{
 			var session = new HttpSessionStateContainer(user, new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
 			var context = new HttpContext(new HttpRequest("Update.asmx", WebSite.Url + "Services/Update.asmx", ""), new HttpResponse(TextWriter.Null));
@@ -60,7 +60,6 @@ namespace Enterprise.Tests.Web
 			signIn["DBName"] = site.Case;
 			signIn["UserId"] = user;
 			signIn["Password"] = user;
-			return context;
 		}
 
 		private sealed class Browser
