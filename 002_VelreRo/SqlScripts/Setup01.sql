@@ -207,11 +207,11 @@ create table AdtProcedures
 	[Sum] dtSum null,
 	Conclusion nvarchar (max) null,
 	ExcUserId dtUserId null,
-	Executed dtBoolean null,
+	Executed int null default 0,
 	ExcDate dtDtTime null,
 	ExcDuration numeric (9, 2) null,
 	VrfUserId dtUserId null,
-	Verified dtBoolean null,
+	Verified int null default 0,
 	VrfDate dtDtTime null,
 	VrfDuration numeric (9, 2) null,
 	TrgDate dtDtTime null,
@@ -336,6 +336,7 @@ create table SgnDstEvlItems
 	[No] int null,
 	[Group] dtBoolean null,
 	Description nvarchar (max) null,
+	Comment nvarchar (max) null,
 	constraint PK_SgnDstEvlItems primary key (Id)
 )
 
@@ -438,7 +439,7 @@ create table AccAnlData
 	CrcAmount dtSum null,
 	CrcSystematic dtBoolean null,
 	CrcCrsAccountId dtId null,
-	IsLstYear dtBoolean null,
+	IsLstYear dtBoolean null default 0,
 	Notes nvarchar (max) null,
 	OthNotes nvarchar (max) null,
 	constraint PK_AccAnlData primary key (Id)
