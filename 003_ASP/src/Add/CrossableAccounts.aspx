@@ -1,6 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/Master/AccountsMaster.master" AutoEventWireup="true" CodeBehind="CrossableAccounts.aspx.cs" Inherits="Add_CrossableAccounts" %>
-<%@ Import Namespace="TorbetoV3.Core" %>
-<%@ Register TagPrefix="ucase" Namespace="TorbetoV3.UserControls" Assembly="LantaVio" %>
 <%@ Register Src="~/UserControls/Message.ascx" TagName="MessageBox" TagPrefix="uc" %>
 <%@ Register TagPrefix="torbeto" Namespace="LantaVio.Extenders" Assembly="LantaVio" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="AccountsMaster" runat="Server">
