@@ -271,6 +271,8 @@ sealed class Translator
 		{
 			sb.Append(" group by ").Append(string.Join(", ", q.GroupByClause.GroupingSpecifications.Select(g => g is ExpressionGroupingSpecification eg ? Expr(eg.Expression) : throw SqlError.Unsupported("GROUP BY " + g.GetType().Name))));
 		}
+		// HAVING without GROUP BY: the rows left by WHERE as one group (SQLite takes it only with an aggregate in the select list); no rows, no group.
+		else if (q.HavingClause != null) sb.Append(" group by ''");
 		if (q.HavingClause != null) sb.Append(" having ").Append(Bool(q.HavingClause.SearchCondition));
 		if (q.OrderByClause != null) sb.Append(OrderBy(q.OrderByClause));
 		if (q.TopRowFilter != null)
