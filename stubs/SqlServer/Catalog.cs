@@ -13,6 +13,7 @@ static class DbFiles
 		string s = schema == "main" ? "" : schema + ".";
 		Server.Exec(c, $@"create table if not exists {s}__objects (name text primary key collate nocase, type text, definition text, parent text collate nocase, events text, created text);
 			create table if not exists {s}__types (name text primary key collate nocase, base text, nullable integer);
+			create table if not exists {s}__columntypes (tbl text collate nocase, col text collate nocase, alias text collate nocase, primary key (tbl, col));
 			create table if not exists {s}__principals (name text primary key collate nocase, type text, login text collate nocase);
 			create table if not exists {s}__members (role text collate nocase, member text collate nocase, primary key (role, member));
 			create table if not exists {s}__permissions (object text collate nocase, permission text collate nocase, grantee text collate nocase, state text, primary key (object, permission, grantee));
@@ -122,7 +123,7 @@ static class Catalog
 		$"union all select name, {ObjectIdSql("name")}, {ObjectIdSql("name")}, 1, case when parent is null then 0 else {ObjectIdSql("parent")} end, type, type, case type when 'V' then 'VIEW' when 'P' then 'SQL_STORED_PROCEDURE' when 'FN' then 'SQL_SCALAR_FUNCTION' when 'IF' then 'SQL_INLINE_TABLE_VALUED_FUNCTION' when 'TF' then 'SQL_TABLE_VALUED_FUNCTION' else 'SQL_TRIGGER' end, 0, coalesce(created, '2026-01-01 00:00:00.000'), coalesce(created, '2026-01-01 00:00:00.000') from {a}.__objects";
 
 	static string ColumnsView(string a) =>
-		$"select {ObjectIdSql("m.name")} as object_id, p.name as name, p.cid + 1 as column_id, _typeid(p.type) as system_type_id, _typeid(p.type) as user_type_id, _typelength(p.type) as max_length, _typeprecision(p.type) as precision, _typescale(p.type) as scale, case when p.\"notnull\" = 0 and p.pk = 0 then 1 else 0 end as is_nullable, case when p.pk = 1 and lower(p.type) = 'integer' and m.sql like '%autoincrement%' then 1 else 0 end as is_identity, case when p.hidden in (2, 3) then 1 else 0 end as is_computed, p.type as type from {a}.sqlite_master m join pragma_table_xinfo(m.name, {Translator.Literal(a.Trim('"'))}) p where m.type = 'table' and m.name not like '\\_\\_%' escape '\\' and m.name not like 'sqlite%'";
+		$"select {ObjectIdSql("m.name")} as object_id, p.name as name, p.cid + 1 as column_id, _typeid(p.type) as system_type_id, coalesce((select 257 + t.rowid from {a}.__types t join {a}.__columntypes ct on ct.alias = t.name where ct.tbl = m.name and ct.col = p.name), _typeid(p.type)) as user_type_id, _typelength(p.type) as max_length, _typeprecision(p.type) as precision, _typescale(p.type) as scale, case when p.\"notnull\" = 0 and p.pk = 0 then 1 else 0 end as is_nullable, case when p.pk = 1 and lower(p.type) = 'integer' and m.sql like '%autoincrement%' then 1 else 0 end as is_identity, case when p.hidden in (2, 3) then 1 else 0 end as is_computed, p.type as type from {a}.sqlite_master m join pragma_table_xinfo(m.name, {Translator.Literal(a.Trim('"'))}) p where m.type = 'table' and m.name not like '\\_\\_%' escape '\\' and m.name not like 'sqlite%'";
 
 	static string TypesView(string a)
 	{

@@ -232,6 +232,11 @@ sealed partial class Session
 		string sql = "create " + (temp ? "temp " : "") + "table " + (temp ? "" : schema + ".") + Translator.Quote(baseName) + " (" + string.Join(", ", parts) + ")";
 		Guard(() => { Exec(sql); return 0; }, "CREATE TABLE", baseName);
 		if (temp && f.TempTables != null) f.TempTables.Add(baseName);
+		// sys.columns names the alias type of a column declared with one (user_type_id)
+		if (!temp)
+			foreach (var c in def.ColumnDefinitions)
+				if (c.DataType is UserDataTypeReference ud && !SqlType.IsKnown(ud.Name.BaseIdentifier.Value))
+					RowsRaw("insert or replace into " + schema + ".__columntypes values (@t, @c, @a)", ("@t", baseName), ("@c", c.ColumnIdentifier.Value), ("@a", ud.Name.BaseIdentifier.Value));
 		foreach (var (col, seed, inc) in identities)
 		{
 			if (identityPk != null && col.Equals(identityPk, StringComparison.OrdinalIgnoreCase))
