@@ -181,6 +181,8 @@ namespace LantaVio
 		private static T FindControl<T>(Control control) where T : Control
 		{
 			if (control is T) return (T)control;
+			// Reading Controls of a control without children would make a repeater build its rows before view state.
+			if (!control.HasControls()) return null;
 			foreach (Control child in control.Controls)
 			{
 				T found = FindControl<T>(child);
