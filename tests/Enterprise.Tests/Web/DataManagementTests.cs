@@ -102,23 +102,8 @@ namespace Enterprise.Tests.Web
 
 			private Browser Send(Uri url, string form)
 			{
-				var request = (HttpWebRequest)WebRequest.Create(url);
-				request.UserAgent = Ie7;
-				request.CookieContainer = cookies;
-				if (form != null)
-				{
-					request.Method = "POST";
-					request.ContentType = "application/x-www-form-urlencoded";
-					var body = Encoding.UTF8.GetBytes(form);
-					using (var stream = request.GetRequestStream())
-						stream.Write(body, 0, body.Length);
-				}
-				using (var response = (HttpWebResponse)request.GetResponse())
-				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-				{
-					Url = response.ResponseUri.PathAndQuery;
-					Html = reader.ReadToEnd();
-				}
+				Html = WebSite.Request(url.AbsoluteUri, Ie7, cookies, "application/x-www-form-urlencoded", form == null ? null : Encoding.UTF8.GetBytes(form), out var address);
+				Url = address.PathAndQuery;
 				return this;
 			}
 

@@ -17,6 +17,28 @@ namespace Enterprise.Tests.Web
 	public sealed class WebSite : IDisposable
 	{
 		public const string Url = "http://127.0.0.1/TORBETO112/";
+
+		/// <summary>A GET (no body) or a POST of the site's page or service, as the browser sends it; returns the answer's text
+		/// and the address it ended at after redirects.</summary>
+		public static string Request(string url, string userAgent, CookieContainer cookies, string contentType, byte[] body, out Uri address)
+		{
+			var request = (HttpWebRequest)WebRequest.Create(url);
+			request.UserAgent = userAgent;
+			request.CookieContainer = cookies;
+			if (body != null)
+			{
+				request.Method = "POST";
+				request.ContentType = contentType;
+				using (var stream = request.GetRequestStream())
+					stream.Write(body, 0, body.Length);
+			}
+			using (var response = (HttpWebResponse)request.GetResponse())
+			using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				address = response.ResponseUri;
+				return reader.ReadToEnd();
+			}
+		}
 		private readonly string run = Path.Combine(Path.GetTempPath(), "torbeto112-" + Guid.NewGuid().ToString("N"));
 		private bool started;
 
@@ -105,23 +127,8 @@ namespace Enterprise.Tests.Web
 
 			private Browser Send(string url, string form)
 			{
-				var request = (HttpWebRequest)WebRequest.Create(url);
-				request.UserAgent = agent;
-				request.CookieContainer = cookies;
-				if (form != null)
-				{
-					request.Method = "POST";
-					request.ContentType = "application/x-www-form-urlencoded";
-					var body = Encoding.UTF8.GetBytes(form);
-					using (var stream = request.GetRequestStream())
-						stream.Write(body, 0, body.Length);
-				}
-				using (var response = (HttpWebResponse)request.GetResponse())
-				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-				{
-					Url = response.ResponseUri.AbsolutePath;
-					Html = reader.ReadToEnd();
-				}
+				Html = WebSite.Request(url, agent, cookies, "application/x-www-form-urlencoded", form == null ? null : Encoding.UTF8.GetBytes(form), out var address);
+				Url = address.AbsolutePath;
 				return this;
 			}
 		}
