@@ -7,6 +7,10 @@ using System.Text;
 using System.Threading;
 using Xunit;
 
+// Mono's WinForms and System.Drawing (libgdiplus) are not safe to use from several threads at once: the test classes run one
+// after another, or the test host may crash with a corrupted heap.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
 	/// <summary>Tests that need SQL Server (.\TORBETO) join this collection: [Collection("SqlServer")].</summary>
