@@ -122,6 +122,8 @@ sealed partial class Session
 
 	public bool HasAccess(string db)
 	{
+		// a database of the second machine: its linked server's login was checked there
+		if (db.Contains('|')) return true;
 		if (IsSysAdmin || db.Equals("master", StringComparison.OrdinalIgnoreCase) || db.Equals("tempdb", StringComparison.OrdinalIgnoreCase)) return true;
 		return UserOf(db) != null;
 	}

@@ -50,7 +50,7 @@ static class Catalog
 	public static string SystemView(Session s, string db, string schema, string name)
 	{
 		string a = s.Alias(db);
-		string m = s.Alias("master");
+		string m = s.Alias(Session.MasterOf(db));
 		switch (schema.ToLowerInvariant() + "." + name.ToLowerInvariant())
 		{
 			case "sys.databases":

@@ -12,6 +12,10 @@ sealed class Server
 	public const string InstanceName = "TORBETO";
 	public static string MachineInstance => Environment.MachineName.ToUpperInvariant() + "\\" + InstanceName;
 	public readonly string Root, DataFolder, BackupFolder;
+	/// <summary>The loopback address the instance listens on; 127.0.0.1 for this machine, another one for the second
+	/// machine (--second-machine) whose instance a linked server can name.</summary>
+	public readonly string Host;
+	public static readonly Dictionary<string, Server> Machines = new(StringComparer.OrdinalIgnoreCase);
 	string saPassword;
 	public int Port;
 	public bool Browsing;
@@ -22,9 +26,11 @@ sealed class Server
 	/// <summary>Counts changes of table definitions, so that sessions know when their cached definitions are old.</summary>
 	public long SchemaGeneration;
 
-	public Server(string root, string saPassword)
+	public Server(string root, string saPassword, string host = "127.0.0.1")
 	{
 		Root = root;
+		Host = host;
+		Machines[host] = this;
 		DataFolder = Path.Combine(root, "Data");
 		BackupFolder = Path.Combine(root, "Backup");
 		this.saPassword = saPassword;
@@ -70,7 +76,7 @@ sealed class Server
 
 	public void Start(int port)
 	{
-		var listener = new TcpListener(IPAddress.Loopback, port);
+		var listener = new TcpListener(IPAddress.Parse(Host), port);
 		listener.Start();
 		Port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		new Thread(() =>
@@ -84,7 +90,7 @@ sealed class Server
 			}
 		}) { IsBackground = true }.Start();
 		UdpClient udp;
-		try { udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434)); }
+		try { udp = new UdpClient(new IPEndPoint(IPAddress.Parse(Host), 1434)); }
 		catch (SocketException x)
 		{
 			// Another program holds the SQL Server Browser port: the instance is then reached by its TCP port only.
@@ -123,26 +129,26 @@ sealed class Server
 		lock (Lock)
 		{
 			bool sa = user.Equals("sa", StringComparison.OrdinalIgnoreCase);
-			string defaultDb = "master";
-			using (var m = OpenMaster())
-			{
-				if (sa) { if (password != saPassword) throw LoginFailed(user); }
-				else
-				{
-					using var cmd = m.CreateCommand();
-					cmd.CommandText = "select password, default_database from __logins where name = @n";
-					cmd.Parameters.AddWithValue("@n", user);
-					using var r = cmd.ExecuteReader();
-					if (!r.Read() || (r.IsDBNull(0) ? "" : r.GetString(0)) != password) throw LoginFailed(user);
-					if (!r.IsDBNull(1)) defaultDb = r.GetString(1);
-				}
-			}
+			string defaultDb = CheckLogin(user, password);
 			var session = new Session(this, sa ? "sa" : user, nextSpid++);
 			try { session.UseDatabase(string.IsNullOrEmpty(database) ? defaultDb : database, true); }
 			catch (SqlError) { session.Close(); throw; }
 			Sessions.Add(session);
 			return session;
 		}
+	}
+
+	/// <summary>Checks a login's password; gives its default database.</summary>
+	public string CheckLogin(string user, string password)
+	{
+		if (user.Equals("sa", StringComparison.OrdinalIgnoreCase)) return password == saPassword ? "master" : throw LoginFailed(user);
+		using var m = OpenMaster();
+		using var cmd = m.CreateCommand();
+		cmd.CommandText = "select password, default_database from __logins where name = @n";
+		cmd.Parameters.AddWithValue("@n", user);
+		using var r = cmd.ExecuteReader();
+		if (!r.Read() || (r.IsDBNull(0) ? "" : r.GetString(0)) != password) throw LoginFailed(user);
+		return r.IsDBNull(1) ? "master" : r.GetString(1);
 	}
 
 	static SqlError LoginFailed(string user) => new(18456, 14, 1, "Login failed for user '{0}'.".Arguments(user));
@@ -152,6 +158,8 @@ sealed class Server
 	/// <summary>The data file of a database, or null when there is none.</summary>
 	public string DatabaseFile(string name)
 	{
+		int i = name.IndexOf('|');
+		if (i > 0) return Machines.TryGetValue(name[..i], out var other) ? other.DatabaseFile(name[(i + 1)..]) : null;
 		using var m = OpenMaster();
 		return Scalar(m, "select data_file from __databases where name = @n", ("@n", name)) as string;
 	}

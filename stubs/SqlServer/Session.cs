@@ -90,7 +90,8 @@ sealed partial class Session
 			string last = attachOrder.Last.Value;
 			Detach(last);
 		}
-		alias = Translator.Quote("d_" + db.ToLowerInvariant());
+		// no dot in an alias: the statements split "alias.table" at its first dot
+		alias = Translator.Quote("d_" + db.ToLowerInvariant().Replace('.', '_'));
 		using (var cmd = connection.CreateCommand())
 		{
 			cmd.CommandText = "attach database @f as " + alias;
@@ -134,27 +135,46 @@ sealed partial class Session
 		return Server.Scalar(m, "select database_id from __databases where name = @n", ("@n", db)) is long l ? l : 0;
 	}
 
-	/// <summary>The database a (possibly three- or four-part) name refers to.</summary>
+	/// <summary>The database a (possibly three- or four-part) name refers to; a database of the second machine's
+	/// instance, reached through a linked server, is named "host|database".</summary>
 	public string ResolveDatabase(SchemaObjectName name, string current)
 	{
-		if (name.ServerIdentifier != null) CheckLinkedServer(name.ServerIdentifier.Value);
+		var other = name.ServerIdentifier != null ? LinkedServer(name.ServerIdentifier.Value) : null;
 		if (name.DatabaseIdentifier == null) return current;
-		string db = server.DatabaseName(name.DatabaseIdentifier.Value);
+		string db = (other ?? server).DatabaseName(name.DatabaseIdentifier.Value);
 		if (db == null)
 			throw new SqlError(911, 16, 1, "Database '{0}' does not exist. Make sure that the name is entered correctly.".Arguments(name.DatabaseIdentifier.Value));
+		if (other != null) return other.Host + "|" + db;
 		if (!HasAccess(db))
 			throw new SqlError(916, 14, 1, "The server principal \"{0}\" is not able to access the database \"{1}\" under the current security context.".Arguments(Login, db));
 		return db;
 	}
 
-	void CheckLinkedServer(string name)
+	/// <summary>The master database of the instance that holds a database.</summary>
+	public static string MasterOf(string db) => db.Contains('|') ? db[..(db.IndexOf('|') + 1)] + "master" : "master";
+
+	/// <summary>Null for a linked server naming this instance; the second machine's instance when it names that one,
+	/// after the remote login that sp_addlinkedsrvlogin gave for this session's login is checked there.</summary>
+	Server LinkedServer(string name)
 	{
 		using var m = server.OpenMaster();
 		var source = Server.Scalar(m, "select data_source from __servers where name = @n", ("@n", name)) as string;
 		if (source == null)
 			throw new SqlError(7202, 11, 2, "Could not find server '{0}' in sys.servers. Verify that the correct server name was specified. If necessary, execute the stored procedure sp_addlinkedserver to add the server to sys.servers.".Arguments(name));
-		if (!IsThisInstance(source))
-			throw new SqlError(53, 16, 1, "Named Pipes Provider: Could not open a connection to SQL Server [53]. OLE DB provider \"SQLNCLI11\" for linked server \"{0}\" returned message \"Login timeout expired\".".Arguments(name));
+		if (IsThisInstance(source)) return null;
+		int i = source.IndexOf('\\');
+		if (i > 0 && source[(i + 1)..].Equals(Server.InstanceName, StringComparison.OrdinalIgnoreCase) && Server.Machines.TryGetValue(source[..i], out var other) && other != server)
+		{
+			using var cmd = m.CreateCommand();
+			cmd.CommandText = "select remote_login, remote_password from __linkedlogins where server = @n and (login = @l or login is null) order by login is null";
+			cmd.Parameters.AddWithValue("@n", name);
+			cmd.Parameters.AddWithValue("@l", Login);
+			using var r = cmd.ExecuteReader();
+			if (!r.Read() || r.IsDBNull(0)) other.CheckLogin(Login, "");
+			else other.CheckLogin(r.GetString(0), r.IsDBNull(1) ? "" : r.GetString(1));
+			return other;
+		}
+		throw new SqlError(53, 16, 1, "Named Pipes Provider: Could not open a connection to SQL Server [53]. OLE DB provider \"SQLNCLI11\" for linked server \"{0}\" returned message \"Login timeout expired\".".Arguments(name));
 	}
 
 	public static bool IsThisInstance(string source)

@@ -26,6 +26,8 @@ namespace Enterprise.Tests
 	public class SqlServerFixture : IDisposable
 	{
 		public const string SaPassword = "Test#Sa2026";
+		/// <summary>The loopback address of the stand-in's second machine (its instance TORBETO, for the OFF-LINE cases).</summary>
+		public const string SecondMachine = "127.0.0.2";
 		readonly Process process;
 		readonly StringBuilder log = new StringBuilder();
 
@@ -45,7 +47,7 @@ namespace Enterprise.Tests
 				throw new InvalidOperationException("The SQL Server stand-in is not built: " + dll + " is missing (build Enterprise.sln first).");
 			DataFolder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(DataFolder);
-			var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + DataFolder + "\" --sa-password \"" + SaPassword + "\" --parent-pid " + Process.GetCurrentProcess().Id)
+			var start = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + DataFolder + "\" --sa-password \"" + SaPassword + "\" --second-machine " + SecondMachine + " --parent-pid " + Process.GetCurrentProcess().Id)
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -332,30 +333,51 @@ namespace Enterprise.Tests.VelreRo
         }
 
         /// <summary>
-        /// The linked server names this machine's only instance, so the case it reads is the local
-        /// case itself: the job builds the OFF-LINE copy in X and the server refuses to restore it
-        /// over the existing case, leaving X and X.bck behind as the program says.
+        /// The case is on the second machine (the stand-in's instance there, reached through a linked server): the
+        /// import copies it here as an OFF-LINE case, and the export writes a value changed here back to the original.
         /// </summary>
         [Fact]
-        public void OffLineImport_BuildsMarkedCopyFromLinkedServer()
+        public void OffLineImport_CopiesCaseFromOtherServer_ExportWritesBackChangedValue()
         {
-            var name = CreateCase();
             var sql = Sql();
+            var source = CreateCase();
+            var name = NewName("Originalas");
+            "backup database [{0}] to disk = '{1}\\{0}.bck'".Arguments(source, sql.BackupFolder).Execute(sql);
+            OnSecondMachine("restore database [{0}] from disk = '{1}\\{2}.bck' with move 'Data' to '{3}\\{0}.mdf', move 'Log' to '{3}\\{0}.ldf'"
+                .Arguments(name, sql.BackupFolder, source, OnSecondMachine("select replace(physical_name, '\\master.mdf', '') from sys.database_files where file_id = 1")));
+            File.Delete("{0}\\{1}.bck".Arguments(sql.BackupFolder, source));
             var run = new VelreRoRun()
                 .Click("Main", "OFF-LINE byla", "Importavimas")
-                .Ok("ImportOffLineDb", "Serverio pavadinimas", "localhost", "Bylos pavadinimas", name, "Vartotojas", "sa", "Slaptažodis", SqlServerFixture.SaPassword)
+                .Ok("ImportOffLineDb", "Serverio pavadinimas", SqlServerFixture.SecondMachine, "Bylos pavadinimas", name, "Vartotojas", "sa", "Slaptažodis", SqlServerFixture.SaPassword)
                 .Close("Main");
-            try
+            run.Start(300, P);
+            Assert.Equal(new[] { "OFF-LINE byla \"{0}\" importuota sėkmingai.".Arguments(name) }, run.Messages);
+            Assert.Equal(SqlServerFixture.SecondMachine + "/sa", "select SrcServer + '/' + SrcUserId from [{0}]..Settings".Arguments(name).GetDataCell(sql));
+            Assert.False(File.Exists(sql.BackupFolder + "\\X.bck"));
+
+            // the export skips the first 2 seconds after the import
+            Thread.Sleep(3000);
+            "update [{0}]..AdtConclusions set Comment = 'Eksportuota' where Id = 1".Arguments(name).Execute(sql);
+            run = new VelreRoRun()
+                .Select("Main", "DbName", name)
+                .Click("Main", "OFF-LINE byla", "Eksportavimas")
+                .Ok("ExportOffLineDb", "Slaptažodis", SqlServerFixture.SaPassword)
+                .Close("ExportDbLog")
+                .Close("Main");
+            run.Start(300, P);
+            Assert.Empty(run.Messages);
+            Assert.Equal("Eksportuota", OnSecondMachine("select Comment from [{0}]..AdtConclusions where Id = 1".Arguments(name)));
+            Assert.NotNull("select SrcExpDtTime from [{0}]..Settings".Arguments(name).GetDataCell(sql));
+        }
+
+        /// <summary>Runs a statement on the stand-in's second machine; gives the first value it returns.</summary>
+        static object OnSecondMachine(string sql)
+        {
+            using (var connection = new SqlConnection("Data Source=" + SqlServerFixture.SecondMachine + "\\TORBETO;User ID=sa;Password=" + SqlServerFixture.SaPassword))
+            using (var command = new SqlCommand(sql, connection))
             {
-                run.Start(300, P);
-                Assert.StartsWith("The backup set holds a backup of a database other than the existing '{0}' database.".Arguments(name), Assert.Single(run.Messages));
-                Assert.Equal("localhost/sa", "select SrcServer + '/' + SrcUserId from X..Settings where SrcImpDtTime is not null".GetDataCell(sql));
-                Assert.True(File.Exists(sql.BackupFolder + "\\X.bck"));
-            }
-            finally
-            {
-                "if db_id('X') is not null drop database X".Execute(sql);
-                File.Delete(sql.BackupFolder + "\\X.bck");
+                connection.Open();
+                return command.ExecuteScalar();
             }
         }
 
