@@ -101,24 +101,89 @@ as
 		and (@UpdDebit = 1 or @UpdAccAnlDtType = 1 or @UpdCrossable = 1 or @UpdSgnDstEvaluation = 1 or @UpdAdtField = 1 or @UpdBlnProfit = 1)
 go
 
--- audito sritys
-
-create procedure spAdtFieldsIns
-	@No int, @Description nvarchar (max), @GntDescription nvarchar (max), @HasSmr dtBoolean, @HasTrn dtBoolean, @HasAnlDt dtBoolean,
-	@HasSlcClc dtBoolean, @DocGroupId dtId, @RslSummary dtBoolean
-as
-	insert into AdtFields (No, Description, GntDescription, HasSmr, HasTrn, HasAnlDt, HasSlcClc, DocGroupId, RslSummary)
-	values (@No, @Description, @GntDescription, @HasSmr, @HasTrn, @HasAnlDt, @HasSlcClc, @DocGroupId, @RslSummary)
-go
+-- audito sritys: srities dokumentai grupėje @DocGroupId - programa ir rezultatų apibendrinimas visada, apibendrinimas,
+-- sąskaitų apyvartos, analitiniai duomenys ir atrankos paskaičiavimas pagal požymius (trūkstami sukuriami, nereikalingi
+-- panaikinami); dokumentų pavadinimai - iš srities pavadinimo kilmininku (@GntDescription)
 
 create procedure spAdtFieldsUpd
 	@Id dtId, @No int, @Description nvarchar (max), @GntDescription nvarchar (max), @HasSmr dtBoolean, @HasTrn dtBoolean,
 	@HasAnlDt dtBoolean, @HasSlcClc dtBoolean, @DocGroupId dtId, @RslSummary dtBoolean
 as
+begin try
+	declare @Kind int
+
 	update AdtFields
 	set No = @No, Description = @Description, GntDescription = @GntDescription, HasSmr = @HasSmr, HasTrn = @HasTrn,
 		HasAnlDt = @HasAnlDt, HasSlcClc = @HasSlcClc, DocGroupId = @DocGroupId, RslSummary = @RslSummary
 	where Id = @Id
+
+	create table #Documents (Kind int, Needed bit, Page nvarchar (255), Description nvarchar (max), CntDescription nvarchar (max), HasRsrRmr bit, DocumentId int null)
+
+	insert into #Documents (Kind, Needed, Page, Description, CntDescription, HasRsrRmr, DocumentId)
+	select 1, 1, N'AdtPrograms.aspx', N' audito programa', N'Audito programa', 0, AdtPrgDocumentId from AdtFields where Id = @Id
+	union all
+	select 2, @HasSmr, N'FldAudit.aspx', N' audito apibendrinimas', N'Audito srities apibendrinimas', 1, AdtPrgSmrDocumentId from AdtFields where Id = @Id
+	union all
+	select 3, 1, N'AdtRslGeneralizations.aspx', N' audito rezultatų apibendrinimas', N'Audito rezultatų apibendrinimas', 0, AdtRslGnrDocumentId from AdtFields where Id = @Id
+	union all
+	select 4, @HasTrn, N'Turnovers.aspx', N' sąskaitų apyvartos', N'Sąskaitų apyvartos', 0, AcnTrnDocumentId from AdtFields where Id = @Id
+	union all
+	select 5, @HasAnlDt, N'AnalyticalData.aspx', N' analitiniai duomenys', N'Analitiniai duomenys', 0, AcnAnlDtDocumentId from AdtFields where Id = @Id
+	union all
+	select 6, @HasSlcClc, N'SlcCalculations.aspx', N' atrankos paskaičiavimas', N'Atrankos paskaičiavimas', 0, AcnSlcClcDocumentId from AdtFields where Id = @Id
+
+	while exists (select * from #Documents where Needed = 1 and DocumentId is null)
+	begin
+		select top 1 @Kind = Kind
+		from #Documents
+		where Needed = 1 and DocumentId is null
+		order by Kind
+
+		insert into Documents (DocGroupId, No, Description, CntDescription, WebFrmFlName, IsExternal, HasRsrRmr)
+		select @DocGroupId, (select isnull(max(No), 0) + 1 from Documents where DocGroupId = @DocGroupId), @GntDescription + Description,
+			CntDescription, Page + N'?AdtFieldId=' + convert(nvarchar (10), @Id), 0, HasRsrRmr
+		from #Documents
+		where Kind = @Kind
+
+		update #Documents
+		set DocumentId = scope_identity()
+		where Kind = @Kind
+	end
+
+	update AdtFields
+	set AdtPrgDocumentId = (select DocumentId from #Documents where Kind = 1),
+		AdtPrgSmrDocumentId = (select DocumentId from #Documents where Kind = 2 and Needed = 1),
+		AdtRslGnrDocumentId = (select DocumentId from #Documents where Kind = 3),
+		AcnTrnDocumentId = (select DocumentId from #Documents where Kind = 4 and Needed = 1),
+		AcnAnlDtDocumentId = (select DocumentId from #Documents where Kind = 5 and Needed = 1),
+		AcnSlcClcDocumentId = (select DocumentId from #Documents where Kind = 6 and Needed = 1)
+	where Id = @Id
+
+	delete Documents
+	where Id in (select DocumentId from #Documents where Needed = 0)
+end try
+begin catch
+	execute spErrorHandler
+end catch
+go
+
+create procedure spAdtFieldsIns
+	@No int, @Description nvarchar (max), @GntDescription nvarchar (max), @HasSmr dtBoolean, @HasTrn dtBoolean, @HasAnlDt dtBoolean,
+	@HasSlcClc dtBoolean, @DocGroupId dtId, @RslSummary dtBoolean
+as
+begin try
+	declare @Id dtId
+
+	insert into AdtFields (No, Description, GntDescription, HasSmr, HasTrn, HasAnlDt, HasSlcClc, DocGroupId, RslSummary)
+	values (@No, @Description, @GntDescription, @HasSmr, @HasTrn, @HasAnlDt, @HasSlcClc, @DocGroupId, @RslSummary)
+
+	set @Id = scope_identity()
+
+	execute spAdtFieldsUpd @Id, @No, @Description, @GntDescription, @HasSmr, @HasTrn, @HasAnlDt, @HasSlcClc, @DocGroupId, @RslSummary
+end try
+begin catch
+	execute spErrorHandler
+end catch
 go
 
 create procedure spAdtFieldsDel

@@ -183,16 +183,23 @@ namespace Enterprise.Tests.Web
 			Assert.Equal(required, browser.Message);
 		}
 
-		/// <summary>The list shows only areas with their documents (program, results); a new area gets none, so the
-		/// listed area is renamed (the page checks no field).</summary>
+		/// <summary>A new area gets its documents in its group (program, results generalization and the ticked turnovers,
+		/// named from the genitive name), so the list shows it; saved again, it keeps the same documents.</summary>
 		[Fact]
-		public void AdtFields_RenamesTheListedArea()
+		public void AdtFields_NewAreaGetsItsDocumentsAndIsListed()
 		{
-			var browser = Jonas().Get("DataManagement/AdtFieldsView.aspx");
-
-			browser.Open(browser.InRow("Ilgalaikis turtas", "Edit.aspx")).Post("btnSubmit=Įrašymas", "txtDescription=Ilgalaikis materialusis turtas");
+			string tag = "Srt" + DateTime.Now.Ticks % 100000;
+			var browser = Jonas().Get("DataManagement/AdtFieldsEdit.aspx")
+				.Post("btnSubmit=Įrašymas", "txtNo=9", "txtDescription=" + tag, "txtGntDescription=" + tag + "o", "ddlDocGroupId=32", "cbHasTrn=on");
 			Assert.Equal("/TORBETO112/DataManagement/AdtFieldsView.aspx", browser.Url);
-			Assert.Contains("Ilgalaikis materialusis turtas", browser.Html);
+			Assert.Contains("3.2.6 - " + tag + "o audito programa", browser.Html);
+			Assert.Contains(tag + "o sąskaitų apyvartos", browser.Html);
+			Assert.DoesNotContain(tag + "o analitiniai duomenys", browser.Html);
+
+			browser.Open(browser.InRow(tag, "Edit.aspx")).Post("btnSubmit=Įrašymas", "txtDescription=" + tag + " 2");
+			Assert.Contains(tag + " 2", browser.Html);
+			Assert.Equal(3, site.Sql().GetDataTable("select T1.Id from [" + site.Case + "]..Documents T1 join [" + site.Case
+				+ "]..AdtFields T2 on T1.WebFrmFlName like '%?AdtFieldId=' + convert(varchar (10), T2.Id) where T2.Description = '" + tag + " 2'").Rows.Count);
 		}
 
 		/// <summary>With no group chosen in the list's filter, "Naujo įrašo įrašymas" opens the edit page, which asks for one.</summary>
