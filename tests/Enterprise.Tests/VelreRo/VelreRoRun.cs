@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -141,7 +139,6 @@ namespace Enterprise.Tests.VelreRo
                 if (seenBoxes.Add(top))
                 {
                     Messages.Add((string)Field(top, "msgbox_text"));
-                    Shot(top);
                 }
                 var buttons = (MessageBoxButtons)Field(top, "msgbox_buttons");
                 if (buttons == MessageBoxButtons.YesNo)
@@ -162,7 +159,6 @@ namespace Enterprise.Tests.VelreRo
             idleTicks = 0;
             var step = steps.Dequeue();
             busy[top] = 1;
-            Shot(top);
             // Posted, not run here: a step that opens a modal window returns only when it closes,
             // and the timer must go on ticking meanwhile.
             top.BeginInvoke((Action)(() =>
@@ -218,27 +214,6 @@ namespace Enterprise.Tests.VelreRo
                 intValue.SetValue(editor, int.Parse(value));
             else
                 ((Control)editor).Text = value;
-        }
-
-        private static int shots;
-
-        /// <summary>With VELRERO_SHOTS set to a folder, each window a step or message acts on is saved there.</summary>
-        private static void Shot(Form f)
-        {
-            var folder = Environment.GetEnvironmentVariable("VELRERO_SHOTS");
-            if (!string.IsNullOrEmpty(folder))
-                Screenshot(f, Path.Combine(folder, "{0:D3}-{1}.png".Arguments(Interlocked.Increment(ref shots), f.GetType().Name)));
-        }
-
-        /// <summary>Saves what the screen shows of the window (CopyFromScreen: DrawToBitmap paints only the background on Mono).</summary>
-        private static void Screenshot(Form f, string pngPath)
-        {
-            using (var bitmap = new Bitmap(f.Width, f.Height))
-            {
-                using (var g = Graphics.FromImage(bitmap))
-                    g.CopyFromScreen(f.Location, Point.Empty, f.Size);
-                bitmap.Save(pngPath, ImageFormat.Png);
-            }
         }
     }
 }
