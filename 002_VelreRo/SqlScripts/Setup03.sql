@@ -103,7 +103,7 @@ go
 
 -- audito sritys: srities dokumentai grupėje @DocGroupId - programa ir rezultatų apibendrinimas visada, apibendrinimas,
 -- sąskaitų apyvartos, analitiniai duomenys ir atrankos paskaičiavimas pagal požymius (trūkstami sukuriami, nereikalingi
--- panaikinami); dokumentų pavadinimai - iš srities pavadinimo kilmininku (@GntDescription)
+-- panaikinami, su sritimi panaikinami visi); dokumentų pavadinimai - iš srities pavadinimo kilmininku (@GntDescription)
 
 create procedure spAdtFieldsUpd
 	@Id dtId, @No int, @Description nvarchar (max), @GntDescription nvarchar (max), @HasSmr dtBoolean, @HasTrn dtBoolean,
@@ -190,6 +190,13 @@ create procedure spAdtFieldsDel
 	@Id dtId
 as
 begin try
+	select AdtPrgDocumentId DocumentId into #Documents from AdtFields where Id = @Id
+	union all select AdtPrgSmrDocumentId from AdtFields where Id = @Id
+	union all select AdtRslGnrDocumentId from AdtFields where Id = @Id
+	union all select AcnTrnDocumentId from AdtFields where Id = @Id
+	union all select AcnAnlDtDocumentId from AdtFields where Id = @Id
+	union all select AcnSlcClcDocumentId from AdtFields where Id = @Id
+
 	delete AdtPrgSummary
 	where AdtFieldId = @Id
 
@@ -198,6 +205,9 @@ begin try
 
 	delete AdtFields
 	where Id = @Id
+
+	delete Documents
+	where Id in (select DocumentId from #Documents)
 end try
 begin catch
 	execute spErrorHandler

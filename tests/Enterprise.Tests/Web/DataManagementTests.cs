@@ -184,22 +184,28 @@ namespace Enterprise.Tests.Web
 		}
 
 		/// <summary>A new area gets its documents in its group (program, results generalization and the ticked turnovers,
-		/// named from the genitive name), so the list shows it; saved again, it keeps the same documents.</summary>
+		/// named from the genitive name), so the list shows it; saved again it keeps them, deleted it takes them along.</summary>
 		[Fact]
-		public void AdtFields_NewAreaGetsItsDocumentsAndIsListed()
+		public void AdtFields_AddsTwoWithTheirDocumentsRenamesOneDeletesOne()
 		{
 			string tag = "Srt" + DateTime.Now.Ticks % 100000;
-			var browser = Jonas().Get("DataManagement/AdtFieldsEdit.aspx")
-				.Post("btnSubmit=Įrašymas", "txtNo=9", "txtDescription=" + tag, "txtGntDescription=" + tag + "o", "ddlDocGroupId=32", "cbHasTrn=on");
+			var browser = Jonas();
+			foreach (var row in new[] { tag + " A", tag + " B" })
+				browser.Get("DataManagement/AdtFieldsEdit.aspx")
+					.Post("btnSubmit=Įrašymas", "txtNo=9", "txtDescription=" + row, "txtGntDescription=" + row + "o", "ddlDocGroupId=32", "cbHasTrn=on");
 			Assert.Equal("/TORBETO112/DataManagement/AdtFieldsView.aspx", browser.Url);
-			Assert.Contains("3.2.6 - " + tag + "o audito programa", browser.Html);
-			Assert.Contains(tag + "o sąskaitų apyvartos", browser.Html);
-			Assert.DoesNotContain(tag + "o analitiniai duomenys", browser.Html);
+			Assert.Contains("3.2.6 - " + tag + " Ao audito programa", browser.Html);
+			Assert.Contains(tag + " Bo sąskaitų apyvartos", browser.Html);
+			Assert.DoesNotContain(tag + " Bo analitiniai duomenys", browser.Html);
 
-			browser.Open(browser.InRow(tag, "Edit.aspx")).Post("btnSubmit=Įrašymas", "txtDescription=" + tag + " 2");
-			Assert.Contains(tag + " 2", browser.Html);
-			Assert.Equal(3, site.Sql().GetDataTable("select T1.Id from [" + site.Case + "]..Documents T1 join [" + site.Case
-				+ "]..AdtFields T2 on T1.WebFrmFlName like '%?AdtFieldId=' + convert(varchar (10), T2.Id) where T2.Description = '" + tag + " 2'").Rows.Count);
+			browser.Open(browser.InRow(tag + " A", "Edit.aspx")).Post("btnSubmit=Įrašymas", "txtDescription=" + tag + " A2");
+			browser.Post(browser.InRow(tag + " B", "ibDelete") + ".x=5");
+
+			Assert.Contains(tag + " A2", browser.Get("DataManagement/AdtFieldsView.aspx").Html);
+			Assert.DoesNotContain(tag + " B", browser.Html);
+			var documents = site.Sql().GetDataTable("select Description from [" + site.Case + "]..Documents where Description like '" + tag + "%'");
+			Assert.Equal(new[] { tag + " Ao audito programa", tag + " Ao audito rezultatų apibendrinimas", tag + " Ao sąskaitų apyvartos" },
+				documents.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).OrderBy(d => d));
 		}
 
 		/// <summary>With no group chosen in the list's filter, "Naujo įrašo įrašymas" opens the edit page, which asks for one.</summary>
