@@ -38,6 +38,7 @@ values
 	(32, 31, 6, N'3.1.6', N'Ilgalaikio turto analitiniai duomenys', N'Analitiniai duomenys', N'AnalyticalData.aspx?AdtFieldId=1', 0, 0),
 	(33, 31, 7, N'3.1.7', N'Ilgalaikio turto atrankos paskaičiavimas', N'Atrankos paskaičiavimas', N'SlcCalculations.aspx?AdtFieldId=1', 0, 0),
 	(34, 32, 4, N'3.2.4', N'Pinigų sąskaitų apyvartos', N'Sąskaitų apyvartos', N'Turnovers.aspx?AdtFieldId=2', 0, 0),
-	(35, 32, 5, N'3.2.5', N'Pinigų analitiniai duomenys', N'Analitiniai duomenys', N'AnalyticalData.aspx?AdtFieldId=2', 0, 0)
+	(35, 32, 5, N'3.2.5', N'Pinigų analitiniai duomenys', N'Analitiniai duomenys', N'AnalyticalData.aspx?AdtFieldId=2', 0, 0),
+	(36, 32, 3, N'3.2.3', N'Pinigų audito rezultatų apibendrinimas', N'Audito rezultatų apibendrinimas', N'AdtRslGeneralizations.aspx?AdtFieldId=2', 0, 0)
 
 set identity_insert Documents off
