@@ -174,11 +174,12 @@ as
 begin try
 	declare @Id dtId
 
-	insert into AdtFields (No, Description, GntDescription, HasSmr, HasTrn, HasAnlDt, HasSlcClc, DocGroupId, RslSummary)
-	values (@No, @Description, @GntDescription, @HasSmr, @HasTrn, @HasAnlDt, @HasSlcClc, @DocGroupId, @RslSummary)
+	insert into AdtFields (No)
+	values (@No)
 
 	set @Id = scope_identity()
 
+	-- reikšmės ir dokumentai
 	execute spAdtFieldsUpd @Id, @No, @Description, @GntDescription, @HasSmr, @HasTrn, @HasAnlDt, @HasSlcClc, @DocGroupId, @RslSummary
 end try
 begin catch
@@ -190,12 +191,9 @@ create procedure spAdtFieldsDel
 	@Id dtId
 as
 begin try
-	select AdtPrgDocumentId DocumentId into #Documents from AdtFields where Id = @Id
-	union all select AdtPrgSmrDocumentId from AdtFields where Id = @Id
-	union all select AdtRslGnrDocumentId from AdtFields where Id = @Id
-	union all select AcnTrnDocumentId from AdtFields where Id = @Id
-	union all select AcnAnlDtDocumentId from AdtFields where Id = @Id
-	union all select AcnSlcClcDocumentId from AdtFields where Id = @Id
+	delete Documents
+	where exists (select * from AdtFields T1 where T1.Id = @Id and Documents.Id in (T1.AdtPrgDocumentId, T1.AdtPrgSmrDocumentId,
+		T1.AdtRslGnrDocumentId, T1.AcnTrnDocumentId, T1.AcnAnlDtDocumentId, T1.AcnSlcClcDocumentId))
 
 	delete AdtPrgSummary
 	where AdtFieldId = @Id
@@ -205,9 +203,6 @@ begin try
 
 	delete AdtFields
 	where Id = @Id
-
-	delete Documents
-	where Id in (select DocumentId from #Documents)
 end try
 begin catch
 	execute spErrorHandler
