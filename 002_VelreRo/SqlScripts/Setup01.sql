@@ -313,15 +313,15 @@ create table SgnDstEvaluations
 	HdrDescription nvarchar (max) null,
 	Description nvarchar (max) null,
 	RskLvlEstimated dtBoolean null,
-	InbRskLevel int null,
+	InbRskLevel numeric (9, 2) null,
 	InbRskRFactor numeric (9, 4) null,
 	InbComment nvarchar (max) null,
 	InbConclusion nvarchar (max) null,
-	CntRskLevel int null,
+	CntRskLevel numeric (9, 2) null,
 	CntRskRFactor numeric (9, 4) null,
 	CntComment nvarchar (max) null,
 	CntConclusion nvarchar (max) null,
-	SgnDstRskLevel int null,
+	SgnDstRskLevel numeric (9, 4) null,
 	SgnDstRskRFactor numeric (9, 4) null,
 	constraint PK_SgnDstEvaluations primary key (Id)
 )

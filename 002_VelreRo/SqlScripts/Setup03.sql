@@ -104,6 +104,7 @@ go
 -- audito sritys: srities dokumentai grupėje @DocGroupId - programa ir rezultatų apibendrinimas visada, apibendrinimas,
 -- sąskaitų apyvartos, analitiniai duomenys ir atrankos paskaičiavimas pagal požymius (trūkstami sukuriami, nereikalingi
 -- panaikinami, su sritimi panaikinami visi); dokumentų pavadinimai - iš srities pavadinimo kilmininku (@GntDescription)
+-- (vienoje transakcijoje: atmestas veiksmas nieko nekeičia)
 
 create procedure spAdtFieldsUpd
 	@Id dtId, @No int, @Description nvarchar (max), @GntDescription nvarchar (max), @HasSmr dtBoolean, @HasTrn dtBoolean,
@@ -111,6 +112,8 @@ create procedure spAdtFieldsUpd
 as
 begin try
 	declare @Kind int
+
+	begin transaction
 
 	update AdtFields
 	set No = @No, Description = @Description, GntDescription = @GntDescription, HasSmr = @HasSmr, HasTrn = @HasTrn,
@@ -161,8 +164,13 @@ begin try
 
 	delete Documents
 	where Id in (select DocumentId from #Documents where Needed = 0)
+
+	commit transaction
 end try
 begin catch
+	if @@trancount > 0
+		rollback transaction
+
 	execute spErrorHandler
 end catch
 go
@@ -191,6 +199,8 @@ create procedure spAdtFieldsDel
 	@Id dtId
 as
 begin try
+	begin transaction
+
 	delete Documents
 	where exists (select * from AdtFields T1 where T1.Id = @Id and Documents.Id in (T1.AdtPrgDocumentId, T1.AdtPrgSmrDocumentId,
 		T1.AdtRslGnrDocumentId, T1.AcnTrnDocumentId, T1.AcnAnlDtDocumentId, T1.AcnSlcClcDocumentId))
@@ -203,8 +213,13 @@ begin try
 
 	delete AdtFields
 	where Id = @Id
+
+	commit transaction
 end try
 begin catch
+	if @@trancount > 0
+		rollback transaction
+
 	execute spErrorHandler
 end catch
 go
@@ -662,3 +677,33 @@ end try
 begin catch
 	execute spErrorHandler
 end catch
+go
+
+-- iškraipymų grupių rizika: reikšmingo iškraipymo rizikos lygis - įgimtos ir kontrolės rizikos lygių sandauga (kai vienas
+-- nevertinamas - kitas); kiekvieno lygio R veiksnys - žemiausios lygio ribos, kurią jis pasiekia, veiksnys (RFactorList)
+
+create trigger trSgnDstEvaluationsRFactors on SgnDstEvaluations for insert, update as
+	if update(InbRskLevel) or update(CntRskLevel)
+	begin
+		create table #RFactors (RskLevel numeric (9, 4), RFactor numeric (9, 4))
+
+		insert into #RFactors (RskLevel, RFactor)
+		values (1, 0), (0.61, 0.5), (0.37, 1), (0.14, 2), (0, 2.5)
+
+		update T1
+		set SgnDstRskLevel =
+			case
+				when (T1.InbRskLevel is null or T1.InbRskLevel < 0) and (T1.CntRskLevel is not null or T1.CntRskLevel > 0) then T1.CntRskLevel
+				when (T1.CntRskLevel is null or T1.CntRskLevel < 0) and (T1.InbRskLevel is not null or T1.InbRskLevel > 0) then T1.InbRskLevel
+				else T1.InbRskLevel * T1.CntRskLevel
+			end
+		from SgnDstEvaluations T1
+			join inserted T2 on T2.Id = T1.Id
+
+		update T1
+		set InbRskRFactor = (select top 1 RFactor from #RFactors where RskLevel <= T1.InbRskLevel order by RskLevel desc),
+			CntRskRFactor = (select top 1 RFactor from #RFactors where RskLevel <= T1.CntRskLevel order by RskLevel desc),
+			SgnDstRskRFactor = (select top 1 RFactor from #RFactors where RskLevel <= T1.SgnDstRskLevel order by RskLevel desc)
+		from SgnDstEvaluations T1
+			join inserted T2 on T2.Id = T1.Id
+	end

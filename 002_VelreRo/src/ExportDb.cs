@@ -15,8 +15,8 @@ namespace VelreRo
 			SuspendLayout();
 
 			// Default path is BackupFolder plus the file name and .bck, e.g. name X gives
-			// BackupFolder\X.bck.
-			fileName.Text = Main.Server.BackupFolder + "\\" + dbInfo.Name + ".bck";
+			// BackupFolder\X.bck (the system's separator, as FileInfo.FullName has it).
+			fileName.Text = Path.Combine(Main.Server.BackupFolder, dbInfo.Name + ".bck");
 			Controls.Add(new Entry("Byla", fileName));
 
 			ResumeLayout();

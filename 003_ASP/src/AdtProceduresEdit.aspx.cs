@@ -55,7 +55,7 @@ public partial class DataManagement_MngAdtProceduresEdit : DtMngPage
         ddlAssertions.SelectedValue = row["AssertionId"].ToString();
         ddlExcUsers.SelectedValue = row["ExcUserId"].ToString();
         ddlVrfUsers.SelectedValue = row["VrfUserId"].ToString();
-        txtTrgDuration.Text = row["TrgDuration"] == DBNull.Value ? "" : Convert.ToDecimal(row["TrgDuration"]).ToString("N0");
+        txtTrgDuration.Text = row["TrgDuration"] == DBNull.Value ? "" : Convert.ToDecimal(row["TrgDuration"]).ToString("#,##0.00");
         txtTrgDate.Text = row["TrgDate"] == DBNull.Value ? "" : Convert.ToDateTime(row["TrgDate"]).ToShortDateString();
         ShowGroupBoxes(cbGroup.Checked);
     }

@@ -594,7 +594,7 @@ sealed partial class Session
 					string old = Named("@old", 0), newPassword = Named("@new", 1), login = Named("@loginame", 2) ?? Login;
 					bool self = login.Equals(Login, StringComparison.OrdinalIgnoreCase);
 					if (self && !IsSysAdmin && old == null) throw new SqlError(15151, 16, 1, "Cannot alter the login '{0}', because it does not exist or you do not have permission.".Arguments(login));
-					ChangePassword(login, old, newPassword, !IsSysAdmin, true);
+					ChangePassword(login, old, newPassword, !IsSysAdmin || old != null, true);
 					return 0L;
 				}
 			case "sp_defaultdb":

@@ -245,7 +245,7 @@ sealed partial class Session
 				continue;
 			}
 			Exec("create trigger " + schema + "." + Translator.Quote("__identity_" + baseName + "_" + col) + " after insert on " + Translator.Quote(baseName) +
-				" when new." + Translator.Quote(col) + " is null begin update " + Translator.Quote(baseName) + " set " + Translator.Quote(col) + " = (select coalesce(max(" + Translator.Quote(col) + "), " + (seed - inc) + ") + " + inc + " from " + Translator.Quote(baseName) + ") where rowid = new.rowid; end");
+				" when new." + Translator.Quote(col) + " is null begin update " + Translator.Quote(baseName) + " set " + Translator.Quote(col) + " = (select coalesce(max(" + Translator.Quote(col) + "), " + (seed - inc) + ") + " + inc + " from " + Translator.Quote(baseName) + ") where _rowid_ = new._rowid_; end");
 		}
 		ForgetTables();
 	}

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft SQL Server (issue 5): SELECT, INSERT, UPDATE and DELETE, with the types of result columns,
 // conversion to the declared column types, identity, triggers (inserted/deleted) and permission checks.
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn;
@@ -325,7 +326,7 @@ sealed partial class Session
 			sb.Append(string.Join(", ", columns.Select((c, i) => "_convert(\"__c" + i + "\", " + Translator.Literal(c.Type.ToString()) + ", -1)")));
 			sb.Append(" from \"__src\" where 1");
 		}
-		if (triggers.Count > 0) sb.Append(" returning rowid");
+		if (triggers.Count > 0) sb.Append(" returning _rowid_");
 		string sql = sb.ToString();
 		var rowids = new List<long>();
 		long count = Savepoint(() =>
@@ -397,7 +398,7 @@ sealed partial class Session
 		var sets = new List<(ColumnInfo col, string expr)>();
 		var variableSets = new List<(string name, int index)>();
 		var select = new StringBuilder();
-		select.Append(with).Append("select ").Append(Translator.Quote(target.Alias)).Append(".rowid");
+		select.Append(with).Append("select ").Append(Translator.Quote(target.Alias)).Append("._rowid_");
 		int index = 1;
 		foreach (var clause in spec.SetClauses)
 		{
@@ -438,7 +439,7 @@ sealed partial class Session
 			if (sets.Count > 0)
 			{
 				using var cmd = connection.CreateCommand();
-				cmd.CommandText = "update " + target.Source + " set " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col.Name) + " = @p" + i)) + " where rowid = @rowid";
+				cmd.CommandText = "update " + target.Source + " set " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col.Name) + " = @p" + i)) + " where _rowid_ = @rowid";
 				for (int i = 0; i < sets.Count; i++) cmd.Parameters.Add(new Microsoft.Data.Sqlite.SqliteParameter("@p" + i, null));
 				cmd.Parameters.Add(new Microsoft.Data.Sqlite.SqliteParameter("@rowid", null));
 				foreach (var r in rows)
@@ -476,7 +477,7 @@ sealed partial class Session
 		var target = ResolveDmlTarget(spec.Target, spec.FromClause, f, t, out bool inFrom);
 		if (!f.InObject && !target.Temp) CheckPermission(target.Db, target.Table, "DELETE");
 		var select = new StringBuilder();
-		select.Append(with).Append("select distinct ").Append(Translator.Quote(target.Alias)).Append(".rowid from ");
+		select.Append(with).Append("select distinct ").Append(Translator.Quote(target.Alias)).Append("._rowid_ from ");
 		if (spec.FromClause == null || !inFrom) select.Append(target.Source).Append(" as ").Append(Translator.Quote(target.Alias));
 		if (spec.FromClause != null)
 		{
@@ -498,7 +499,8 @@ sealed partial class Session
 			for (int i = 0; i < ids.Count; i += 500)
 			{
 				string list = string.Join(", ", ids.Skip(i).Take(500));
-				Guard(() => { Exec("delete from " + target.Source + " where rowid in (" + list + ")"); return 0; }, "DELETE", target.Table);
+				try { Guard(() => { Exec("delete from " + target.Source + " where _rowid_ in (" + list + ")"); return 0; }, "DELETE", target.Table); }
+				catch (SqlError x) when (x.Number == 547) { throw ReferenceConflict(target, list) ?? x; }
 			}
 			RunTriggers(triggers, target, null, deleted, null, ids.Count, f);
 			return ids.Count;
@@ -506,6 +508,24 @@ sealed partial class Session
 		foreach (var x in t.Cleanup) Exec(x);
 		RowCount = count;
 		SendDone(count, f, 0xC4);
+	}
+
+	/// <summary>SQL Server's text for a refused delete: the schema's constraint, the referencing table and its column.</summary>
+	SqlError ReferenceConflict(Target target, string ids)
+	{
+		string schema = target.Source.Substring(0, target.Source.IndexOf('.'));
+		var keys = new Regex("constraint \"([^\"]+)\" foreign key \\(\"([^\"]+)\"\\) references \"" + Regex.Escape(target.Table) + "\" \\(\"([^\"]+)\"\\)", RegexOptions.IgnoreCase);
+		foreach (var table in RowsRaw("select name, sql from " + schema + ".sqlite_master where type = 'table'"))
+			foreach (Match m in keys.Matches((string)table[1] ?? ""))
+			{
+				string child = schema + "." + Translator.Quote((string)table[0]);
+				string sql = "select 1 from " + child + " where " + Translator.Quote(m.Groups[2].Value) + " in (select " + Translator.Quote(m.Groups[3].Value) + " from " + target.Source + " where _rowid_ in (" + ids + "))";
+				bool same = child.Equals(target.Source, StringComparison.OrdinalIgnoreCase);
+				if (same) sql += " and _rowid_ not in (" + ids + ")";
+				if (ScalarRaw(sql) != null)
+					return new SqlError(547, 16, 0, "The DELETE statement conflicted with the {0}REFERENCE constraint \"{1}\". The conflict occurred in database \"{2}\", table \"dbo.{3}\", column '{4}'.".Arguments(same ? "SAME TABLE " : "", m.Groups[1].Value, target.Db, (string)table[0], m.Groups[2].Value));
+			}
+		return null;
 	}
 
 	// ---------------- triggers ----------------
@@ -526,7 +546,7 @@ sealed partial class Session
 	{
 		string name = EmptyCopy(target, "__rows");
 		for (int i = 0; i < ids.Count; i += 500)
-			Exec("insert into temp." + Translator.Quote(name) + " select * from " + target.Source + " where rowid in (" + string.Join(", ", ids.Skip(i).Take(500)) + ")");
+			Exec("insert into temp." + Translator.Quote(name) + " select * from " + target.Source + " where _rowid_ in (" + string.Join(", ", ids.Skip(i).Take(500)) + ")");
 		return name;
 	}
 
@@ -552,7 +572,7 @@ sealed partial class Session
 				{
 					Database = trigger.Database, InObject = true, InProcedure = true, Depth = f.Depth + 1, TryDepth = f.TryDepth, TriggerTables = tables, CatchError = f.CatchError,
 					UpdatedColumns = updated ?? (insertedIds != null ? new HashSet<string>(TableColumns(target.Source.Substring(0, target.Source.IndexOf('.')), target.Table).Select(c => c.Name), StringComparer.OrdinalIgnoreCase) : new HashSet<string>()),
-					TriggerRowCount = count, ProcedureName = trigger.Name,
+					TriggerRowCount = count, ProcedureName = trigger.Name, TempTables = new List<string>(),
 				};
 				if (frame.Depth > 32) throw new SqlError(217, 16, 1, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
 				RowCount = count;
@@ -561,7 +581,7 @@ sealed partial class Session
 				bool noCount = NoCount;
 				try { RunStatements(body.StatementList.Statements, frame); }
 				catch (FlowSignal sig) when (sig.Kind == "return") { }
-				finally { Database = before; NoCount = noCount; }
+				finally { Database = before; NoCount = noCount; DropTempTables(frame); }
 			}
 			if (empty != null) Exec("drop table if exists temp." + Translator.Quote(empty));
 		}
