@@ -57,16 +57,22 @@ namespace Enterprise.Tests.Schema
 			return connection;
 		}
 
-		static object Cell(SqlConnection connection, string sql)
+		static object Cell(SqlConnection connection, string sql, params SqlParameter[] parameters)
 		{
 			using (var command = new SqlCommand(sql, connection))
+			{
+				command.Parameters.AddRange(parameters);
 				return command.ExecuteScalar();
+			}
 		}
 
-		static void Execute(SqlConnection connection, string sql)
+		static void Execute(SqlConnection connection, string sql, params SqlParameter[] parameters)
 		{
 			using (var command = new SqlCommand(sql, connection) { CommandTimeout = 600 })
+			{
+				command.Parameters.AddRange(parameters);
 				command.ExecuteNonQuery();
+			}
 		}
 
 		/// <summary>Main.SqlCreateDatabase in the data folder of master, then "use".</summary>
@@ -101,7 +107,8 @@ namespace Enterprise.Tests.Schema
 				Assert.Equal(43, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'P'")));
 				Assert.Equal(3, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'IF'")));
 				int tables = Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'U'"));
-				Assert.Equal(3 * (tables - 5), Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'TR'")));
+				// three Log triggers a table, and the risk levels' R factors of SgnDstEvaluations
+				Assert.Equal(3 * (tables - 5) + 1, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'TR'")));
 
 				string current = (string)VelreRo.GetType("VelreRo.DbVersion").GetProperty("Current").GetValue(null);
 				Assert.Equal(string.Format("1|{0}|0", current), Cell(connection, "select convert(nvarchar (10), count(*)) + '|' + max(Version) + '|' + convert(nvarchar (10), max(Status)) from Settings"));
@@ -160,26 +167,44 @@ namespace Enterprise.Tests.Schema
 		}
 
 		[Fact]
+		public void FieldControlUpd_SetsTheDocumentOfItsOwnLogRows_DeleteByIdTakesOneRow()
+		{
+			string db = Case.Value;
+			using (var connection = Sa(db))
+			{
+				// 3.2.2's cash note 4, then 1.5's procedure 4: Log rows of the same RowId in other tables keep their document
+				Execute(connection, "execute spFieldControlNumericUpd 'CshNotes', 'Quantity', 4, '2', '3.2.2'");
+				Execute(connection, "execute spFieldControlNumericUpd 'AdtProcedures', 'Sum', 4, '5', '1.5'");
+				Assert.Equal(Cell(connection, "select Id from vwAllDocuments where DocCode = '3.2.2'"),
+					Cell(connection, "select DocumentId from Log where TableId = 'CshNotes' and ColumnId = 'Quantity' and RowId = 4"));
+
+				int rows = Convert.ToInt32(Cell(connection, "select count(*) from Log"));
+				Execute(connection, "delete from Log where Id = (select max(Id) from Log where TableId = 'CshNotes')");
+				Assert.Equal(rows - 1, Convert.ToInt32(Cell(connection, "select count(*) from Log")));
+			}
+		}
+
+		[Fact]
 		public void UserInsAndUpd_GiveTheLoginTheRightsOfItsRole()
 		{
 			string db = Case.Value;
 			string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var connection = Sa("master"))
 				// UsersEdit: [db]..spUserIns '<login>', '<first>', '<last>', <role>; role 0 reads only
-				Execute(connection, string.Format("[{0}]..spUserIns '{1}', N'Jonas', N'Jonaitis', 0", db, login));
+				Execute(connection, string.Format("[{0}]..spUserIns @Login, N'Jonas', N'Jonaitis', 0", db), new SqlParameter("@Login", login));
 
 			// the web site's DbServer.Connect: the case login with its password on the case database
 			using (var web = new SqlConnection(ConnectionString(db, login, login)))
 			{
 				web.Open();
-				Assert.Equal("Jonas Jonaitis", Cell(web, string.Format("select FllName from Users where Id = '{0}'", login)));
+				Assert.Equal("Jonas Jonaitis", Cell(web, "select FllName from Users where Id = @Login", new SqlParameter("@Login", login)));
 				var denied = Assert.Throws<SqlException>(() => Execute(web, "update Settings set ClnCmpName = 'X'"));
 				Assert.Contains("The UPDATE permission was denied on the object 'Settings'", denied.Message);
 			}
 
 			using (var connection = Sa("master"))
 				// UsersEdit: [db]..spUserUpd moves the user to role 2 (auditorius), which may write
-				Execute(connection, string.Format("[{0}]..spUserUpd '{1}', N'Jonas', N'Jonaitis', 2", db, login));
+				Execute(connection, string.Format("[{0}]..spUserUpd @Login, N'Jonas', N'Jonaitis', 2", db), new SqlParameter("@Login", login));
 			using (var web = new SqlConnection(ConnectionString(db, login, login)))
 			{
 				web.Open();

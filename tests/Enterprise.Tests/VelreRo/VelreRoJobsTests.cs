@@ -36,6 +36,14 @@ namespace Enterprise.Tests.VelreRo
             return server;
         }
 
+        /// <summary>The same instance through LantaVio's DbServer, whose SQL takes values as parameters.</summary>
+        internal static global::LantaVio.DbServer Db()
+        {
+            var server = new global::LantaVio.DbServer();
+            server.Connect(@"Data Source=.\TORBETO;User ID=sa;Password=" + SqlServerFixture.SaPassword + ";Pooling=False");
+            return server;
+        }
+
         /// <summary>The case list the main window shows.</summary>
         internal static DataTable Cases(Form main) => (DataTable)VelreRoRun.All(main).OfType<Grid>().First().DataSource;
 
@@ -140,6 +148,7 @@ namespace Enterprise.Tests.VelreRo
             var run = new VelreRoRun()
                 .Select("Main", "DbName", name)
                 .Click("Main", "Byla", "Eksportavimas")
+                .On("ExportDb", f => f.ValidateChildren()) // the suggested file passes the box's check, as focus leaving it does
                 .Ok("ExportDb")
                 .Close("Main");
             run.Start(120, P);
@@ -155,7 +164,7 @@ namespace Enterprise.Tests.VelreRo
             var name = CreateCase();
             var sql = Sql();
             var file = "{0}\\{1}-import.bck".Arguments(sql.BackupFolder, name);
-            "backup database [{0}] to disk = '{1}'".Arguments(name, file).Execute(sql);
+            Db().Execute("backup database [{0}] to disk = @File".Arguments(name), new SqlParameter("@File", file));
             var imported = NewName("Importuota");
             DataTable cases = null;
             var run = new VelreRoRun()
@@ -237,6 +246,9 @@ namespace Enterprise.Tests.VelreRo
         {
             CreateCase();
             var external = new DirectoryInfo("/TORBETOBackup");
+            // The test removes only what it adds: the folder if it was not there, else the zip files the run added to it.
+            var made = !external.Exists;
+            var before = made ? new string[0] : Directory.GetFiles(external.FullName);
             external.Create();
             try
             {
@@ -256,7 +268,11 @@ namespace Enterprise.Tests.VelreRo
             }
             finally
             {
-                external.Delete(true);
+                if (made)
+                    external.Delete(true);
+                else
+                    foreach (var zip in external.GetFiles("*.zip").Where(f => !before.Contains(f.FullName)))
+                        zip.Delete();
             }
         }
 
@@ -282,6 +298,18 @@ namespace Enterprise.Tests.VelreRo
                 .Close("Main");
             run.Start(60, P);
             Assert.Equal(new[] { "Slaptažodis pakeistas sėkmingai.", "Slaptažodis pakeistas sėkmingai." }, run.Messages);
+        }
+
+        [Fact]
+        public void ChangePassword_WrongOldPasswordIsRefusedAndTheDialogStays()
+        {
+            var run = new VelreRoRun()
+                .Click("Main", "Kita", "Slaptažodžio keitimas")
+                .Ok("ChangePassword", "Senas slaptažodis", "neteisingas", "Naujas slaptažodis", SqlServerFixture.SaPassword, "Naujo slaptažodžio pakartojimas", SqlServerFixture.SaPassword)
+                .Close("ChangePassword")
+                .Close("Main");
+            run.Start(60, P);
+            Assert.StartsWith("Old (current) password incorrect for user. The password was not changed.", Assert.Single(run.Messages));
         }
 
         [Fact]
@@ -342,10 +370,12 @@ namespace Enterprise.Tests.VelreRo
             var sql = Sql();
             var source = CreateCase();
             var name = NewName("Originalas");
-            "backup database [{0}] to disk = '{1}\\{0}.bck'".Arguments(source, sql.BackupFolder).Execute(sql);
-            OnSecondMachine("restore database [{0}] from disk = '{1}\\{2}.bck' with move 'Data' to '{3}\\{0}.mdf', move 'Log' to '{3}\\{0}.ldf'"
-                .Arguments(name, sql.BackupFolder, source, OnSecondMachine("select replace(physical_name, '\\master.mdf', '') from sys.database_files where file_id = 1")));
-            File.Delete("{0}\\{1}.bck".Arguments(sql.BackupFolder, source));
+            var bck = "{0}\\{1}.bck".Arguments(sql.BackupFolder, source);
+            Db().Execute("backup database [{0}] to disk = @Bck".Arguments(source), new SqlParameter("@Bck", bck));
+            var data = OnSecondMachine("select replace(physical_name, '\\master.mdf', '') from sys.database_files where file_id = 1") + "\\" + name;
+            OnSecondMachine("restore database [{0}] from disk = @Bck with move 'Data' to @Mdf, move 'Log' to @Ldf".Arguments(name),
+                new SqlParameter("@Bck", bck), new SqlParameter("@Mdf", data + ".mdf"), new SqlParameter("@Ldf", data + ".ldf"));
+            File.Delete(bck);
             var run = new VelreRoRun()
                 .Click("Main", "OFF-LINE byla", "Importavimas")
                 .Ok("ImportOffLineDb", "Serverio pavadinimas", SqlServerFixture.SecondMachine, "Bylos pavadinimas", name, "Vartotojas", "sa", "Slaptažodis", SqlServerFixture.SaPassword)
@@ -371,11 +401,12 @@ namespace Enterprise.Tests.VelreRo
         }
 
         /// <summary>Runs a statement on the stand-in's second machine; gives the first value it returns.</summary>
-        static object OnSecondMachine(string sql)
+        static object OnSecondMachine(string sql, params SqlParameter[] parameters)
         {
             using (var connection = new SqlConnection("Data Source=" + SqlServerFixture.SecondMachine + "\\TORBETO;User ID=sa;Password=" + SqlServerFixture.SaPassword))
             using (var command = new SqlCommand(sql, connection))
             {
+                command.Parameters.AddRange(parameters);
                 connection.Open();
                 return command.ExecuteScalar();
             }

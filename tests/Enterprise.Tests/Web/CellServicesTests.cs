@@ -101,19 +101,20 @@ namespace Enterprise.Tests.Web
 			Thread.CurrentThread.CurrentCulture = culture;
 		}
 
-		private static DataTable Select(string sql)
+		private static DataTable Select(string sql, params SqlParameter[] parameters)
 		{
-			return DbServer.Main.GetDataTable(sql);
+			return DbServer.Main.GetDataTable(sql, parameters);
 		}
 
 		private static int CshNote(int amount)
 		{
-			return Convert.ToInt32(Select("select Id from CshNotes where Amount = {0}".Arguments(amount)).Rows[0][0]);
+			return Convert.ToInt32(Select("select Id from CshNotes where Amount = @Amount", new SqlParameter("@Amount", amount)).Rows[0][0]);
 		}
 
 		private static int LogRows(string tableId, string columnId, int rowId)
 		{
-			return Convert.ToInt32(Select("select count(*) from Log where TableId = '{0}' and ColumnId = '{1}' and RowId = {2}".Arguments(tableId, columnId, rowId)).Rows[0][0]);
+			return Convert.ToInt32(Select("select count(*) from Log where TableId = @TableId and ColumnId = @ColumnId and RowId = @RowId",
+				new SqlParameter("@TableId", tableId), new SqlParameter("@ColumnId", columnId), new SqlParameter("@RowId", rowId)).Rows[0][0]);
 		}
 
 		[Fact]
@@ -124,7 +125,7 @@ namespace Enterprise.Tests.Web
 			string shown = new Update().UpdateValue("CshNotes", "Quantity", id, 1, "7", "{0:N0}", "", "", "false");
 
 			Assert.Equal("7", shown);
-			Assert.Equal(7, Convert.ToInt32(Select("select Quantity from CshNotes where Id = {0}".Arguments(id)).Rows[0][0]));
+			Assert.Equal(7, Convert.ToInt32(Select("select Quantity from CshNotes where Id = @Id", new SqlParameter("@Id", id)).Rows[0][0]));
 			Assert.Equal(1, LogRows("CshNotes", "Quantity", id));
 		}
 
@@ -136,7 +137,7 @@ namespace Enterprise.Tests.Web
 			string shown = new Update().UpdateValue("Documents", "Comment", id, 0, " Patikrinta ", "{0}", "", "", "false");
 
 			Assert.Equal("Patikrinta", shown);
-			Assert.Equal("Patikrinta", Select("select Comment from Documents where Id = {0}".Arguments(id)).Rows[0][0]);
+			Assert.Equal("Patikrinta", Select("select Comment from Documents where Id = @Id", new SqlParameter("@Id", id)).Rows[0][0]);
 		}
 
 		[Fact]
@@ -148,7 +149,7 @@ namespace Enterprise.Tests.Web
 			string shown = new Update().UpdateValue("CshNotes", "Quantity", id, 1, "keturi", "{0:N0}", "4", "", "false");
 
 			Assert.Equal("", shown);
-			Assert.Equal(DBNull.Value, Select("select Quantity from CshNotes where Id = {0}".Arguments(id)).Rows[0][0]);
+			Assert.Equal(DBNull.Value, Select("select Quantity from CshNotes where Id = @Id", new SqlParameter("@Id", id)).Rows[0][0]);
 		}
 
 		[Fact]
@@ -160,7 +161,7 @@ namespace Enterprise.Tests.Web
 			Exception refused = Assert.Throws<Exception>(() => new Update().UpdateValue("CshNotes", "Quantity", id, 1, "99999999999", "{0:N0}", "2", "", "false"));
 
 			Assert.Equal("Per didelė skaitinė reikšmė.", refused.Message);
-			Assert.Equal(2, Convert.ToInt32(Select("select Quantity from CshNotes where Id = {0}".Arguments(id)).Rows[0][0]));
+			Assert.Equal(2, Convert.ToInt32(Select("select Quantity from CshNotes where Id = @Id", new SqlParameter("@Id", id)).Rows[0][0]));
 		}
 
 		private static void Run(object control, string step)

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Resources;
-using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -16,8 +14,6 @@ namespace Enterprise.Tests.Web
 	[Collection("SqlServer")]
 	public class DataManagementTests : IClassFixture<WebSite>
 	{
-		private const string Ie7 = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-		private const string P = "ctl00$content$";
 		private readonly WebSite site;
 
 		public DataManagementTests(SqlServerFixture sql, WebSite site)
@@ -26,111 +22,13 @@ namespace Enterprise.Tests.Web
 			this.site = site;
 		}
 
-		/// <summary>A browser session: cookies, the last page, and its form posted back as the browser would.</summary>
-		private sealed class Browser
-		{
-			private readonly CookieContainer cookies = new CookieContainer();
-			public string Url, Html;
-			public readonly string DbName;
-
-			public Browser(string dbName, string user)
-			{
-				DbName = dbName;
-				Get("Login/Login.aspx").Post("txtLogin=Prisijungti", "txtDBName=" + dbName, "txtUserId=" + user, "txtPassword=" + user);
-			}
-
-			public Browser Get(string path)
-			{
-				return Send(new Uri(new Uri(WebSite.Url), path), null);
-			}
-
-			/// <summary>Follows a link of the last page.</summary>
-			public Browser Open(string link)
-			{
-				return Send(new Uri(new Uri("http://127.0.0.1" + Url), link), null);
-			}
-
-			/// <summary>Posts the last page's form with the fields given ("name=value"; "ctl00$content$" is put before a name
-			/// of the content that lacks it; "name.x" presses an image button).</summary>
-			public Browser Post(params string[] fields)
-			{
-				var form = new System.Collections.Generic.Dictionary<string, string>();
-				foreach (Match tag in Regex.Matches(Html, "(?s)<input [^>]*>|<select [^>]*>.*?</select>|<textarea [^>]*>[^<]*"))
-				{
-					var a = Regex.Matches(tag.Value, "(\\w+)=\"([^\"]*)\"").Cast<Match>().GroupBy(m => m.Groups[1].Value).ToDictionary(g => g.Key, g => WebUtility.HtmlDecode(g.First().Groups[2].Value));
-					string type = a.ContainsKey("type") ? a["type"] : "";
-					if (!a.ContainsKey("name") || a.ContainsKey("disabled") || type == "submit" || type == "image" || a["name"].StartsWith("__EVENTT") || a["name"].StartsWith("__EVENTA")
-						|| (type == "checkbox" && !a.ContainsKey("checked")))
-						continue;
-					if (tag.Value.StartsWith("<select"))
-						a["value"] = WebUtility.HtmlDecode(Regex.Match(tag.Value, "<option selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value);
-					else if (tag.Value.StartsWith("<textarea"))
-						a["value"] = WebUtility.HtmlDecode(tag.Value.Substring(tag.Value.IndexOf('>') + 1).TrimStart('\r', '\n'));
-					form[a["name"]] = type == "checkbox" ? "on" : a.ContainsKey("value") ? a["value"] : "";
-				}
-				foreach (var field in fields)
-				{
-					int eq = field.IndexOf('=');
-					string name = field.Substring(0, eq), value = field.Substring(eq + 1);
-					if (name.EndsWith(".x"))
-						form[name.Substring(0, name.Length - 2) + ".y"] = value;
-					form[name.StartsWith("ctl00$") || Url.StartsWith("/TORBETO112/Login/") ? name : P + name] = value;
-				}
-				string action = WebUtility.HtmlDecode(Regex.Match(Html, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
-				return Send(new Uri(new Uri("http://127.0.0.1" + Url), action),
-					string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
-			}
-
-			/// <summary>The name (or link) of the control <paramref name="id"/> in the list row showing <paramref name="text"/>.</summary>
-			public string InRow(string text, string id)
-			{
-				var row = Regex.Matches(Html, "(?s)<tr[\\s>](?:(?!<tr[\\s>]).)*?</tr>").Cast<Match>().Last(m => m.Value.Contains(text)).Value;
-				return WebUtility.HtmlDecode(Regex.Match(row, "(?:name|href)=\"([^\"]*" + id + "[^\"]*)\"").Groups[1].Value);
-			}
-
-			/// <summary>Opens the whole tree with the list's "expand all" button, when the list has one.</summary>
-			public Browser ExpandAll()
-			{
-				var plus = Regex.Match(Html, "name=\"([^\"]*ibPlus)\"");
-				return plus.Success ? Post(plus.Groups[1].Value + ".x=5") : this;
-			}
-
-			public string Message
-			{
-				get { return WebUtility.HtmlDecode(Regex.Match(Html, "(?:lblMessage|tdError)\"[^>]*>\\s*([^<]*)").Groups[1].Value.Trim()); }
-			}
-
-			private Browser Send(Uri url, string form)
-			{
-				Html = WebSite.Request(url.AbsoluteUri, Ie7, cookies, "application/x-www-form-urlencoded", form == null ? null : Encoding.UTF8.GetBytes(form), out var address);
-				Url = address.PathAndQuery;
-				return this;
-			}
-
-			/// <summary>Calls a web service method the way the pages' scripts do (JSON).</summary>
-			public string Service(string path, string json)
-			{
-				var request = (HttpWebRequest)WebRequest.Create(WebSite.Url + path);
-				request.UserAgent = Ie7;
-				request.CookieContainer = cookies;
-				request.Method = "POST";
-				request.ContentType = "application/json; charset=utf-8";
-				var body = Encoding.UTF8.GetBytes(json);
-				using (var stream = request.GetRequestStream())
-					stream.Write(body, 0, body.Length);
-				using (var response = request.GetResponse())
-				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-					return reader.ReadToEnd();
-			}
-		}
-
 		private static Browser jonas;
 
 		/// <summary>The role 1 user, logged in once for the case.</summary>
 		private Browser Jonas()
 		{
 			if (jonas == null || jonas.DbName != site.Case)
-				jonas = new Browser(site.Case, "jonas");
+				jonas = new Browser().Login(site.Case, "jonas", "jonas");
 			return jonas;
 		}
 
@@ -203,9 +101,21 @@ namespace Enterprise.Tests.Web
 
 			Assert.Contains(tag + " A2", browser.Get("DataManagement/AdtFieldsView.aspx").Html);
 			Assert.DoesNotContain(tag + " B", browser.Html);
-			var documents = site.Sql().GetDataTable("select Description from [" + site.Case + "]..Documents where Description like '" + tag + "%'");
+			var documents = site.Db().GetDataTable("select Description from [" + site.Case + "]..Documents where Description like @Tag",
+				new System.Data.SqlClient.SqlParameter("@Tag", tag + "%"));
 			Assert.Equal(new[] { tag + " Ao audito programa", tag + " Ao audito rezultatų apibendrinimas", tag + " Ao sąskaitų apyvartos" },
 				documents.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).OrderBy(d => d));
+		}
+
+		/// <summary>A planned duration of 2.5 reopens as the list shows it, so saving the form again keeps it.</summary>
+		[Fact]
+		public void AdtProceduresEdit_SavedAgain_KeepsAFractionalDuration()
+		{
+			var browser = Jonas().Get("DataManagement/AdtProceduresEdit.aspx?Id=3").Post("btnSubmit=Įrašymas", "txtTrgDuration=2.5");
+
+			browser.Get("DataManagement/AdtProceduresEdit.aspx?Id=3").Post("btnSubmit=Įrašymas");
+
+			Assert.Equal(2.5m, Convert.ToDecimal(site.Sql().GetDataTable("select TrgDuration from [" + site.Case + "]..AdtProcedures where Id = 3").Rows[0][0]));
 		}
 
 		/// <summary>With no group chosen in the list's filter, "Naujo įrašo įrašymas" opens the edit page, which asks for one.</summary>
@@ -235,16 +145,18 @@ namespace Enterprise.Tests.Web
 			Assert.DoesNotContain("Įmonės kodas", browser.Html);
 		}
 
+		/// <summary>Area 1 has audit procedures: the delete is refused with the schema's constraint, and the area keeps its documents.</summary>
 		[Fact]
-		public void Delete_ForbiddenByAForeignKey_ShowsTheServersMessage()
+		public void Delete_ForbiddenByAForeignKey_ShowsTheServersMessage_AndChangesNothing()
 		{
-			var browser = Jonas().Get("DataManagement/AssertionsView.aspx");
+			var browser = Jonas().Get("DataManagement/AdtFieldsView.aspx");
 
-			browser.Post(browser.InRow("Egzistavimas", "ibDelete") + ".x=5");
+			browser.Post(browser.InRow("Ilgalaikis turtas", "ibDelete") + ".x=5");
 
 			Assert.StartsWith(new ResourceManager("LantaVio.DbServer", typeof(global::LantaVio.DbServer).Assembly).GetString("xForeignKeyOnDeleteMessage")
-				+ "\n\nThe DELETE statement conflicted with the REFERENCE constraint", browser.Message);
-			Assert.Contains("Egzistavimas", browser.Html);
+				+ "\n\nThe DELETE statement conflicted with the REFERENCE constraint \"FK_AdtProcedures_AdtFields\". The conflict occurred in database \""
+				+ site.Case + "\", table \"dbo.AdtProcedures\", column 'AdtFieldId'.", browser.Message);
+			Assert.Contains("3.1.1 - Ilgalaikio turto audito programa", browser.Get("DataManagement/AdtFieldsView.aspx").Html);
 		}
 
 		[Fact]
@@ -263,8 +175,8 @@ namespace Enterprise.Tests.Web
 		public void Header_AndAnalysisSettings_AreSavedThroughTheirCells()
 		{
 			var browser = Jonas();
-			browser.Service("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"ClnCmpName\",\"rowId\":1,\"type\":0,\"value\":\"UAB Bandymas\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
-			browser.Service("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"AdmExpBlnProfitId\",\"rowId\":1,\"type\":1,\"value\":\"8\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
+			browser.Call("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"ClnCmpName\",\"rowId\":1,\"type\":0,\"value\":\"UAB Bandymas\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
+			browser.Call("Services/Update.asmx/UpdateValue", "{\"tableId\":\"Settings\",\"columnId\":\"AdmExpBlnProfitId\",\"rowId\":1,\"type\":1,\"value\":\"8\",\"formatExpression\":\"{0}\",\"oldValue\":\"\",\"docCode\":\"\",\"writeNegative\":\"false\"}");
 
 			Assert.Contains(">UAB Bandymas</span>", browser.Get("DataManagement/AdtData.aspx").Html);
 			Assert.Matches("fcAdmExpBlnProfitId\"[^>]* value=\"8\">II - Pardavimo savikaina<", browser.Get("DataManagement/SetBlnProfit.aspx").Html);
@@ -299,7 +211,7 @@ namespace Enterprise.Tests.Web
 		{
 			site.Sql().Execute("[" + site.Case + "]..spUserIns 'ona', 'Ona', 'Onaitė', 2");
 
-			var browser = new Browser(site.Case, "ona").Get("DataManagement/AccountsView.aspx");
+			var browser = new Browser().Login(site.Case, "ona", "ona").Get("DataManagement/AccountsView.aspx");
 
 			Assert.Equal("/TORBETO112/Login/Login.aspx?ReturnUrl=%2fTORBETO112%2fDefault.aspx", browser.Url);
 		}

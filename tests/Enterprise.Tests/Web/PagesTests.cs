@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -50,7 +48,6 @@ namespace Enterprise.Tests.Web
 		};
 
 		private readonly WebSite site;
-		private readonly CookieContainer cookies = new CookieContainer();
 
 		public PagesTests(SqlServerFixture sql, WebSite site)
 		{
@@ -58,36 +55,10 @@ namespace Enterprise.Tests.Web
 			this.site = site;
 		}
 
-		/// <summary>Opens a page (posting the form when given) and gives the page it ended on, relative to the site.</summary>
-		private string Open(string page, string form, out string html)
-		{
-			var request = (HttpWebRequest)WebRequest.Create(WebSite.Url + page);
-			request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-			request.CookieContainer = cookies;
-			if (form != null)
-			{
-				request.Method = "POST";
-				request.ContentType = "application/x-www-form-urlencoded";
-				var body = Encoding.UTF8.GetBytes(form);
-				using (var stream = request.GetRequestStream())
-					stream.Write(body, 0, body.Length);
-			}
-			using (var response = (HttpWebResponse)request.GetResponse())
-			using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-			{
-				html = reader.ReadToEnd();
-				return response.ResponseUri.PathAndQuery.Substring(new Uri(WebSite.Url).AbsolutePath.Length);
-			}
-		}
-
 		[Fact]
 		public void EveryPage_OpensWithoutTheErrorPage()
 		{
-			string html;
-			Open("Login/Login.aspx", null, out html);
-			var form = string.Concat(Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
-				.Select(m => m.Groups[1].Value + "=" + Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)) + "&"));
-			Open("Login/Login.aspx", form + "txtDBName=" + site.Case + "&txtUserId=jonas&txtPassword=jonas&txtLogin=Prisijungti", out html);
+			var browser = new Browser().Login(site.Case, "jonas", "jonas");
 
 			var queue = new Queue<string>(new[] { "Default.aspx", "DataManagement/AdtData.aspx" }.Concat(Unlinked));
 			var seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -100,16 +71,16 @@ namespace Enterprise.Tests.Web
 				// Rows of one list link to the same page with other ids: three of them are enough.
 				if (!seen.Add(page) || seen.Count(p => p.Split('?')[0].Equals(path, StringComparison.OrdinalIgnoreCase)) > 3)
 					continue;
-				string ended;
 				try
 				{
-					ended = Open(page, null, out html);
+					browser.Get(page);
 				}
 				catch (WebException x)
 				{
 					failures.Add(page + ": " + x.Message);
 					continue;
 				}
+				string ended = browser.Url.Substring(new Uri(WebSite.Url).AbsolutePath.Length), html = browser.Html;
 				if (Regex.IsMatch(ended, "^(Error|Login/Login)\\.aspx", RegexOptions.IgnoreCase))
 				{
 					failures.Add(page + ": " + WebUtility.UrlDecode(ended) + " " + WebUtility.HtmlDecode(Regex.Match(html, "id=\"lblErrorMsg\"[^>]*>([^<]*)<").Groups[1].Value));

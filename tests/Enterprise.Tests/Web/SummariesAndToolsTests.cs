@@ -1,13 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.SessionState;
@@ -26,7 +25,6 @@ namespace Enterprise.Tests.Web
 	[Collection("SqlServer")]
 	public class SummariesAndToolsTests : IClassFixture<WebSite>
 	{
-		private const string Ie7 = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
 		private static bool filled;
 		private readonly WebSite site;
 
@@ -62,49 +60,6 @@ namespace Enterprise.Tests.Web
 			signIn["Password"] = user;
 		}
 
-		private sealed class Browser
-		{
-			private readonly CookieContainer cookies = new CookieContainer();
-			public string Url, Html;
-
-			public Browser Get(string path)
-			{
-				return Send(WebSite.Url + path, null);
-			}
-
-			/// <summary>Posts the page's form back with its hidden fields, its other fields as shown and the given ones.</summary>
-			public Browser Post(params string[] fields)
-			{
-				var form = new Dictionary<string, string>();
-				foreach (Match input in Regex.Matches(Html, "<input [^>]*>"))
-				{
-					string name = Regex.Match(input.Value, " name=\"([^\"]*)\"").Groups[1].Value, type = Regex.Match(input.Value, " type=\"([^\"]*)\"").Groups[1].Value;
-					if (name != "" && (type == "hidden" || type == "text" || type == "password"))
-						form[name] = WebUtility.HtmlDecode(Regex.Match(input.Value, " value=\"([^\"]*)\"").Groups[1].Value);
-				}
-				foreach (Match select in Regex.Matches(Html, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
-				{
-					var chosen = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
-					form[select.Groups[1].Value] = WebUtility.HtmlDecode(chosen.Success ? chosen.Groups[1].Value : Regex.Match(select.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value);
-				}
-				for (int i = 0; i < fields.Length; i += 2)
-					form[fields[i]] = fields[i + 1];
-				return Send(WebSite.Url + Url.Substring("/TORBETO112/".Length), string.Join("&", form.Select(f => f.Key + "=" + Uri.EscapeDataString(f.Value))));
-			}
-
-			public Browser Login(string dbName, string user, string password)
-			{
-				return Get("Login/Login.aspx").Post("txtDBName", dbName, "txtUserId", user, "txtPassword", password, "txtLogin", "Prisijungti");
-			}
-
-			private Browser Send(string url, string form)
-			{
-				Html = WebSite.Request(url, Ie7, cookies, "application/x-www-form-urlencoded", form == null ? null : Encoding.UTF8.GetBytes(form), out var address);
-				Url = address.AbsolutePath;
-				return this;
-			}
-		}
-
 		/// <summary>The listing of a summary page: the user and value (log) or comment of each row, or its "no data" line.</summary>
 		private static string Listed(string html)
 		{
@@ -115,10 +70,10 @@ namespace Enterprise.Tests.Web
 
 		private string DocumentId(string docCode)
 		{
-			return site.Sql().GetDataTable("select Id from [" + site.Case + "]..vwAllDocuments where DocCode = '" + docCode + "'").Rows[0][0].ToString();
+			return site.Db().GetDataTable("select Id from [" + site.Case + "]..vwAllDocuments where DocCode = @DocCode", new SqlParameter("@DocCode", docCode)).Rows[0][0].ToString();
 		}
 
-		private const string Filter = "ctl00$content$filter$ctl02$", Filtering = "ctl00$content$filter$btnFilter";
+		private const string Filter = "filter$ctl02$", Filtering = "filter$btnFilter=Filtravimas";
 
 		private static string Day(int days)
 		{
@@ -135,7 +90,7 @@ namespace Enterprise.Tests.Web
 		{
 			var browser = new Browser().Login(site.Case, "jonas", "jonas").Get("Add/LogSummary.aspx");
 			string first = browser.Html;
-			browser.Post(Filter + "ddlVrfUser", user, Filter + "ddlForms", docCode == "" ? "-1" : DocumentId(docCode), Filter + "dtFrom", Day(from), Filtering, "Filtravimas");
+			browser.PostHidden(Filter + "ddlVrfUser=" + user, Filter + "ddlForms=" + (docCode == "" ? "-1" : DocumentId(docCode)), Filter + "dtFrom=" + Day(from), Filtering);
 
 			Assert.Equal("Jonas Jonaitis 3; Ona Onaitė 8", Listed(first));
 			Assert.Contains("href=\"CshAudit.aspx?docCode=3.2.2\">3.2.2 - Kasos patikrinimas</a>", first);
@@ -147,9 +102,9 @@ namespace Enterprise.Tests.Web
 		{
 			var browser = new Browser().Login(site.Case, "jonas", "jonas").Get("Add/CommentsSummary.aspx");
 			string first = browser.Html;
-			string filtered = browser.Post(Filter + "ddlVrfUser", "ona", Filtering, "Filtravimas").Html;
+			string filtered = browser.PostHidden(Filter + "ddlVrfUser=ona", Filtering).Html;
 			string delete = Regex.Match(first, "name=\"([^\"]*ibDelete)\"").Groups[1].Value;
-			browser.Get("Add/CommentsSummary.aspx").Post(delete + ".x", "3", delete + ".y", "3");
+			browser.Get("Add/CommentsSummary.aspx").PostHidden(delete + ".x=3");
 
 			Assert.Equal("Jonas Jonaitis Kasa; Ona Onaitė Onos", Listed(first));
 			Assert.Contains("href=\"CshAudit.aspx?docCode=3.2.2\">3.2.2 - Kasos patikrinimas</a>", first);
@@ -159,31 +114,29 @@ namespace Enterprise.Tests.Web
 			Assert.Equal("Ona Onaitė Onos", Listed(new Browser().Login(site.Case, "jonas", "jonas").Get("Add/CommentsSummary.aspx").Html));
 		}
 
-		private const string Pwd = "ctl00$content$";
-
 		[Theory]
 		[InlineData("neteisingas", "Nauja#1", "Nauja#1", "Old (current) password incorrect for user. The password was not changed.")]
 		[InlineData("ona", "Nauja#1", "Nauja#2", "Naujas slaptažodis ir naujo slaptažodžio patvirtinimas nesutampa.")]
 		public void ChangePwd_WrongOldOrMismatchedRepeat_ShowsItsMessageAndKeepsThePassword(string old, string password, string repeat, string message)
 		{
 			var browser = new Browser().Login(site.Case, "ona", "ona").Get("Add/ChangePwd.aspx");
-			browser.Post(Pwd + "txtOldPassword", old, Pwd + "txtNewPassword", password, Pwd + "txtCnfNewPassword", repeat, "__EVENTTARGET", Pwd + "btnSubmint");
+			browser.PostHidden("txtOldPassword=" + old, "txtNewPassword=" + password, "txtCnfNewPassword=" + repeat, "__EVENTTARGET=ctl00$content$btnSubmint");
 
 			Assert.Contains(message, browser.Html);
-			Assert.Equal("/TORBETO112/Add/Content.aspx", new Browser().Login(site.Case, "ona", "ona").Url);
+			Assert.Equal("/TORBETO112/Add/Content.aspx", new Browser().Login(site.Case, "ona", "ona").Path);
 		}
 
 		[Fact]
 		public void ChangePwd_LetsTheUserInWithTheNewPasswordOnly()
 		{
 			var browser = new Browser().Login(site.Case, "rasa", "rasa").Get("Add/ChangePwd.aspx");
-			browser.Post(Pwd + "txtOldPassword", "rasa", Pwd + "txtNewPassword", "Rasa#2026", Pwd + "txtCnfNewPassword", "Rasa#2026", "__EVENTTARGET", Pwd + "btnSubmint");
+			browser.PostHidden("txtOldPassword=rasa", "txtNewPassword=Rasa#2026", "txtCnfNewPassword=Rasa#2026", "__EVENTTARGET=ctl00$content$btnSubmint");
 			string changed = browser.Html;
 
 			Assert.Contains("Slaptažodis pakeistas sėkmingai.", changed);
-			Assert.Equal("/TORBETO112/Add/Content.aspx", browser.Get("Add/Content.aspx").Url);
-			Assert.Equal("/TORBETO112/Login/Login.aspx", new Browser().Login(site.Case, "rasa", "rasa").Url);
-			Assert.Equal("/TORBETO112/Add/Content.aspx", new Browser().Login(site.Case, "rasa", "Rasa#2026").Url);
+			Assert.Equal("/TORBETO112/Add/Content.aspx", browser.Get("Add/Content.aspx").Path);
+			Assert.Equal("/TORBETO112/Login/Login.aspx", new Browser().Login(site.Case, "rasa", "rasa").Path);
+			Assert.Equal("/TORBETO112/Add/Content.aspx", new Browser().Login(site.Case, "rasa", "Rasa#2026").Path);
 		}
 
 		/// <summary>The tools' database (ToolsConnectionString of web.config) set to the case, as a developer sets it.</summary>
@@ -248,7 +201,7 @@ namespace Enterprise.Tests.Web
 			var before = site.Sql().GetDataTable(triggers).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
 
 			Click(tool, "Button1_Click");
-			foreach (string trigger in before)
+			foreach (string trigger in before.Where(t => script.Text.Contains(t)))
 				site.Sql().Execute("use [{0}] execute ('drop trigger {1}') use master".Arguments(site.Case, trigger));
 			foreach (string batch in Regex.Split(script.Text, "\r?\ngo\r?\n").Where(batch => batch.Contains("create trigger")))
 				site.Sql().Execute("use [{0}] execute ('{1}') use master".Arguments(site.Case, batch.Replace("'", "''")));
