@@ -4,17 +4,17 @@ set identity_insert BlnProfit on
 
 insert into BlnProfit (Id, ParentId, Code, No, Name, Type, CodeType, SortType, Accumulative, Debit, SgnLvlGroupId)
 values
-	(1, null, N'A', 1, N'Ilgalaikis turtas', 0, 0, 0, 1, 1, 2),
+	(1, null, N'A', 1, N'Ilgalaikis turtas', 0, 0, 0, 1, 1, 3),
 	(10, 1, N'I', 1, N'Nematerialusis turtas', 0, 0, 0, 0, 1, null),
 	(29, 1, N'II', 2, N'Materialusis turtas', 0, 0, 0, 0, 1, null),
-	(2, null, N'B', 2, N'Trumpalaikis turtas', 0, 0, 0, 1, 1, 2),
+	(2, null, N'B', 2, N'Trumpalaikis turtas', 0, 0, 0, 1, 1, 3),
 	(3, 2, N'I', 1, N'Atsargos ir išankstiniai apmokėjimai', 0, 0, 0, 1, 1, null),
 	(11, 3, N'1', 1, N'Atsargos', 0, 0, 0, 1, 1, null),
 	(12, 11, N'3', 3, N'Pagaminta produkcija', 0, 0, 0, 0, 1, null),
 	(13, 2, N'II', 2, N'Per vienus metus gautinos sumos', 0, 0, 0, 1, 1, null),
 	(14, 13, N'1', 1, N'Pirkėjų skolos', 0, 0, 0, 0, 1, null),
 	(4, 2, N'IV', 4, N'Pinigai ir pinigų ekvivalentai', 0, 0, 0, 0, 1, null),
-	(5, null, N'C', 3, N'Nuosavas kapitalas', 1, 0, 0, 1, 0, 3),
+	(5, null, N'C', 3, N'Nuosavas kapitalas', 1, 0, 0, 1, 0, 2),
 	(15, 5, N'I', 1, N'Kapitalas', 1, 0, 0, 1, 0, null),
 	(16, 15, N'1', 1, N'Įstatinis kapitalas', 1, 0, 0, 0, 0, null),
 	(6, null, N'E', 5, N'Mokėtinos sumos ir įsipareigojimai', 1, 0, 0, 1, 0, null),

@@ -567,7 +567,7 @@ sealed class Translator
 		{
 			case NamedTableReference n:
 				{
-					string alias = n.Alias?.Value;
+					string alias = n.Alias?.Value ?? (bodyTables.Contains(n.SchemaObject.BaseIdentifier.Value) ? n.SchemaObject.BaseIdentifier.Value + "__f" : null);
 					string source = NamedSource(n.SchemaObject, ref alias);
 					return alias != null ? source + " as " + Quote(alias) : source;
 				}
@@ -677,6 +677,10 @@ sealed class Translator
 		var f = (FunctionStatementBody)session.ParseObject(obj);
 		if (f.ReturnType is not SelectFunctionReturnType sr) throw SqlError.Unsupported("multi-statement table-valued function " + obj.Name);
 		var inner = new Translator(session, Frame.ForObject(frame), obj.Database);
+		var named = new NamedReferences();
+		sr.SelectStatement.Accept(named);
+		foreach (var n in named.Found.Where(n => n.Alias == null)) inner.bodyTables.Add(n.SchemaObject.BaseIdentifier.Value);
+		foreach (var c in sr.SelectStatement.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? new List<CommonTableExpression>()) inner.bodyTables.Remove(c.ExpressionName.Value);
 		for (int i = 0; i < f.Parameters.Count; i++)
 		{
 			string value = i < args.Count && args[i] != "default" ? args[i] : f.Parameters[i].Value != null ? Expr(f.Parameters[i].Value) : "null";
@@ -690,6 +694,10 @@ sealed class Translator
 	}
 
 	readonly Dictionary<string, string> substitutions = new(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>The tables (not CTEs) an inline function's body names without an alias: they get the alias name + "__f", so that an
+	/// argument naming the caller's table of the same name (SubBlnProfit(BlnProfit.Id)) is not taken for them.</summary>
+	readonly HashSet<string> bodyTables = new(StringComparer.OrdinalIgnoreCase);
 
 	/// <summary>CROSS/OUTER APPLY: the right side is evaluated for each distinct argument of the left side into a temp
 	/// table, which is then joined on those arguments.</summary>
@@ -874,6 +882,7 @@ sealed class Translator
 					var ids = c.MultiPartIdentifier.Identifiers;
 					if (ids.Count == 1) return Quote(ids[0].Value);
 					string q = ids[^2].Value;
+					if (bodyTables.Contains(q)) q += "__f";
 					return Quote(q) + "." + Quote(ids[^1].Value);
 				}
 			case IntegerLiteral i: return i.Value;
