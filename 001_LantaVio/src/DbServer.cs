@@ -148,8 +148,8 @@ namespace LantaVio
 		public static List<string> GetSqlBatch(string resourceName)
 		{
 			string creator;
-			// The resource is read from the entry assembly, not from this one.
-			using (Stream stream = Assembly.GetEntryAssembly().GetManifestResourceStream(resourceName))
+			// The resource is read from the entry assembly, or from the calling one when there is no entry assembly.
+			using (Stream stream = (Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly()).GetManifestResourceStream(resourceName))
 				using (StreamReader reader = new StreamReader(stream))
 					creator = reader.ReadToEnd();
 
