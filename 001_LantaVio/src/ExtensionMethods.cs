@@ -238,9 +238,10 @@ namespace LantaVio
                         session["DBName"], session["UserId"], session["Password"]);
                     else
                     {
-                        // With no credentials, the code redirects to the login page and still
-                        // assigns an empty connection string.
+                        // With no credentials, the code redirects to the login page and ends
+                        // the request.
                         FormsAuthentication.RedirectToLoginPage();
+                        HttpContext.Current.Response.End();
                         connectionString = "";
                     }
 
@@ -253,6 +254,10 @@ namespace LantaVio
                     throw new Exception("Location: class SqlDataSourceExtensions, Method SetSql, Message: ds is null");
 
 
+            }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
             }
             catch (Exception x)
             {
