@@ -594,7 +594,10 @@ namespace VelreRo
 			finally
 			{
 				if (refresh)
+				{
+					Server.Execute("use master");
 					databases.Requery();
+				}
 			}
 		}
 
