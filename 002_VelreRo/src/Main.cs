@@ -1507,7 +1507,7 @@ namespace VelreRo
 			return value == null ? null : value.Replace("'", "''");
 		}
 
-		private static string SqlName(string value)
+		internal static string SqlName(string value)
 		{
 			// Brackets a T-SQL identifier and doubles any "]" inside it. For example, a]b becomes
 			// [a]]b].

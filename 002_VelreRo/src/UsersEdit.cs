@@ -41,7 +41,7 @@ namespace VelreRo
 			public override string SqlSelect()
 			{
 				// Roles come from the chosen database, in their Sort order.
-				return @"select Id, Name from {0}..vwRoles order by Sort".Arguments(dbName);
+				return @"select Id, Name from {0}..vwRoles order by Sort".Arguments(Main.SqlName(dbName));
 			}
 		}
 
@@ -49,8 +49,8 @@ namespace VelreRo
 		{
 			// The login id is sent only on insert; an update keys the row by the original userId.
 			var sql = userId == null ?
-				@"{0}..spUserIns {1}, {2}, {3}, {4}".Arguments(dbName, id.SqlValue, frsName.SqlValue, lstName.SqlValue, role.SqlValue) :
-				@"{0}..spUserUpd {1}, {2}, {3}, {4}".Arguments(dbName, userId.ToSql(), frsName.SqlValue, lstName.SqlValue, role.SqlValue);
+				@"{0}..spUserIns {1}, {2}, {3}, {4}".Arguments(Main.SqlName(dbName), id.SqlValue, frsName.SqlValue, lstName.SqlValue, role.SqlValue) :
+				@"{0}..spUserUpd {1}, {2}, {3}, {4}".Arguments(Main.SqlName(dbName), userId.ToSql(), frsName.SqlValue, lstName.SqlValue, role.SqlValue);
 			Main.Server.Execute(sql);
 		}
 
@@ -60,7 +60,7 @@ namespace VelreRo
 					select Id, FrsName, LstName, Role 
 					from {0}..Users 
 					where Id = {1}
-				".Arguments(dbName, userId.ToSql());
+				".Arguments(Main.SqlName(dbName), userId.ToSql());
 			var row = Main.Server.GetDataRow(sql);
 			// The login name identifies the user, so it cannot be changed when editing.
 			id.ReadOnly = true;
