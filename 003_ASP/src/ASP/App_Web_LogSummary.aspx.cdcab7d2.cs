@@ -1304,9 +1304,9 @@ namespace ASP {
             #line hidden
             
             #line 282 "..\..\add\logsummary.aspx"
-            // FllName is shown as text with no HTML encoding applied here.
+            // FllName is HTML-encoded before it is shown as text.
             __ctrl.SetDataBoundString(2, System.Convert.ToString(
-                                    this.Eval("FllName")
+                                    System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("FllName"), System.Globalization.CultureInfo.CurrentCulture))
                                     
                                     #line default
                                     #line hidden

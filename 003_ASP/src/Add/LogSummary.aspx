@@ -61,7 +61,7 @@
                             <%# Eval("DtTime", "{0:t}") %>
                         </td>
                         <td class="tableText">
-                            <%# Eval("FllName") %>
+                            <%# HttpUtility.HtmlEncode(Eval("FllName")) %>
                         </td>
                         <td class="tableText">
                             <%# Eval("Value").ToString().Contains("12:00AM") ? ( String.Format("{0:d}", DateTime.Parse(Eval("Value").ToString()) )) : (Eval("Value")) %>
