@@ -389,9 +389,10 @@ public partial class Master_AccountsMaster : System.Web.UI.MasterPage, Expander.
         string queryStrDocCode = ((this.Request.QueryString["DocCode"] == null) ? "" : "docCode=" + this.Request.QueryString["DocCode"]);
         if ((queryStrDocCode != "")) {
             for (int i = 0; (i < this.ddlQJump.Items.Count); i = (i + 1)) {
-                // Contains matching lets a later item win; e.g. "docCode=A1" also matches
-                // "docCode=A12", and the last match in list order stays selected.
-                if (this.ddlQJump.Items[i].Value.Contains(queryStrDocCode)) {
+                // Only a whole docCode parameter matches; e.g. "docCode=A1" does not match
+                // "docCode=A12".
+                string itemValue = this.ddlQJump.Items[i].Value;
+                if (itemValue.EndsWith(queryStrDocCode) || itemValue.Contains(queryStrDocCode + "&")) {
                     this.ddlQJump.SelectedIndex = i;
                 }
             }

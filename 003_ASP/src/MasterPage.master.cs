@@ -183,7 +183,7 @@ public partial class Master_MasterPage : System.Web.UI.MasterPage
         {
             for (int i = 0; i < ddlQJump.Items.Count; i++)
             {
-                if (ddlQJump.Items[i].Value.Contains(DocCode))
+                if (ddlQJump.Items[i].Value.EndsWith(DocCode) || ddlQJump.Items[i].Value.Contains(DocCode + "&"))
                 {
                     ddlQJump.SelectedIndex = i;
                 }
@@ -201,8 +201,8 @@ public partial class Master_MasterPage : System.Web.UI.MasterPage
         { lnkNext.Enabled = true; }
     }
     /// <summary>
-    /// Selects the list item whose URL contains "docCode=" plus the query value, and enables Prev
-    /// and Next from that position; the last matching item wins because the loop does not stop.
+    /// Selects the list item whose URL holds the whole "docCode=" parameter of the query, and
+    /// enables Prev and Next from that position.
     /// With no DocCode the empty-valued item is chosen.
     /// </summary>
     protected void ddlQJump_DataBound(object sender, EventArgs e)
@@ -213,7 +213,7 @@ public partial class Master_MasterPage : System.Web.UI.MasterPage
         {
             for (int i = 0; i < ddlQJump.Items.Count; i++)
             {
-                if (ddlQJump.Items[i].Value.Contains(DocCode))
+                if (ddlQJump.Items[i].Value.EndsWith(DocCode) || ddlQJump.Items[i].Value.Contains(DocCode + "&"))
                 {
                     ddlQJump.SelectedIndex = i;
                 }
