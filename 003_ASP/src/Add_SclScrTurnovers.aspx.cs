@@ -18,14 +18,10 @@ public partial class Add_SclScrTurnovers : AddPage
 
 	protected void Page_Load(object sender, EventArgs e) 
 	{
-		try
-		{
-			fcCollection = new List<string>();
-			rptMain.DataSource = RecalculateFields();
-			rptMain.DataBind();
-			CellsData = new SclScrTurnoversCells();			
-		}
-		catch { }
+		fcCollection = new List<string>();
+		rptMain.DataSource = RecalculateFields();
+		rptMain.DataBind();
+		CellsData = new SclScrTurnoversCells();			
 	}
 
 	/// <summary>
@@ -145,7 +141,7 @@ public partial class Add_SclScrTurnovers : AddPage
 			(
 
 				select null, 0,'Likutis', null, null, null, null, null, null, isnull(-T1.IntBalance, 0), isnull(T2.SclScrIntBalance, 0),
-					isnull(T1.IntBalance, 0) - isnull(T2.SclScrIntBalance, 0), null
+					isnull(-T1.IntBalance, 0) - isnull(T2.SclScrIntBalance, 0), null
 				from Accounts T1
 					join Settings T2 on T1.Id = T2.SclScrPblAccountId
 				where T1.Id = (select SclScrPblAccountId from Settings)
