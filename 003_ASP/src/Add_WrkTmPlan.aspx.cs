@@ -233,8 +233,8 @@ public class Add_WrkTmPlan : AddPage, System.Web.SessionState.IRequiresSessionSt
     {
         return @"
                 select -1 as Id, -1 as ParentId, '-1' as RecursiveNumber,1 as [Group],'' as Description, sum(TrgDuration) as TotalTrgDuration,
-                    max(TrgDate) as TotalTrgDate, min(Executed) as TotalExecuted, sum(ExcDuration) as TotalExcDuration, max(ExcDate) as TotalExcDate,
-                    min(Verified) as TotalVerified, sum(VrfDuration) as TotalVrfDuration, max(VrfDate) as TotalVrfDate
+                    max(TrgDate) as TotalTrgDate, min(case when [Group] = 0 then Executed end) as TotalExecuted, sum(ExcDuration) as TotalExcDuration, max(ExcDate) as TotalExcDate,
+                    min(case when [Group] = 0 then Verified end) as TotalVerified, sum(VrfDuration) as TotalVrfDuration, max(VrfDate) as TotalVrfDate
                 from AdtProcedures
             ";
     }
