@@ -90,7 +90,7 @@ public partial class AdtRslSummaries : AddPage
                 select Id, No, Description, AcnTrnDocumentId, RslSummary, AdtPrgSmrDocumentId
 				from AdtFields
 				where RslSummary = 1
-					and (AcnTrnDocumentId is null and AdtPRgSmrDocumentId is null) or (AcnTrnDocumentId is not null and AdtPrgSmrDocumentId is not null)
+					and ((AcnTrnDocumentId is null and AdtPRgSmrDocumentId is null) or (AcnTrnDocumentId is not null and AdtPrgSmrDocumentId is not null))
 				order by No
             ";
 	}
