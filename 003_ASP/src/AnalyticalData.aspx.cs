@@ -176,7 +176,8 @@ public partial class AnalyticalData : AddPage, IExpandablePage
 
             // The unaudited sum takes part in the footer total, so changing it refreshes that
             // total too.
-            fcFooterAccAnlDtSumNotAudited.RelatedFields += fcFooterTtlSum.FldClientID;
+            if (!(fcFooterAccAnlDtSumNotAudited.RelatedFields ?? "").Contains(fcFooterTtlSum.FldClientID))
+                fcFooterAccAnlDtSumNotAudited.RelatedFields += fcFooterTtlSum.FldClientID;
 
         }
     }
