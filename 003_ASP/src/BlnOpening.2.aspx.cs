@@ -7,6 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using LantaVio;
 
-public partial class BlnOpening : Page
+public partial class BlnOpening : AddPage
 {
 }
