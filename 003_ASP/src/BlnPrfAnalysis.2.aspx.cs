@@ -84,7 +84,6 @@ public partial class BlnPrfAnalysis : BlnDeployPage
             ctr.CellComments.CurrentCell = ctr;
             ctr.CellLog = cell.CellLog;
             ctr.CellLog.CurrentCell = ctr;
-            cell.CellLog.Cells.Add(ctr.ClientID);
             ctr.ContextMenu = cell.ContextMenu;
             ctr.ContextMenu.AffectedCells.Add(ctr);
             cell.ContextMenu.AffectedCells.Add(ctr);
@@ -94,6 +93,7 @@ public partial class BlnPrfAnalysis : BlnDeployPage
             // The new control goes in at the old one's index before the old one is removed, so the
             // column order stays the same.
             c.Parent.Controls.AddAt(c.Parent.Controls.IndexOf(c), ctr);
+            cell.CellLog.Cells.Add(ctr.ClientID);
             cell.BlnItems.Add(ctr);
             c.Parent.Controls.Remove(c);
             return;
@@ -210,8 +210,9 @@ public partial class BlnPrfAnalysis : BlnDeployPage
                 do
                 {
                     blnVersion = blnVersion == "Balansas" ? "Balansas_ver" + Settings.RevisionVersion : "";
-                    nextReport = DataLib.DataBases + "." + DataLib.GetMessage(Master.MyID, (long)DataLib.MessageType.Report, nextReport, blnVersion + "`1") + "..wmvReportNextReportOptions";
-                    dataRow = DataLib.FillGrdTableValues(nextReport, (Cell)fcRepDate).FirstOrDefault();
+                    var reportName = Convert.ToString(DataLib.GetMessage(Master.MyID, (long)DataLib.MessageType.Report, nextReport, blnVersion + "`1"));
+                    nextReport = string.IsNullOrEmpty(reportName) ? "" : DataLib.DataBases + "." + reportName + "..wmvReportNextReportOptions";
+                    dataRow = nextReport == "" ? null : DataLib.FillGrdTableValues(nextReport, (Cell)fcRepDate).FirstOrDefault();
                 }
                 while (dataRow == null && nextReport != "");
                 if (dataRow == null) break;
@@ -233,7 +234,7 @@ public partial class BlnPrfAnalysis : BlnDeployPage
         {
             // LiVersion chooses the source column: 3 and above use Code, 2 uses Price, 1 uses
             // Amount, and 4 uses AmountBFR1 or CommentText.
-            if (LiVersion(key) >= 3)
+            if (LiVersion(key) >= 3 && LiVersion(key) != 4)
             {
                 if (dataRow["Code"].ToString() != "")
                 {
@@ -298,6 +299,7 @@ public partial class BlnPrfAnalysis : BlnDeployPage
     protected override void ReplaceReportControls(object sender, RepeaterItemEventArgs e)
     {
         if (e.Item.DataItem == null) return;
+        Func<string, object> Eval = field => DataBinder.Eval(e.Item.DataItem, field);
 
         var control = (Cell)e.Item.FindControl("fcSumPrognosis");
         // For Type 0 sections the forecast sum is hidden and the percentage cell is shown instead.
