@@ -145,9 +145,10 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
             cmd.ExecuteNonQuery();
             cmd.Connection.Close();
         }
-        // Both commands end with reset, which hides the form again. For CstEdit, the form is
-        // reopened afterward by the attribute changes made earlier in this handler.
-        reset();
+        // Commands other than CstEdit end with reset, which hides the form again. CstEdit keeps
+        // the form open with the values set earlier in this handler.
+        if (e.CommandName != "CstEdit")
+            reset();
         grdCrsAccounts.DataBind();
     }
     protected void grdCrsAccounts_RowDataBound(object sender, GridViewRowEventArgs e)
@@ -155,11 +156,10 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
         if (e.Row.RowType == DataControlRowType.Footer)
         {
             e.Row.Cells[1].Text = "Suma";
-            // Both footer cells hold the same SUM over every row of SumByDocs. The row columns
-            // instead split that one field by sign, with positive values shown under Debetas and
-            // negative ones under Kreditas.
-            e.Row.Cells[2].Text = DBMethods.DoubleToStr2(DBMethods.DoubleParse(((DataTable)(((SqlDataSource)dtSrcAccounts).Select(new DataSourceSelectArguments()))).Compute("SUM(SumByDocs)", string.Empty).ToString()));
-            e.Row.Cells[3].Text = DBMethods.DoubleToStr2(DBMethods.DoubleParse(((DataTable)(((SqlDataSource)dtSrcAccounts).Select(new DataSourceSelectArguments()))).Compute("SUM(SumByDocs)", string.Empty).ToString()));
+            // The footer cells split the SUM of SumByDocs by sign, as the row columns do, with
+            // positive values shown under Debetas and negative ones under Kreditas.
+            e.Row.Cells[2].Text = DBMethods.DoubleToStr2(DBMethods.DoubleParse(((DataTable)(((SqlDataSource)dtSrcAccounts).Select(new DataSourceSelectArguments()))).Compute("SUM(SumByDocs)", "SumByDocs > 0").ToString()));
+            e.Row.Cells[3].Text = DBMethods.DoubleToStr2(DBMethods.DoubleParse(((DataTable)(((SqlDataSource)dtSrcAccounts).Select(new DataSourceSelectArguments()))).Compute("SUM(SumByDocs)", "SumByDocs < 0").ToString()));
         }
     }
     #endregion
@@ -171,14 +171,13 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
 
         int primAccnId = (int)Session["AccnID"];
         int crossableAccnId;
-        int sumByDocs;
+        double sumByDocs;
         bool Exists = false;
 
         crossableAccnId = Convert.ToInt32(ddlAccounts.SelectedValue);
-        // Debit wins when it is positive, otherwise credit is taken. Convert.ToInt32 rounds half
-        // to even, so 12.50 is stored as 12 and 13.50 as 14. Both text boxes carry mutually
-        // exclusive extenders, so normally only one holds a value.
-        sumByDocs = Convert.ToInt32(DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text));
+        // Debit wins when it is positive, otherwise credit is taken, kept with its cents. Both
+        // text boxes carry mutually exclusive extenders, so normally only one holds a value.
+        sumByDocs = DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text);
 
         if (!Exists)
         {
@@ -216,11 +215,10 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
 
             int primAccnId = (int)Session["AccnID"];
             int crossableAccnId;
-            int sumByDocs;
+            double sumByDocs;
             crossableAccnId = Convert.ToInt32(ddlAccounts.SelectedValue);
-            // Same rule as the insert handler: debit if positive, else credit, rounded half to
-            // even to a whole number, so 12.50 becomes 12.
-            sumByDocs = Convert.ToInt32(DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text));
+            // Debit if positive, else credit, kept with its cents, so 12.50 stays 12.50.
+            sumByDocs = DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text);
             cmdCrossableAccounts.CommandText = @"INSERT INTO Tr_cross_accounts (PrimAccnId, AccnId, SumByDocs) 
                                              VALUES(@PrimAccnId, @AccnId, @SumByDocs);";
             cmdCrossableAccounts.Parameters.AddWithValue("@PrimAccnId", primAccnId);
@@ -246,12 +244,12 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
         SqlCommand cmdCrossableAccounts = new SqlCommand("", ((SqlDataSource)dtSrcAccounts).CreateConnection());
         int primAccnId = (int)Session["AccnID"];
         int crossableAccnId;
-        int sumByDocs;
+        double sumByDocs;
         crossableAccnId = Convert.ToInt32(ddlAccounts.SelectedValue);
-        // The amount rule matches adding, so 12.50 becomes 12. Only SumByDocs changes. The pair
+        // The amount rule matches adding, so 12.50 stays 12.50. Only SumByDocs changes. The pair
         // key comes from Session["AccnID"] and the still-disabled drop-down, which keeps the
         // edited row's account fixed.
-        sumByDocs = Convert.ToInt32(DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text));
+        sumByDocs = DBMethods.DoubleParse(txtDebit.Text) > 0 ? DBMethods.DoubleParse(txtDebit.Text) : DBMethods.DoubleParse(txtCredit.Text);
         cmdCrossableAccounts.CommandText = @"UPDATE Tr_cross_accounts SET SumByDocs = @SumByDocs WHERE PrimAccnId = @PrimAccnId and AccnId = @AccnId;";
         cmdCrossableAccounts.Parameters.AddWithValue("@SumByDocs", sumByDocs);
         cmdCrossableAccounts.Parameters.AddWithValue("@PrimAccnId", primAccnId);
