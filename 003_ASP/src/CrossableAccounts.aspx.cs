@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
+using System.Globalization;
 using LantaVio;
 using LantaVio.Extenders;
 using Expander;
@@ -170,11 +171,11 @@ public partial class Add_CrossableAccounts : AddPage, System.Web.SessionState.IR
                     decimal sumByDocs = 0;
                     if(txtDebit.Text.Trim() != "")
                     {
-                        sumByDocs = Convert.ToDecimal(txtDebit.Text);
+                        sumByDocs = Convert.ToDecimal(txtDebit.Text.Replace(",", "."));
                     }
                     else if (txtCredit.Text.Trim() != "")
                     {
-                        sumByDocs = -1 * Convert.ToDecimal(txtCredit.Text);
+                        sumByDocs = -1 * Convert.ToDecimal(txtCredit.Text.Replace(",", "."));
                     }
 
                     LantaVio.DbServer.Main.Execute(
@@ -496,8 +497,8 @@ public partial class Add_CrossableAccounts : AddPage, System.Web.SessionState.IR
 
                 CrcSystematic is DBNull ? "null" : (bool)CrcSystematic ? "1" : "0",
                 OthNotes is DBNull ? "null" : "'" + OthNotes.ToString().Replace("'", "''") + "'",
-                BgnDate is DBNull ? "null" : "'" + BgnDate + "'",
-                EndDate is DBNull ? "null" : "'" + EndDate + "'",
+                BgnDate is DBNull ? "null" : "'" + Convert.ToDateTime(BgnDate).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'",
+                EndDate is DBNull ? "null" : "'" + Convert.ToDateTime(EndDate).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'",
                 Existence is DBNull ? "null" : (bool)Existence ? "1" : "0",
                 IsLstYear,
                 AccAnlDtGroupId
@@ -555,8 +556,8 @@ public partial class Add_CrossableAccounts : AddPage, System.Web.SessionState.IR
 
                 CrcSystematic is DBNull ? "null" : (bool)CrcSystematic ? "1" : "0",
                 OthNotes is DBNull ? "null" : "'" + OthNotes.ToString().Replace("'", "''") + "'",
-                BgnDate is DBNull ? "null" : "'" + BgnDate + "'",
-                EndDate is DBNull ? "null" : "'" + EndDate + "'",
+                BgnDate is DBNull ? "null" : "'" + Convert.ToDateTime(BgnDate).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'",
+                EndDate is DBNull ? "null" : "'" + Convert.ToDateTime(EndDate).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'",
                 Existence is DBNull ? "null" : (bool)Existence ? "1" : "0",
                 IsLstYear,
                 AccAnlDtGroupId
