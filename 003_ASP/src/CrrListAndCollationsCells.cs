@@ -333,8 +333,8 @@ public class CrrListAndCollationsCells : IFieldRefresh
 					sum(QCredit.[8]) Credit8, sum(QCredit.[9]) Credit9, sum(QCredit.[10]) Credit10, sum(QCredit.[11]) Credit11, sum(QCredit.[12]) Credit12
 				from Turnovers T1
 					join Accounts T2 on T2.Id = T1.Id
-					--left join AdtFields T3 on T2.AdtFieldId = T3.Id
-					--join vwAllDocuments T4 on T3.AcnTrnDocumentId = T4.Id
+					left join AdtFields T3 on T2.AdtFieldId = T3.Id
+					join vwAllDocuments T4 on T3.AcnTrnDocumentId = T4.Id
 					join QId on QId.AccountId = T1.Id
 					join QDebit on QDebit.AccountId = QId.AccountId
 					join QCredit on QCredit.AccountId = QId.AccountId
