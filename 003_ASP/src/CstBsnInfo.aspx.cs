@@ -167,14 +167,14 @@ public partial class CstBsnInfo : AddPage, IExpandablePage
 			}
 		}
 
-		// Sort is the parent's Sort times 100 plus No. Example: parent 3 and child No 7 give 307.
+		// Sort is the parent's Sort followed by No as two digits. Example: parent 3 and child No 7 give 0307.
 		// This only orders correctly while No stays below 100. Join is the id path, like "5.12.",
 		// and the like-prefix match gives every descendant.
 		return Arguments(@"
                 with Q1 (Id, ParentId, No, FullCode, [Group], Description, [Level], Sort, [Join])
 				as
 				(
-					select Id, ParentId, No, convert(varchar(max), No), [Group], Description, 1, convert(varchar(255), No) Sort,
+					select Id, ParentId, No, convert(varchar(max), No), [Group], Description, 1, convert(varchar(255), right('00' + convert(varchar(255), No), 2)) Sort,
 						convert(varchar(255), convert(varchar(255), Id) + '.')
 					from CstBsnInfo
 					where ParentId is null
@@ -182,7 +182,7 @@ public partial class CstBsnInfo : AddPage, IExpandablePage
 					union all
 
 					select T1.Id, T1.ParentId, T1.No, T2.FullCode + '.' + convert(varchar(max), T1.No), T1.[Group], T1.Description, [Level] + 1,
-						 convert(varchar(255), convert(int, Sort) * 100 + T1.No), convert(varchar(255), T2.[Join] + convert(varchar(255), T1.Id) + '.')
+						 convert(varchar(255), T2.Sort + right('00' + convert(varchar(255), T1.No), 2)), convert(varchar(255), T2.[Join] + convert(varchar(255), T1.Id) + '.')
 					from CstBsnInfo T1
 						join Q1 T2 on T1.ParentId = T2.Id 
                     {0}
