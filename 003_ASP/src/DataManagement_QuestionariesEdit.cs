@@ -58,10 +58,13 @@ public partial class DataManagement_QuestionariesEdit : DtMngPage
             {
                 txtNo.Text = dt.Rows[0]["No"].ToString();
                 txtDescription.Text = dt.Rows[0]["Question"].ToString();
-                // Setting SelectedValue throws if the stored parent is not in the list, for
-                // example when the session holds another document; the exception is not caught
-                // here.
-                ddlParentId.SelectedValue = dt.Rows[0]["ParentId"].ToString();
+                // The stored parent is selected only when it is in the list, which it is not
+                // for example when the session holds another document.
+                ddlParentId.DataBind();
+                if (ddlParentId.Items.FindByValue(dt.Rows[0]["ParentId"].ToString()) != null)
+                {
+                    ddlParentId.SelectedValue = dt.Rows[0]["ParentId"].ToString();
+                }
                 cbGroup.Checked = (Boolean)dt.Rows[0]["Group"];
                 // The group flag is fixed once a record exists, so a group that may already have
                 // children cannot be turned into a plain question.
