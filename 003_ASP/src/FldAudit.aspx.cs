@@ -497,7 +497,7 @@ public partial class FldAudit : AddPage
 
 					select T1.Id, 1
 					from Accounts T1
-						join R2 on T1.BlnProfitId = R2.Id
+						join R2 on T1.BlnProfitId = R2.Id and R2.RowType = 0
 					where AdtFieldId = @AF
 
 				),
