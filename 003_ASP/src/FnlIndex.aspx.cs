@@ -410,20 +410,20 @@ public partial class Add_FnlIndex : AddPage
 				@D11 = case @C54 when 0 then 0 else @C69 / @C54 end,
 				@D12 = case @C32 when 0 then 0 else (@C54 - @C4 + @C86 + @C87 + @C90) / @C32 end,
 				@D13 = case @C32 when 0 then 0 else case when @D12 < 1 then (@C54- @C4 + @C86 + @C87 + @C90+ @C91+ @C92 + @C93 + @C95) / @C32 else 0 end end,
-				@D23 = case @C84 when 0 then 0 else (@C4 - @C30) / @C84 end
+				@D23 = @C4 + @C30 - @C84
 
 			select 
 				@G4 = case @E84 when 0 then 0 else (@E30 - @E32) / @E84 end,
 				@G5 = case @E84 when 0 then 0 else @E30 / @E84 end,
 				@G6 = case @E48 when 0 then 0 else (@E30 - @E84) / @E48 end,
-				@G7 = case @G5 - @D5 when 0 then 0 else ((@G5 + (case when @G5 < 2 or @G8 < 0.1 then 6 else 3 end)) / 12 * @G5 - @D5) / 2 end,
+				@G7 = case @G5 - @D5 when 0 then 0 else ((@G5 + (case when @G5 < 2 or (case @E30 when 0 then 0 else (@E54 - @E5) / @E30 end) < 0.1 then 6 else 3 end)) / 12 * @G5 - @D5) / 2 end,
 				@G8 = case @E30 when 0 then 0 else (@E54 - @E5) / @E30 end,
 				@G9 = case @E56 when 0 then 0 else @E54 / @E56 end,
 				@G10 = case @E48 when 0 then 0 else @E69 / @E48 end,
 				@G11 = case @E54 when 0 then 0 else @E69 / @E54 end,
 				@G12 = case @E32 when 0 then 0 else (@E54 - @E4 + @E86 + @E87 + @E90) /  @E32 end,
-				@G13 = case @F32 when 0 then 0 else case when @G12 < 1 then case @F32 when 0 then 0 else (@F54 - @F4 + @F86 + @F87 + @F90 + @F91 + @F92 + @F93 + @F95 / @F32) end else 0 end end,
-				@G23 = @E4 - @E30 - @E84
+				@G13 = case @F32 when 0 then 0 else case when @G12 < 1 then case @F32 when 0 then 0 else (@F54 - @F4 + @F86 + @F87 + @F90 + @F91 + @F92 + @F93 + @F95) / @F32 end else 0 end end,
+				@G23 = @E4 + @E30 - @E84
 
 
 			select 1 Id, 'Likvidumo rodikliai' GroupName, 'Absoliutus likvidumas' Name, 'Pinigų ir trumpalaikių įsipareigojimų santykis' Description, case @C84 when 0 then 0 else @C47 / @C84 end Value, null Estimation, '0.2'GoodIndex, case @E84 when 0 then 0 else @E47 / @E84 end Value1, '' Estimation1, '0.2' GoodIndex1
@@ -513,7 +513,7 @@ public partial class Add_FnlIndex : AddPage
 				),
 				Turnovers( Id, RmnAftCrrAdtTime) as
 				(
-					select T1.Id, isnull(T1.IntBalance, 0) + T2.SumDebit + T2.SumCredit + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)
+					select T1.Id, isnull(T1.IntBalance, 0) + isnull(T2.SumDebit, 0) + isnull(T2.SumCredit, 0) + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)
 					from Accounts T1 
 						left join YearTurnover T2 on T1.Id = T2.AccountId
 						left join ThisAccountCorrections T3  on T1.Id = T3.AccountId
@@ -598,7 +598,7 @@ public partial class Add_FnlIndex : AddPage
 				),
 				Q(Id, Type, Name, Accumulative, FllCode, C, D, E, F, Sort) as
 				(
-					select T1.Id, T1.Type, T1.Name, T1.Accumulative, T5.Code FllCode, sum(isnull(T4.SumBfr1, 0)),
+					select T1.Id, T1.Type, T1.Name, T1.Accumulative, T5.Code FllCode, max(isnull(T4.SumBfr1, 0)),
 							case
 								when sum(isnull(T6.SumBfr1, 0)) = 0 then 0 
 								else sum(isnull(T4.SumBfr1, 0)) / sum(isnull(T6.SumBfr1, 0))
