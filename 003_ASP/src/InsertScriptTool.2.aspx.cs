@@ -65,11 +65,9 @@ public class InsertScriptTool : System.Web.UI.Page, System.Web.SessionState.IReq
     protected string createInsertScript() {
         StringBuilder sbScripts = new StringBuilder();
         foreach (ListItem selItem in chbColumnNames.Items.Cast<ListItem>().Where(x => x.Selected)) {
-            // Values in the column list are data type names and can repeat, so IndexOf finds the
-            // first ticked column with the same type. Two ticked columns sharing a type both
-            // resolve to the first one's name. Each pass also overwrites the text box, so it ends
-            // up holding the query for the last ticked column only.
-            TextBox1.Text = QueryCreator(ddlTableName.SelectedValue, chbColumnNames.Items.Cast<ListItem>().Where(x => x.Selected).Select(i => i.Text).ToArray()[System.Array.IndexOf(chbColumnNames.Items.Cast<ListItem>().Where(x => x.Selected).Select(i => i.Value).ToArray(), selItem.Value)]);
+            // The query is built from the ticked column's own name. Each pass also overwrites the
+            // text box, so it ends up holding the query for the last ticked column only.
+            TextBox1.Text = QueryCreator(ddlTableName.SelectedValue, selItem.Text);
             // Each case emits a parameter expression, a tab, and the varchar width its text form
             // is given. Text-like domain types wrap the value in double quotes; numeric, date and
             // boolean types are left unquoted.
