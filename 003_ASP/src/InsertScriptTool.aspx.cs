@@ -126,8 +126,9 @@ public class InsertScriptTool : System.Web.UI.Page, System.Web.SessionState.IReq
                 {
                     retStr += "+ ', ' + ";
                 }
-                // The item Value carries a column type code. Only 12 and -9 take the quoted-text
-                // path; every other type goes through the plain convert.
+                // The item Value carries the column's ODBC type code. 12 and -9 take the
+                // quoted-text path, the numeric codes the plain convert and every other type the
+                // quoted convert.
                 if (li.Value == "12" || li.Value == "-9")
                 {
                     // Text columns get quoted in the generated INSERT, with embedded quotes
@@ -135,11 +136,17 @@ public class InsertScriptTool : System.Web.UI.Page, System.Web.SessionState.IReq
                     // the bare word null.
                     toInsert = "isnull('''' + replace([" + toInsert + "], '''', '''''') + ''''" + ", 'null')";
                 }
-                else
+                else if (new[] { "-7", "-6", "-5", "2", "3", "4", "5", "6", "7", "8" }.Contains(li.Value))
                 {
-                    // Non-text values are cast to varchar(4000) so they can join the string
+                    // Numbers are cast to varchar(4000) so they can join the string
                     // concatenation. Values rendering longer than 4000 characters are cut off.
                     toInsert = "isnull(convert(varchar(4000), [" + toInsert + "]), 'null')\n";
+                }
+                else
+                {
+                    // Other values, such as dates, are cast the same way, then quoted like text
+                    // and left to implicit conversion on insert.
+                    toInsert = "isnull('''' + replace(convert(varchar(4000), [" + toInsert + "]), '''', '''''') + ''''" + ", 'null')\n";
                 }
 
                 retStr += toInsert;

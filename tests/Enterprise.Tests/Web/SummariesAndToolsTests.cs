@@ -189,6 +189,20 @@ namespace Enterprise.Tests.Web
 			Assert.Equal(new[] { "Id", "Description" }, columns.Items.Cast<ListItem>().Where(i => i.Selected).Select(i => i.Text).ToArray());
 			Assert.Contains("insert into [CnsDtTypes] ([Id], [Description]) values (1, '", script.Text);
 			Assert.Equal(before, site.Sql().GetDataTable(rows).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+
+			// A table with a date and amounts: the date comes back from its quoted text.
+			site.Sql().Execute("insert into [{0}]..CshAudit ([Date], Description, IncAmount) values ('2026-12-14 10:30:00', 'Kasos knyga', 12.5)".Arguments(site.Case));
+			tables.SelectedValue = "CshAudit";
+			columns.DataSource = new dtSetADDBTableAdapters.getTableColumnsTableAdapter().GetData(tables.SelectedValue);
+			columns.DataBind();
+			rows = "select convert(varchar(19), [Date], 120), Description, IncAmount from [{0}]..CshAudit order by Id".Arguments(site.Case);
+			before = site.Sql().GetDataTable(rows).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+
+			Click(tool, "Button1_Click");
+			site.Sql().Execute("use [{0}] delete from CshAudit {1} use master".Arguments(site.Case, script.Text));
+
+			Assert.Contains("2026-12-14 10:30:00 Kasos knyga 12.50", before);
+			Assert.Equal(before, site.Sql().GetDataTable(rows).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
 		}
 
 		[Fact]
