@@ -147,7 +147,7 @@ public partial class DataManagement_IntCstDataEdit : DtMngPage
     {
         return string.Format(@"
                     select ParentId, [No], Description, Sub, Memorandum
-                    from DataManagement_InterCustomerData 
+                    from DataManagement_IntCstNoDescription 
                     where Id = {0} 
                 ", SqlNumber(id));
     }
