@@ -182,10 +182,10 @@ public partial class LogSummary : System.Web.UI.Page
     {
         switch (e.Item.ItemType)
         {
-            case ListItemType.Header:
+            case ListItemType.Footer:
                 {
                     // The three header rows start hidden in markup. They are shown only when the
-                    // repeater already holds items at the moment the header is bound.
+                    // repeater already holds items at the moment the footer is bound.
                     if (((Repeater)(sender)).Items.Count > 0)
                     {
                         trColumnHeader.Visible = true;
@@ -242,7 +242,7 @@ public partial class LogSummary : System.Web.UI.Page
                     }
                     break;
                 }
-            // Footer, separator and other item types need no work here.
+            // Header, separator and other item types need no work here.
             default:
                 {
                     break;
