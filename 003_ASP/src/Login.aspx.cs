@@ -48,10 +48,11 @@ public partial class Login : TorbetoPage
 		{
 			HttpCookie dbNameCookie = new HttpCookie("DBName", txtDBName.Text);
 			HttpCookie userIdCookie = new HttpCookie("UserId", txtUserId.Text);
-			HttpCookie passwordCookie = new HttpCookie("Password", txtPassword.Text);
+			HttpCookie passwordCookie = new HttpCookie("Password", "");
 
 			dbNameCookie.Expires = userIdCookie.Expires = DateTime.MaxValue;
 			passwordCookie.HttpOnly = true;
+			passwordCookie.Expires = DateTime.Now.AddDays(-1);
 
 			Response.Cookies.Add(dbNameCookie);
 			Response.Cookies.Add(userIdCookie);
