@@ -157,13 +157,13 @@ public partial class Master_MasterPage : System.Web.UI.MasterPage
       if (!(ctrl is ljs.LavaJavaScript)) continue;
 
       ljs.LavaJavaScript js = (ljs.LavaJavaScript)ctrl;
-      // Quotes are escaped before the code is wrapped. Empty code is left as it is, so no empty
+      // Quotes are escaped for the error message only. Empty code is left as it is, so no empty
       // try block is emitted.
-      js.Code = js.Code.Replace(@"""", @"\""");
+      string escapedCode = js.Code.Replace(@"\", @"\\").Replace(@"""", @"\""").Replace("\r", @"\r").Replace("\n", @"\n");
       if (js.Code.Length == 0) continue;
 
-      js.Code = string.Format(@"try {{{0}}} catch (e) {{ if (window.console) {{ console.error('"
-        + "{0} }} }}", js.Code);
+      js.Code = string.Format(@"try {{{0}}} catch (e) {{ if (window.console) {{ console.error("""
+        + "{1}\"); }} }}", js.Code, escapedCode);
     }
 
     UpdateProgress prg = (UpdateProgress)upFooter.FindControl("updProgress");
