@@ -104,7 +104,7 @@ public partial class DataManagement_QstDocumentsEdit : DtMngPage
     {
         return string.Format(@"
 			    select ParentId, No, Description
-		        from Matrixes
+		        from DocGroups
 		        where Id = {0}
 		    ", SqlId(recordId));
     }
