@@ -111,11 +111,11 @@ public partial class RskCalculations : AddPage
 				(
 					select Id, 
 						case
-							when SgnDstLevel = 1 then 0										-- Labai aukštas
+							when SgnDstLevel >= 1 then 0										-- Labai aukštas
 							when SgnDstLevel >= 0.61 and SgnDstLevel < 1 then 0.5			-- Aukštas
-							when SgnDstLevel >= 0.37 and SgnDstLevel <= 0.60 then 1			-- Vidutinis
-							when SgnDstLevel >= 0.14 and SgnDstLevel <= 0.36 then 2			-- Žemas
-							when SgnDstLevel >= 0.00 and SgnDstLevel <= 0.13 then 2.5		-- Labai žemas
+							when SgnDstLevel >= 0.37 and SgnDstLevel < 0.61 then 1			-- Vidutinis
+							when SgnDstLevel >= 0.14 and SgnDstLevel < 0.37 then 2			-- Žemas
+							when SgnDstLevel >= 0.00 and SgnDstLevel < 0.14 then 2.5		-- Labai žemas
 							else null
 						end,
 						case 
