@@ -53,9 +53,9 @@ public class DataManagement_SetBlnProfit : DtMngPage
 				from vwAccountsTree
 				where vwAccountsTree.Id = Id
 			),
-			Q(Id, Name) as
+			Q(Id, Name, Kind) as
 			(
-				select T1.Id, T1.Code + ' - ' + T2.Name FllName
+				select T1.Id, T1.Code + ' - ' + T2.Name FllName, 0
 				from BlnProfitTree T1
 					join BlnProfit T2 on T2.Id = T1.Id
 				where exists
@@ -71,17 +71,17 @@ public class DataManagement_SetBlnProfit : DtMngPage
 
 				union all
 
-				select convert(varchar(max), T1.Id), T1.No + ' - ' + T1.Name
+				select convert(varchar(max), T1.Id), T1.No + ' - ' + T1.Name, 1
 				from Accounts T1
 					join FullCode T2 on T2.Id = T1.Id
 				where T1.Id = (select SclScrPblAccountId from Settings)
 			)
 			select SlsIncBlnProfitId, SlsCstBlnProfitId, SlsExpBlnProfitId, AdmExpBlnProfitId, SclScrPblAccountId,
-				(select Name from Q where Id = SlsIncBlnProfitId) SlsIncBlnProfit,
-				(select Name from Q where Id = SlsCstBlnProfitId) SlsCstBlnProfit,
-				(select Name from Q where Id = SlsExpBlnProfitId) SlsExpBlnProfit,
-				(select Name from Q where Id = AdmExpBlnProfitId) AdmExpBlnProfit,
-				(select Name from Q where Id = SclScrPblAccountId) SclScrExpAccount
+				(select Name from Q where Id = SlsIncBlnProfitId and Kind = 0) SlsIncBlnProfit,
+				(select Name from Q where Id = SlsCstBlnProfitId and Kind = 0) SlsCstBlnProfit,
+				(select Name from Q where Id = SlsExpBlnProfitId and Kind = 0) SlsExpBlnProfit,
+				(select Name from Q where Id = AdmExpBlnProfitId and Kind = 0) AdmExpBlnProfit,
+				(select Name from Q where Id = SclScrPblAccountId and Kind = 1) SclScrExpAccount
 			from settings
         ";
     }
