@@ -88,7 +88,9 @@ public class SgnDstEvaluationsCells : IFieldRefresh
 
         if (rsk_dt.Rows.Count > 0)
         {
-            // Casts with no empty check, so a DBNull cell throws here.
+            // An empty cell (DBNull) gives an empty string before any decimal cast is tried.
+            if (rsk_dt.Rows[0][attributes.ColumnId] == DBNull.Value)
+                return "";
             return getRskTextByRskLevel((decimal)rsk_dt.Rows[0][attributes.ColumnId]);
         }
         else
