@@ -26,7 +26,8 @@ public partial class DataManagement_SgnDstEvlItemsEdit : DtMngPage
         if (Session["SgnDstEvlItemsFilterSelectedValue"] != null && (string)Session["SgnDstEvlItemsFilterSelectedValue"] != "null")
         {
             dtSrcSgnDstEvlItems.SetSql(SQLParent(Session["SgnDstEvlItemsFilterSelectedValue"].ToString()));
-            ddlSgnDstEvaluation.SelectedValue = Session["SgnDstEvlItemsFilterSelectedValue"].ToString();
+            if (!IsPostBack)
+                ddlSgnDstEvaluation.SelectedValue = Session["SgnDstEvlItemsFilterSelectedValue"].ToString();
         }
         else
         {
