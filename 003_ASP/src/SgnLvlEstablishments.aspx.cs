@@ -35,7 +35,7 @@ public partial class SgnLvlEstablishments : AddPage
             // The handler runs on every request, because OnClientClick has to be set again
             // whenever the button renders. When the user cancels the confirm, the postback is
             // skipped.
-            btnCollectData.OnClientClick = "if(!confirm('Ar tikrai norite duomenis užpildyti automatiškai?')) return; ";
+            btnCollectData.OnClientClick = "if(!confirm('Ar tikrai norite duomenis užpildyti automatiškai?')) return false; ";
             if (!IsPostBack)
             {
                 // These fields live only for one request. They are filled again while the second
@@ -429,7 +429,7 @@ public partial class SgnLvlEstablishments : AddPage
 						),
 						Turnovers (Id, RmnAftCrrAdtTime) as
 						(
-							select T1.Id, isnull(T1.IntBalance, 0) + T2.SumDebit + T2.SumCredit + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
+							select T1.Id, isnull(T1.IntBalance, 0) + isnull(T2.SumDebit, 0) + isnull(T2.SumCredit, 0) + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
 							from Accounts T1 
 								left join YearTurnover T2 on T2.AccountId = T1.Id
 								left join ThisAccountCorrections T3 on T3.AccountId = T1.Id
@@ -537,7 +537,7 @@ public partial class SgnLvlEstablishments : AddPage
 						),
 						Turnovers (Id, RmnAftCrrAdtTime) as
 						(
-							select T1.Id, isnull(T1.IntBalance, 0) + T2.SumDebit + T2.SumCredit + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
+							select T1.Id, isnull(T1.IntBalance, 0) + isnull(T2.SumDebit, 0) + isnull(T2.SumCredit, 0) + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
 							from Accounts T1 
 								left join YearTurnover T2 on T2.AccountId = T1.Id
 								left join ThisAccountCorrections T3 on T3.AccountId = T1.Id
@@ -596,7 +596,7 @@ public partial class SgnLvlEstablishments : AddPage
 				),
 				Turnovers (Id, RmnAftCrrAdtTime) as
 				(
-					select T1.Id, isnull(T1.IntBalance, 0) + T2.SumDebit + T2.SumCredit + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
+					select T1.Id, isnull(T1.IntBalance, 0) + isnull(T2.SumDebit, 0) + isnull(T2.SumCredit, 0) + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
 					from Accounts T1 
 						left join YearTurnover T2 on T2.AccountId = T1.Id
 						left join ThisAccountCorrections T3 on T3.AccountId = T1.Id
@@ -870,7 +870,7 @@ public partial class SgnLvlEstablishments : AddPage
 					),
 					Turnovers (Id, RmnAftCrrAdtTime) as
 					(
-						select T1.Id, isnull(T1.IntBalance, 0) + T2.SumDebit + T2.SumCredit + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
+						select T1.Id, isnull(T1.IntBalance, 0) + isnull(T2.SumDebit, 0) + isnull(T2.SumCredit, 0) + isnull(T1.ClnCorrectionD, 0) + isnull(T1.ClnCorrectionC, 0) + isnull(T3.CrcAmount, 0) + isnull(T4.CrcAmount, 0)  -- Likutis audituojamų metų paskutinei dienai po kliento korekcijų audito metu 
 						from Accounts T1 
 							left join YearTurnover T2 on T2.AccountId = T1.Id
 							left join ThisAccountCorrections T3 on T3.AccountId = T1.Id
