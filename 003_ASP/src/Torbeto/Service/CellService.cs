@@ -116,6 +116,8 @@ namespace Torbeto.Service
                 cell.IsFirstCall = true;
             }
             cell.IsFieldUpdated = true;
+            try
+            {
 
 
             #region Calc for the cell
@@ -135,9 +137,12 @@ namespace Torbeto.Service
                     valuesList = getRelatedFieldsValues(cc, cellItem, valuesList, level);
                 }
             #endregion Calc for related fields
-
-            cell.IsFieldUpdated = false;
-            cell.IsFirstCall = false;
+            }
+            finally
+            {
+                cell.IsFieldUpdated = false;
+                cell.IsFirstCall = false;
+            }
             return valuesList;
         }
     }
