@@ -93,7 +93,7 @@ public class Update : System.Web.Services.WebService
                             UpdateNumeric(tableId, columnId, rowId, numValue * coeff, docCode);
                         }
 
-                        return string.Format(formatExpression, numValue);
+                        return string.Format(formatExpression, numValue * coeff);
                     }
                     else
                     {

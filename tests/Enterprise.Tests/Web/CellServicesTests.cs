@@ -130,6 +130,17 @@ namespace Enterprise.Tests.Web
 		}
 
 		[Fact]
+		public void UpdateValue_PercentWithItsSign_IsStoredAndShownAsAFraction()
+		{
+			int id = Convert.ToInt32(Select("select min(Id) from SgnLvlGroups").Rows[0][0]);
+
+			string shown = new Update().UpdateValue("SgnLvlGroups", "FnlSgnLvlRate", id, 3, "1,5%", "{0:0.0###}", "", "", "false");
+
+			Assert.Equal("0,015", shown);
+			Assert.Equal(0.015m, Convert.ToDecimal(Select("select FnlSgnLvlRate from SgnLvlGroups where Id = @Id", new SqlParameter("@Id", id)).Rows[0][0]));
+		}
+
+		[Fact]
 		public void UpdateValue_WritesTheTrimmedText()
 		{
 			int id = Convert.ToInt32(Select("select min(Id) from Documents").Rows[0][0]);
