@@ -52,12 +52,12 @@ public partial class WrkAdtPlan : AddPage
 
         private string SQLInsert()
     {
-        // max(No) + 1 over an empty table is null, so the first row gets No null. Two inserts at
+        // An empty table counts as max 0, so the first row gets No 1. Two inserts at
         // once can read the same max and get equal numbers.
         return
             @"
 				insert into WrkAdtPlan (No, WrkDescription) 
-				select max(No) + 1, null from WrkAdtPlan
+				select coalesce(max(No), 0) + 1, null from WrkAdtPlan
             ";
     }
     #region Pozicijų trynimas
