@@ -25,10 +25,12 @@ using System.Data.SqlClient;
             Response.Redirect("~/Default.aspx?RedirectDetected");
             return;
         }
-        // Both date boxes are reset from the ddlDates defaults on every request, including
-        // postbacks.
-        tbTrgVrfDateFrom.Text = String.Format("{0:d}", ddlDates.DefaultTrgVrfDateFrom);
-        tbTrgVrfDateTo.Text = String.Format("{0:d}", ddlDates.DefaultTrgVrfDateTo);
+        // Both date boxes are set from the ddlDates defaults on the first request only.
+        if (!IsPostBack)
+        {
+            tbTrgVrfDateFrom.Text = String.Format("{0:d}", ddlDates.DefaultTrgVrfDateFrom);
+            tbTrgVrfDateTo.Text = String.Format("{0:d}", ddlDates.DefaultTrgVrfDateTo);
+        }
         // The six lock flags and the sort expression are seeded only once. The (bool) casts below
         // need these ViewState keys to be present, or unboxing null throws.
         if (!IsPostBack)
@@ -58,7 +60,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
+            @" AND (WrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbWrkTrgDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbWrkTrgDurationTo.Text);
         }
@@ -70,7 +72,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
+            @" AND (WrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbWrkExcDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbWrkExcDurationTo.Text);
         }
@@ -82,7 +84,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
+            @" AND (WrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbWrkVrfDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbWrkVrfDurationTo.Text);
         }
@@ -96,9 +98,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbLstTrgDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbLstTrgDurationTo.Text);
+            @" AND (LstTmPlan.TrgDuration BETWEEN @LstTrgDurationFrom AND @LstTrgDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationFrom", tbLstTrgDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationTo", tbLstTrgDurationTo.Text);
         }
         if (
            ((bool)ViewState["lExcValueLocked"] &&
@@ -108,9 +110,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbLstExcDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbLstExcDurationTo.Text);
+            @" AND (LstTmPlan.ExcDuration BETWEEN @LstExcDurationFrom AND @LstExcDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationFrom", tbLstExcDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationTo", tbLstExcDurationTo.Text);
         }
         if (
            ((bool)ViewState["lVrfValueLocked"] &&
@@ -120,9 +122,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbLstVrfDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbLstVrfDurationTo.Text);
+            @" AND (LstTmPlan.VrfDuration BETWEEN @LstVrfDurationFrom AND @LstVrfDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationFrom", tbLstVrfDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationTo", tbLstVrfDurationTo.Text);
         }
         // This block runs for users without the AddUser right. A missing or non-boolean session
         // value counts as false, so such users get the restricted row set.
@@ -133,21 +135,21 @@ using System.Data.SqlClient;
             // end must stay balanced.
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + " AND (";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate = Cast(0 as DateTime) AND AddLstTmPlan.TrgDate = (AddWrkTmPlan.TrgDate - @iDays)) OR ";
+                @"(WrkTmPlan.TrgDate = Cast(0 as DateTime) AND LstTmPlan.TrgDate = (WrkTmPlan.TrgDate - @iDays)) OR ";
             // The last plan's TrgDate is matched one day before the working TrgDate.
             dtSrcWrkTmPlan.SelectParameters.Add("iDays", "1");
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate = AddWrkTmPlan.TrgDate) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate = WrkTmPlan.TrgDate) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + "(";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) AND (NOT (AddWrkTmPlan.UserCode = @UserCode))) OR ";
+                @"((WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) AND (NOT (WrkTmPlan.UserCode = @UserCode))) OR ";
             // Session["UserCode"] must be set whenever AddUser is not true, or ToString throws
             // here.
             dtSrcWrkTmPlan.SelectParameters.Add("UserCode", Session["UserCode"].ToString());
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NULL)";
+                @"(WrkTmPlan.TrgDate IS NULL)";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
         }
@@ -187,7 +189,7 @@ using System.Data.SqlClient;
                                           AddProcedures.Description,
                         CAST(0 AS BIT) AS [Group],
                         'Y' AS AuditField,
-                        LstUser.UserName AS ExcUser,
+                        ExcUser.UserName AS ExcUser,
                         VrfUser.UserName AS VrfUser,
                         WrkTmPlan.TrgDuration,
                         WrkTmPlan.ExcDuration,
@@ -296,7 +298,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
+            @" AND (WrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbWrkTrgDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbWrkTrgDurationTo.Text);
         }
@@ -308,7 +310,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
+            @" AND (WrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbWrkExcDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbWrkExcDurationTo.Text);
         }
@@ -320,7 +322,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
+            @" AND (WrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbWrkVrfDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbWrkVrfDurationTo.Text);
         }
@@ -332,9 +334,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbLstTrgDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbLstTrgDurationTo.Text);
+            @" AND (LstTmPlan.TrgDuration BETWEEN @LstTrgDurationFrom AND @LstTrgDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationFrom", tbLstTrgDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationTo", tbLstTrgDurationTo.Text);
         }
         if (
            ((bool)ViewState["lExcValueLocked"] &&
@@ -344,9 +346,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbLstExcDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbLstExcDurationTo.Text);
+            @" AND (LstTmPlan.ExcDuration BETWEEN @LstExcDurationFrom AND @LstExcDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationFrom", tbLstExcDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationTo", tbLstExcDurationTo.Text);
         }
         if (
            ((bool)ViewState["lVrfValueLocked"] &&
@@ -356,26 +358,26 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbLstVrfDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbLstVrfDurationTo.Text);
+            @" AND (LstTmPlan.VrfDuration BETWEEN @LstVrfDurationFrom AND @LstVrfDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationFrom", tbLstVrfDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationTo", tbLstVrfDurationTo.Text);
         }
         if (((Session["AddUser"] as Boolean?) ?? false) != true)
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + " AND (";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate = Cast(0 as DateTime) AND AddLstTmPlan.TrgDate = (AddWrkTmPlan.TrgDate - @iDays)) OR ";
+                @"(WrkTmPlan.TrgDate = Cast(0 as DateTime) AND LstTmPlan.TrgDate = (WrkTmPlan.TrgDate - @iDays)) OR ";
             dtSrcWrkTmPlan.SelectParameters.Add("iDays", "1");
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate = AddWrkTmPlan.TrgDate) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate = WrkTmPlan.TrgDate) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + "(";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) AND (NOT (AddWrkTmPlan.UserCode = @UserCode))) OR ";
+                @"((WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) AND (NOT (WrkTmPlan.UserCode = @UserCode))) OR ";
             dtSrcWrkTmPlan.SelectParameters.Add("UserCode", Session["UserCode"].ToString());
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NULL)";
+                @"(WrkTmPlan.TrgDate IS NULL)";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
         }
@@ -400,7 +402,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
+            @" AND (WrkTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbWrkTrgDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbWrkTrgDurationTo.Text);
         }
@@ -412,7 +414,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
+            @" AND (WrkTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbWrkExcDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbWrkExcDurationTo.Text);
         }
@@ -424,7 +426,7 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddWrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
+            @" AND (WrkTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbWrkVrfDurationFrom.Text);
             dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbWrkVrfDurationTo.Text);
         }
@@ -436,9 +438,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.TrgDuration BETWEEN @TrgDurationFrom AND @TrgDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationFrom", tbLstTrgDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("TrgDurationTo", tbLstTrgDurationTo.Text);
+            @" AND (LstTmPlan.TrgDuration BETWEEN @LstTrgDurationFrom AND @LstTrgDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationFrom", tbLstTrgDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstTrgDurationTo", tbLstTrgDurationTo.Text);
         }
         if (
            ((bool)ViewState["lExcValueLocked"] &&
@@ -448,9 +450,9 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.ExcDuration BETWEEN @ExcDurationFrom AND @ExcDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationFrom", tbLstExcDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("ExcDurationTo", tbLstExcDurationTo.Text);
+            @" AND (LstTmPlan.ExcDuration BETWEEN @LstExcDurationFrom AND @LstExcDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationFrom", tbLstExcDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstExcDurationTo", tbLstExcDurationTo.Text);
         }
         if (
            ((bool)ViewState["lVrfValueLocked"] &&
@@ -460,26 +462,26 @@ using System.Data.SqlClient;
            )
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-            @" AND (AddLstTmPlan.VrfDuration BETWEEN @VrfDurationFrom AND @VrfDurationTo)";
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationFrom", tbLstVrfDurationFrom.Text);
-            dtSrcWrkTmPlan.SelectParameters.Add("VrfDurationTo", tbLstVrfDurationTo.Text);
+            @" AND (LstTmPlan.VrfDuration BETWEEN @LstVrfDurationFrom AND @LstVrfDurationTo)";
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationFrom", tbLstVrfDurationFrom.Text);
+            dtSrcWrkTmPlan.SelectParameters.Add("LstVrfDurationTo", tbLstVrfDurationTo.Text);
         }
         if (((Session["AddUser"] as Boolean?) ?? false) != true)
         {
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + " AND (";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate = Cast(0 as DateTime) AND AddLstTmPlan.TrgDate = (AddWrkTmPlan.TrgDate - @iDays)) OR ";
+                @"(WrkTmPlan.TrgDate = Cast(0 as DateTime) AND LstTmPlan.TrgDate = (WrkTmPlan.TrgDate - @iDays)) OR ";
             dtSrcWrkTmPlan.SelectParameters.Add("iDays", "1");
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate = AddWrkTmPlan.TrgDate) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate = WrkTmPlan.TrgDate) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) OR ";
+                @"(WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) OR ";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + "(";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"((AddWrkTmPlan.TrgDate IS NOT NULL AND AddLstTmPlan.TrgDate IS NULL) AND (NOT (AddWrkTmPlan.UserCode = @UserCode))) OR ";
+                @"((WrkTmPlan.TrgDate IS NOT NULL AND LstTmPlan.TrgDate IS NULL) AND (NOT (WrkTmPlan.UserCode = @UserCode))) OR ";
             dtSrcWrkTmPlan.SelectParameters.Add("UserCode", Session["UserCode"].ToString());
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand +
-                @"(AddWrkTmPlan.TrgDate IS NULL)";
+                @"(WrkTmPlan.TrgDate IS NULL)";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
             dtSrcWrkTmPlan.SelectCommand = dtSrcWrkTmPlan.SelectCommand + ")";
         }
