@@ -32,9 +32,9 @@ namespace Prineren.Library
                     if (sharedStringsTable != null)
                         this.sharedStrings = sharedStringsTable.Elements<SharedStringItem>().ToList();
 
-                    // Column letters are precomputed only up to the cell count of the first row;
-                    // cells without a reference that lie beyond it cause an exception below.
-                    for (var column = 0; column < this.ColumnCount; column++)
+                    // Column letters are precomputed up to the widest row.
+                    var columnCount = this.ColumnCount;
+                    for (var column = 0; column < columnCount; column++)
                         this.columns.Add(column, GetExcelColumnIndex(column));
 
                     var rows = this.data.Elements<Row>().ToList();
@@ -94,7 +94,9 @@ namespace Prineren.Library
                     }
                     else
                     {
-                        return cell.CellValue == null ? "" : cell.CellValue.Text;
+                        if (cell.CellValue == null)
+                            return cell.InlineString != null ? cell.InlineString.InnerText : "";
+                        return cell.CellValue.Text;
                     }
                 }
 
@@ -119,19 +121,29 @@ namespace Prineren.Library
 
         public int RowCount
         {
-            get { return this.data.ChildElements.Count; }
+            get { return this.data.Elements<Row>().Select((row, i) => row.RowIndex != null ? (int)row.RowIndex.Value : i + 1).DefaultIfEmpty(0).Max(); }
+        }
+
+        private static int GetColumnNumber(string reference)
+        {
+            var number = 0;
+            foreach (var ch in reference.TakeWhile(c => char.IsLetter(c)))
+                number = number * 26 + (char.ToUpperInvariant(ch) - 'A' + 1);
+            return number;
         }
 
         public int ColumnCount
         {
-            // The column count is the number of child elements of the first row, so rows of a
-            // different width do not change it.
-            get { return this.data.ChildElements.Count > 0 ? this.data.ChildElements[0].ChildElements.Count : 0; }
+            // The column count is the width of the widest row, taken from cell references where
+            // present.
+            get { return this.data.Elements<Row>().Select(row => row.Elements<Cell>().Select((cell, i) => cell.CellReference != null ? GetColumnNumber(cell.CellReference.Value) : i + 1).DefaultIfEmpty(0).Max()).DefaultIfEmpty(0).Max(); }
         }
 
         public static bool? ToBool(string cellValue)
         {
             bool value;
+            if (cellValue == "1") return true;
+            if (cellValue == "0") return false;
             return cellValue.HasValue() && bool.TryParse(cellValue, out value) ? value : (bool?)null;
         }
 
