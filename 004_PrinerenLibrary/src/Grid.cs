@@ -93,7 +93,7 @@ namespace Prineren.Library
             {
                 try
                 {
-                    base.OnClosed(e);
+                    base.OnClosing(e);
 
                     ExtensionMethods.SetUserRegistryValue(RegistryKeys.Root, RegistryKeys.FindWhat, findWhat.Text);
                     ExtensionMethods.SetUserRegistryValue(RegistryKeys.Root, RegistryKeys.FindMethod, findMethod.Text);
