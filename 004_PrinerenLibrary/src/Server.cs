@@ -305,10 +305,9 @@ public class Server {
 				throw new Exception(Resx.Prineren.Library.Server.xCanNotRestartServerWithNonDbaConnection);
 			}
 			Cursor.Current = Cursors.WaitCursor;
-			// With no backslash IndexOf is -1, so the whole server name is used as the instance
-			// name.
+			// With no backslash the server is the default instance, whose service is MSSQLSERVER.
 			string instanceName = this.InternalServerName.Substring(this.InternalServerName.IndexOf(@"\") + 1);
-			string serviceName = "MSSQL${0}".Arguments(instanceName);
+			string serviceName = this.InternalServerName.Contains(@"\") ? "MSSQL${0}".Arguments(instanceName) : "MSSQLSERVER";
 			using (ServiceController serviceController = new ServiceController(serviceName)) {
 				serviceController.Stop();
 				while (serviceController.Status != ServiceControllerStatus.Stopped) {
