@@ -468,10 +468,9 @@ namespace Prineren.Library.WordReport {
           var image = images[i];
           // Image files that do not exist are skipped without any error.
           if (System.IO.File.Exists(image.FileName)) {
-            var imageName = System.IO.Path.GetFileNameWithoutExtension(image.FileName);
-            // The part id is the file name without its extension. Two images with the same base
-            // name in different folders would request the same id. The part is always typed as
-            // JPEG, whatever the file's format.
+            var imageName = "img" + i.ToString(CultureInfo.InvariantCulture);
+            // The part id is built from the image index, so each image gets its own valid id.
+            // The part is always typed as JPEG, whatever the file's format.
             ImagePart imgPart = mainPart.AddImagePart(ImagePartType.Jpeg, imageName);
             using (var writer = new BinaryWriter(imgPart.GetStream())) {
               writer.Write(System.IO.File.ReadAllBytes(image.FileName));
