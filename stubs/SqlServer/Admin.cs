@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): databases (create, drop, backup and restore as file copies), logins,
+// Stand-in for Microsoft SQL Server: databases (create, drop, backup and restore as file copies), logins,
 // database users, roles, permissions, linked servers and the system procedures for them.
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): T-SQL built-in functions and operators with SQL Server's semantics,
+// Stand-in for Microsoft SQL Server: T-SQL built-in functions and operators with SQL Server's semantics,
 // registered as SQLite functions, and the case-insensitive collation.
 using System.Collections.Concurrent;
 using System.Globalization;

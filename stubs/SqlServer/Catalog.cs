@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): the catalog of each database (tables in SQLite, views, procedures,
+// Stand-in for Microsoft SQL Server: the catalog of each database (tables in SQLite, views, procedures,
 // functions, triggers and alias types in the table __objects/__types), and the system views built over it.
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;

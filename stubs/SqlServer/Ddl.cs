@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): data definition (tables, constraints, indexes, views, procedures,
+// Stand-in for Microsoft SQL Server: data definition (tables, constraints, indexes, views, procedures,
 // functions, triggers, alias types) translated into the SQLite schema or kept as T-SQL text in __objects.
 using System.Text;
 using System.Text.RegularExpressions;

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): SELECT, INSERT, UPDATE and DELETE, with the types of result columns,
+// Stand-in for Microsoft SQL Server: SELECT, INSERT, UPDATE and DELETE, with the types of result columns,
 // conversion to the declared column types, identity, triggers (inserted/deleted) and permission checks.
 using System.Text;
 using System.Text.RegularExpressions;

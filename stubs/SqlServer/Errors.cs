@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): SQLite's errors turned into SQL Server's numbers and English texts.
+// Stand-in for Microsoft SQL Server: SQLite's errors turned into SQL Server's numbers and English texts.
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): the state of one batch, procedure, function or trigger being run.
+// Stand-in for Microsoft SQL Server: the state of one batch, procedure, function or trigger being run.
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn;

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server, named instance TORBETO, on loopback (issue 5).
+// Stand-in for Microsoft SQL Server, named instance TORBETO, on loopback.
 // It is not SQL Server: it answers the SQL Server Browser request (UDP 1434) for the instance TORBETO with its TCP port,
 // speaks TDS on that port, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom, interprets the procedural
 // statements itself and hands the relational work to SQLite (one SQLite file per database, in <data>/Data).

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): listeners (SQL Server Browser on UDP 1434, TDS on TCP), logins and the
+// Stand-in for Microsoft SQL Server: listeners (SQL Server Browser on UDP 1434, TDS on TCP), logins and the
 // list of databases kept in master.
 using System.Net;
 using System.Net.Sockets;

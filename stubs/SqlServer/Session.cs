@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): one client session. It owns a SQLite connection on which every database
+// Stand-in for Microsoft SQL Server: one client session. It owns a SQLite connection on which every database
 // the session touches is attached; it parses batches with ScriptDom and runs them statement by statement.
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;

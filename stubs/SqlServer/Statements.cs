@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): the procedural statements (variables, control flow, try/catch,
+// Stand-in for Microsoft SQL Server: the procedural statements (variables, control flow, try/catch,
 // raiserror, cursors, execute, transactions, set options), interpreted here.
 using System.Text;
 using System.Text.RegularExpressions;

@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): the TDS wire protocol of one client connection
+// Stand-in for Microsoft SQL Server: the TDS wire protocol of one client connection
 // (PRELOGIN without encryption, LOGIN7, SQL batch, RPC, attention, transaction manager requests).
 using System.Buffers.Binary;
 using System.Net.Sockets;

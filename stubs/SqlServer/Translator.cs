@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server (issue 5): turns T-SQL queries and expressions (ScriptDom trees) into SQLite SQL.
+// Stand-in for Microsoft SQL Server: turns T-SQL queries and expressions (ScriptDom trees) into SQLite SQL.
 // Variables become bound parameters; names of tables resolve to the attached SQLite file of their database.
 using System.Globalization;
 using System.Text;

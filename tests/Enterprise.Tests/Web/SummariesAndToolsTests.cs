@@ -18,7 +18,7 @@ namespace Enterprise.Tests.Web
 {
 	/// <summary>
 	/// The change-log and comments summaries, the password change and the two developer tools, on the running site of
-	/// one case (issue 10's WebSite, with the users jonas, ona and rasa): edits and comments go in through the cell
+	/// one case (WebSite, with the users jonas, ona and rasa): edits and comments go in through the cell
 	/// services as the cell scripts call them, the summaries and the password change are used through the site with an
 	/// IE 7 user agent, the tools through their page classes on the case.
 	/// </summary>
