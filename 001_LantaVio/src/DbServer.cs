@@ -122,8 +122,9 @@ namespace LantaVio
 
 
             // Removing the session entry makes the next read of Main build and connect a new
-            // instance.
-            HttpContext.Current.Session.Remove(sessionKey);
+            // instance; another instance (a clone, a page's own) leaves the session's in place.
+            if (HttpContext.Current.Session[sessionKey] == this)
+                HttpContext.Current.Session.Remove(sessionKey);
 		}
 
 		public string InstanceName { get { return instanceName; } }

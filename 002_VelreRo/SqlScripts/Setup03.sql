@@ -707,3 +707,14 @@ create trigger trSgnDstEvaluationsRFactors on SgnDstEvaluations for insert, upda
 		from SgnDstEvaluations T1
 			join inserted T2 on T2.Id = T1.Id
 	end
+go
+
+-- reikšmingumo lygio grupės: pradinio reikšmingumo lygio suma - grupės sumos ir pradinio reikšmingumo lygio normos
+-- sandauga, su grupės ženklu kaip galutinio lygio suma (SgnLvlEstablishments DebitCredit: 1, 2 - -1, 3 - 1)
+
+create trigger trSgnLvlGroupsIntSgnLvlAmount on SgnLvlGroups for insert, update as
+	if update(IntAmount) or update(IntSgnLvlRate)
+		update T1
+		set IntSgnLvlAmount = T1.IntAmount * T1.IntSgnLvlRate * case when T1.Id in (1, 2) then -1 when T1.Id = 3 then 1 end
+		from SgnLvlGroups T1
+			join inserted T2 on T2.Id = T1.Id

@@ -27,8 +27,11 @@ public partial class AccountsView
             try
             {
                 bll.DeleteAccount(id);
-                // Commit before Update so the refreshed tree no longer shows the deleted row.
+                // Commit, then rebind before Update, so the refreshed tree no longer shows the
+                // deleted row.
                 commitTransaction();
+                dtSrcAccounts.SetSql(SqlMain());
+                rAccounts.DataBind();
                 updGrdAccounts.Update();
             }
             catch (Exception ex)

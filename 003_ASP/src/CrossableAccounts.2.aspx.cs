@@ -33,8 +33,7 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
             dtSrcAccounts.SelectParameters.Add("Synlink", Session["DefaultSheetSynthAccountLink"].ToString());
             dtSrcAccountsList.SelectParameters.Add("Synlink", Session["DefaultSheetSynthAccountLink"].ToString());
             // The Anou role sees accounts with codes starting '+'. Other roles get codes starting
-            // '1' with PostsType 1 in the grid source, while their drop-down list still uses the
-            // '+' filter.
+            // '1' with PostsType 1, in the grid source and in their drop-down list alike.
             if (userRole == UserRole.Anou)
             {                
                 dtSrcAccounts.SelectCommand = @"SELECT   Acc_plan.Id, Acc_plan.Code, Acc_plan.Code + ' ' + Acc_plan.Name AS FllName
@@ -65,9 +64,10 @@ public partial class Add_CrossableAccounts : System.Web.UI.Page
                 dtSrcAccountsList.SelectCommand = @"SELECT   Acc_plan.Id, Acc_plan.Code, Acc_plan.Code + ' ' + Acc_plan.Name AS FllName
                                                 FROM     Acc_plan
                                                 WHERE    Acc_plan.Deleted = '0'
-                                                and             Acc_plan.Anal = '1' and Acc_plan.Code like '+%'
+                                                and             Acc_plan.Anal = '1' and Acc_plan.Code like '1%'
                                                 AND             Acc_plan.Synlink = @Synlink
                                                 AND             Acc_plan.PostsGrpType = '0'
+                                                AND             Acc_plan.PostsType = 1
                                                 ORDER BY Acc_plan.Code ";
             }
 

@@ -990,6 +990,10 @@ public partial class Add_CrrListAndCollationsImport : AddPage
                 }
                 throw new Exception("Importuojant byla įvyko klaida." + ex.Message);
             }
+            finally
+            {
+                db.Disconnect();
+            }
         }
 
     }

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public partial class Add_CshAudit : System.Web.UI.Page
+public partial class Add_CshAudit : AddPage
 {
     
 }

@@ -20,14 +20,14 @@ public partial class FldAudit : System.Web.UI.Page
 
     /// <summary>
     /// Runs on every request, so a message from the previous request is never shown again. The user
-    /// check and master-page setup below run only on the first GET; postbacks skip them.
+    /// is checked on every request too; the master-page setup below runs only on the first GET.
     /// </summary>
     protected void Page_Init(object sender, EventArgs e)
     {
         ErrorMsg.MsgText = "";
+        AppSessionStateService.ValidateUser();
         if (!Page.IsPostBack)
         {
-            AppSessionStateService.ValidateUser();
             ((MasterPage)Master).SetPageTitle((string)GetLocalResourceObject("Title"));
             ((MasterPage)Master).SetTabs(new string[] { Literals.AdditionalInformation, Literals.FieldAudit });
             ((MasterPage)Master).ClearCellContextMenu();

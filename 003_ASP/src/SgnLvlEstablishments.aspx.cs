@@ -354,10 +354,9 @@ public partial class SgnLvlEstablishments : AddPage
         }
 
         /// <summary>
-        /// The average is taken only over groups that have a planned rate. The sum, however, covers
-        /// every group, so an amount on a group without a rate still counts: 300 + 100 over one
-        /// rated group gives 400.00. When the divisor is zero the query returns 0.00, which avoids
-        /// a division by zero.
+        /// The average is taken only over groups that have a planned rate, in the sum as in the divisor:
+        /// 300 on the one rated group gives 300.00. When the divisor is zero the query returns
+        /// 0.00, which avoids a division by zero.
         /// </summary>
         private string SQLFirstTableSum1()
         {
@@ -373,6 +372,7 @@ public partial class SgnLvlEstablishments : AddPage
 				begin
 					select @Sum = convert(numeric(12, 2), sum(IntSgnLvlAmount))  
 					from SgnLvlGroups
+					where IntSgnLvlRate is not null
 
 					select convert(numeric(12, 2), @Sum / @divisor) AvgIntSgnLvlRate
 				end

@@ -266,10 +266,9 @@ public class SgnLvlEstablishmentsCells : IFieldRefresh
     }
 
     /// <summary>
-    /// Sum1's query. It averages IntSgnLvlAmount over the groups that have IntSgnLvlRate set. The
-    /// sum covers every group, but the divisor counts only the rated ones. For example, groups with
-    /// amounts 100, 200 and 60 where two are rated give 360 / 2 = 180.00. With no rated group it
-    /// returns 0.00 instead of dividing by zero.
+    /// Sum1's query. It averages IntSgnLvlAmount over the groups that have IntSgnLvlRate set, as
+    /// the second table does. For example, rated groups with amounts 100 and 200 give 300 / 2 =
+    /// 150.00. With no rated group it returns 0.00 instead of dividing by zero.
     /// </summary>
     private string SQLFirstTableSum1()
     {
@@ -285,6 +284,7 @@ public class SgnLvlEstablishmentsCells : IFieldRefresh
 				begin
 					select @Sum = convert(numeric(12, 2), sum(IntSgnLvlAmount))  
 					from SgnLvlGroups
+					where IntSgnLvlRate is not null
 
 					select convert(numeric(12, 2), @Sum / @divisor) AvgIntSgnLvlRate
 				end

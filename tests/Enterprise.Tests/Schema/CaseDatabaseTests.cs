@@ -107,8 +107,8 @@ namespace Enterprise.Tests.Schema
 				Assert.Equal(43, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'P'")));
 				Assert.Equal(3, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'IF'")));
 				int tables = Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'U'"));
-				// three Log triggers a table, and the risk levels' R factors of SgnDstEvaluations
-				Assert.Equal(3 * (tables - 5) + 1, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'TR'")));
+				// three Log triggers a table, the risk levels' R factors of SgnDstEvaluations and the groups' initial amounts
+				Assert.Equal(3 * (tables - 5) + 2, Convert.ToInt32(Cell(connection, "select count(*) from sys.objects where type = 'TR'")));
 
 				string current = (string)VelreRo.GetType("VelreRo.DbVersion").GetProperty("Current").GetValue(null);
 				Assert.Equal(string.Format("1|{0}|0", current), Cell(connection, "select convert(nvarchar (10), count(*)) + '|' + max(Version) + '|' + convert(nvarchar (10), max(Status)) from Settings"));
